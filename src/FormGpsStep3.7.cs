@@ -1,0 +1,1988 @@
+using System;
+using System.Xml;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GARTEZO
+{
+    public partial class FormGpsStep3 : Form
+    {
+        /// <summary>
+        /// Writes the checked quarter-hour fix times into the schedule file for every calendar cell
+        /// marked red. It also shows the fix count in each such cell's label. Every marked day gets
+        /// the same list of times. Nothing is read or written when no time is checked.
+        /// </summary>
+        private void ApplyChanges_Click(object sender, EventArgs e)
+        {
+            int wkdaynum;
+            int fileindex;
+            int depth;
+            int i = 0;
+            // One slot per quarter hour of the day, 24 × 4 = 96, which matches the 96 checkboxes
+            // below, so i can never index past the end. Only the first i slots are filled. The
+            // rest stay null and are never read.
+            string[] timeofday = new string[96];
+            XmlDocument xmlFixDoc = new XmlDocument();
+            int doy;
+
+            // Cleared before the empty-selection check, so it is reset even when the method
+            // returns early.
+            IsDrag = false;
+            // The checkboxes are tested in order from 00:00 to 23:45. That way timeofday fills in
+            // time order and the HourMin elements written later come out sorted. i is both the
+            // next free slot and the running count of chosen times.
+            if (d00.Checked == true)
+            {
+                timeofday[i] = "00:00";
+                i++;
+            }
+            if (d0015.Checked == true)
+            {
+                timeofday[i] = "00:15";
+                i++;
+            }
+            if (d0030.Checked == true)
+            {
+                timeofday[i] = "00:30";
+                i++;
+            }
+            if (d0045.Checked == true)
+            {
+                timeofday[i] = "00:45";
+                i++;
+            }
+            if (d01.Checked == true)
+            {
+                timeofday[i] = "01:00";
+                i++;
+            }
+            if (d0115.Checked == true)
+            {
+                timeofday[i] = "01:15";
+                i++;
+            }
+            if (d0130.Checked == true)
+            {
+                timeofday[i] = "01:30";
+                i++;
+            }
+            if (d0145.Checked == true)
+            {
+                timeofday[i] = "01:45";
+                i++;
+            }
+            if (d02.Checked == true)
+            {
+                timeofday[i] = "02:00";
+                i++;
+            }
+            if (d0215.Checked == true)
+            {
+                timeofday[i] = "02:15";
+                i++;
+            }
+            if (d0230.Checked == true)
+            {
+                timeofday[i] = "02:30";
+                i++;
+            }
+            if (d0245.Checked == true)
+            {
+                timeofday[i] = "02:45";
+                i++;
+            }
+            if (d03.Checked == true)
+            {
+                timeofday[i] = "03:00";
+                i++;
+            }
+            if (d0315.Checked == true)
+            {
+                timeofday[i] = "03:15";
+                i++;
+            }
+            if (d0330.Checked == true)
+            {
+                timeofday[i] = "03:30";
+                i++;
+            }
+            if (d0345.Checked == true)
+            {
+                timeofday[i] = "03:45";
+                i++;
+            }
+            if (d04.Checked == true)
+            {
+                timeofday[i] = "04:00";
+                i++;
+            }
+            if (d0415.Checked == true)
+            {
+                timeofday[i] = "04:15";
+                i++;
+            }
+            if (d0430.Checked == true)
+            {
+                timeofday[i] = "04:30";
+                i++;
+            }
+            if (d0445.Checked == true)
+            {
+                timeofday[i] = "04:45";
+                i++;
+            }
+            if (d05.Checked == true)
+            {
+                timeofday[i] = "05:00";
+                i++;
+            }
+            if (d0515.Checked == true)
+            {
+                timeofday[i] = "05:15";
+                i++;
+            }
+            if (d0530.Checked == true)
+            {
+                timeofday[i] = "05:30";
+                i++;
+            }
+            if (d0545.Checked == true)
+            {
+                timeofday[i] = "05:45";
+                i++;
+            }
+            if (d06.Checked == true)
+            {
+                timeofday[i] = "06:00";
+                i++;
+            }
+            if (d0615.Checked == true)
+            {
+                timeofday[i] = "06:15";
+                i++;
+            }
+            if (d0630.Checked == true)
+            {
+                timeofday[i] = "06:30";
+                i++;
+            }
+            if (d0645.Checked == true)
+            {
+                timeofday[i] = "06:45";
+                i++;
+            }
+            if (d07.Checked == true)
+            {
+                timeofday[i] = "07:00";
+                i++;
+            }
+            if (d0715.Checked == true)
+            {
+                timeofday[i] = "07:15";
+                i++;
+            }
+            if (d0730.Checked == true)
+            {
+                timeofday[i] = "07:30";
+                i++;
+            }
+            if (d0745.Checked == true)
+            {
+                timeofday[i] = "07:45";
+                i++;
+            }
+            if (d08.Checked == true)
+            {
+                timeofday[i] = "08:00";
+                i++;
+            }
+            if (d0815.Checked == true)
+            {
+                timeofday[i] = "08:15";
+                i++;
+            }
+            if (d0830.Checked == true)
+            {
+                timeofday[i] = "08:30";
+                i++;
+            }
+            if (d0845.Checked == true)
+            {
+                timeofday[i] = "08:45";
+                i++;
+            }
+            if (d09.Checked == true)
+            {
+                timeofday[i] = "09:00";
+                i++;
+            }
+            if (d0915.Checked == true)
+            {
+                timeofday[i] = "09:15";
+                i++;
+            }
+            if (d0930.Checked == true)
+            {
+                timeofday[i] = "09:30";
+                i++;
+            }
+            if (d0945.Checked == true)
+            {
+                timeofday[i] = "09:45";
+                i++;
+            }
+            if (d10.Checked == true)
+            {
+                timeofday[i] = "10:00";
+                i++;
+            }
+            if (d1015.Checked == true)
+            {
+                timeofday[i] = "10:15";
+                i++;
+            }
+            if (d1030.Checked == true)
+            {
+                timeofday[i] = "10:30";
+                i++;
+            }
+            if (d1045.Checked == true)
+            {
+                timeofday[i] = "10:45";
+                i++;
+            }
+            if (d11.Checked == true)
+            {
+                timeofday[i] = "11:00";
+                i++;
+            }
+            if (d1115.Checked == true)
+            {
+                timeofday[i] = "11:15";
+                i++;
+            }
+            if (d1130.Checked == true)
+            {
+                timeofday[i] = "11:30";
+                i++;
+            }
+            if (d1145.Checked == true)
+            {
+                timeofday[i] = "11:45";
+                i++;
+            }
+            if (d12.Checked == true)
+            {
+                timeofday[i] = "12:00";
+                i++;
+            }
+            if (d1215.Checked == true)
+            {
+                timeofday[i] = "12:15";
+                i++;
+            }
+            if (d1230.Checked == true)
+            {
+                timeofday[i] = "12:30";
+                i++;
+            }
+            if (d1245.Checked == true)
+            {
+                timeofday[i] = "12:45";
+                i++;
+            }
+            if (d13.Checked == true)
+            {
+                timeofday[i] = "13:00";
+                i++;
+            }
+            if (d1315.Checked == true)
+            {
+                timeofday[i] = "13:15";
+                i++;
+            }
+            if (d1330.Checked == true)
+            {
+                timeofday[i] = "13:30";
+                i++;
+            }
+            if (d1345.Checked == true)
+            {
+                timeofday[i] = "13:45";
+                i++;
+            }
+            if (d14.Checked == true)
+            {
+                timeofday[i] = "14:00";
+                i++;
+            }
+            if (d1415.Checked == true)
+            {
+                timeofday[i] = "14:15";
+                i++;
+            }
+            if (d1430.Checked == true)
+            {
+                timeofday[i] = "14:30";
+                i++;
+            }
+            if (d1445.Checked == true)
+            {
+                timeofday[i] = "14:45";
+                i++;
+            }
+            if (d15.Checked == true)
+            {
+                timeofday[i] = "15:00";
+                i++;
+            }
+            if (d1515.Checked == true)
+            {
+                timeofday[i] = "15:15";
+                i++;
+            }
+            if (d1530.Checked == true)
+            {
+                timeofday[i] = "15:30";
+                i++;
+            }
+            if (d1545.Checked == true)
+            {
+                timeofday[i] = "15:45";
+                i++;
+            }
+            if (d16.Checked == true)
+            {
+                timeofday[i] = "16:00";
+                i++;
+            }
+            if (d1615.Checked == true)
+            {
+                timeofday[i] = "16:15";
+                i++;
+            }
+            if (d1630.Checked == true)
+            {
+                timeofday[i] = "16:30";
+                i++;
+            }
+            if (d1645.Checked == true)
+            {
+                timeofday[i] = "16:45";
+                i++;
+            }
+            if (d17.Checked == true)
+            {
+                timeofday[i] = "17:00";
+                i++;
+            }
+            if (d1715.Checked == true)
+            {
+                timeofday[i] = "17:15";
+                i++;
+            }
+            if (d1730.Checked == true)
+            {
+                timeofday[i] = "17:30";
+                i++;
+            }
+            if (d1745.Checked == true)
+            {
+                timeofday[i] = "17:45";
+                i++;
+            }
+            if (d18.Checked == true)
+            {
+                timeofday[i] = "18:00";
+                i++;
+            }
+            if (d1815.Checked == true)
+            {
+                timeofday[i] = "18:15";
+                i++;
+            }
+            if (d1830.Checked == true)
+            {
+                timeofday[i] = "18:30";
+                i++;
+            }
+            if (d1845.Checked == true)
+            {
+                timeofday[i] = "18:45";
+                i++;
+            }
+            if (d19.Checked == true)
+            {
+                timeofday[i] = "19:00";
+                i++;
+            }
+            if (d1915.Checked == true)
+            {
+                timeofday[i] = "19:15";
+                i++;
+            }
+            if (d1930.Checked == true)
+            {
+                timeofday[i] = "19:30";
+                i++;
+            }
+            if (d1945.Checked == true)
+            {
+                timeofday[i] = "19:45";
+                i++;
+            }
+            if (d20.Checked == true)
+            {
+                timeofday[i] = "20:00";
+                i++;
+            }
+            if (d2015.Checked == true)
+            {
+                timeofday[i] = "20:15";
+                i++;
+            }
+            if (d2030.Checked == true)
+            {
+                timeofday[i] = "20:30";
+                i++;
+            }
+            if (d2045.Checked == true)
+            {
+                timeofday[i] = "20:45";
+                i++;
+            }
+            if (d21.Checked == true)
+            {
+                timeofday[i] = "21:00";
+                i++;
+            }
+            if (d2115.Checked == true)
+            {
+                timeofday[i] = "21:15";
+                i++;
+            }
+            if (d2130.Checked == true)
+            {
+                timeofday[i] = "21:30";
+                i++;
+            }
+            if (d2145.Checked == true)
+            {
+                timeofday[i] = "21:45";
+                i++;
+            }
+            if (d22.Checked == true)
+            {
+                timeofday[i] = "22:00";
+                i++;
+            }
+            if (d2215.Checked == true)
+            {
+                timeofday[i] = "22:15";
+                i++;
+            }
+            if (d2230.Checked == true)
+            {
+                timeofday[i] = "22:30";
+                i++;
+            }
+            if (d2245.Checked == true)
+            {
+                timeofday[i] = "22:45";
+                i++;
+            }
+            if (d23.Checked == true)
+            {
+                timeofday[i] = "23:00";
+                i++;
+            }
+            if (d2315.Checked == true)
+            {
+                timeofday[i] = "23:15";
+                i++;
+            }
+            if (d2330.Checked == true)
+            {
+                timeofday[i] = "23:30";
+                i++;
+            }
+            // Last quarter hour of the day; with every box checked, i ends at 96.
+            if (d2345.Checked == true)
+            {
+                timeofday[i] = "23:45";
+                i++;
+            }
+            // Checked before the file is opened, so an empty selection leaves both the file and
+            // the red marks untouched.
+            if (i == 0)
+            {
+                MessageBox.Show("Enter at least one fix before Applying Fixes", "No Fixes Chosen");
+                return;
+
+            }
+            // First day of the displayed month in the displayed year; every grid cell's date is
+            // counted from it.
+            DateTime jan1 = new DateTime(year, month, 1);
+            // Sunday gives 1 and Saturday gives 7. Cell N of the 42-cell grid shows jan1 plus (N -
+            // wkdaynum) days, that is, day N - wkdaynum + 1 counted from the 1st as day 1. So cell
+            // N always falls on weekday (N - 1) mod 7: cell 1 is a Sunday and cell 7 a Saturday.
+            // Example: if the 1st is a Wednesday, wkdaynum is 4. Cells 1 to 3 then show the last
+            // three days of the previous month, and cell 4 shows the 1st.
+            wkdaynum = Convert.ToInt16(jan1.DayOfWeek) + 1;
+            // Length of the rolling year the file is indexed over; also the bound for the wrapping
+            // and clamping below.
+            doy = 365;
+            // 366 only when the displayed year is a leap year and today's day of the year is at
+            // most 60. In a leap year, day 60 is 29 February (31 + 29), and day 61 is 1 March.
+            // DayOfYear comes from today's date, not from the displayed year.
+            if (DateTime.IsLeapYear(year) == true)
+            {
+                if (DateTime.Today.DayOfYear < 61)
+                {
+                    doy = 366;
+                }
+            }
+
+            // Fixed absolute path; the method saves to the same path after the last cell. Load
+            // throws if the file or its folder is missing, and that happens before any label is
+            // changed. The root's children are taken as one entry per day, with entry 0 being
+            // today. The file is written only after every marked cell is handled. If anything
+            // throws in between, no change reaches disk, but labels already turned gray stay gray.
+            xmlFixDoc.Load(@"C:\Northwind Field Gear\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
+            // Red marks a day the user picked. The label is turned gray here, so pressing Apply
+            // again without re-marking skips this day.
+            if (Lab1.BackColor == Color.Red)
+            {
+                Lab1.BackColor = Color.Gray;
+                Lab1.ForeColor = Color.Black;
+                // Longer text is cut at its first space and the new count put after it. For
+                // example, "12 (4)" with 6 fixes becomes "12 (6)". This relies on a space being
+                // present whenever the text is over three characters.
+                if (Lab1.Text.Length > 3)
+                {
+                    Lab1.Text = Lab1.Text.Substring(0, Lab1.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    // Text of three characters or fewer gets the count appended directly. For
+                    // example, "12" with 6 fixes becomes "12(6)".
+                    Lab1.Text = Lab1.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Days from today to this cell's date, jan1 + 1 - wkdaynum. Both values are at
+                // midnight, so Days is a whole count. Example: the 1st is a Wednesday (wkdaynum 4)
+                // and today is the 10th. Cell 15 is the 12th, jan1.AddDays(15) is the 16th, 16 -
+                // 10 = 6 and 6 - 4 = 2, so entry 2 is written. Cell 1 is the 1st only when
+                // wkdaynum is 1; otherwise it is a day of the previous month.
+                fileindex = jan1.AddDays(1).Subtract(DateTime.Today).Days - wkdaynum;
+                // A date before today wraps to the end of the rolling year. Example from the same
+                // month: cell 5 is the 2nd, jan1.AddDays(5) is the 6th, 6 - 10 = -4, -4 - 4 = -8,
+                // and -8 + 365 = 357.
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                // Any date doy or more days ahead is written to the last entry, doy - 1.
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                // Removes every child except the first, which is always kept and stays ahead of
+                // the new times. Counting down from the end means a removal never shifts the index
+                // of a node still to be removed.
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                // Appends the i chosen times in the order collected. The day then has exactly i
+                // children after its first one, matching the count shown in the label.
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod1x = xmlFixDoc.CreateElement("HourMin");
+                    tod1x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod1x);
+                }
+            }
+            if (Lab2.BackColor == Color.Red)
+            {
+                Lab2.BackColor = Color.Gray;
+                Lab2.ForeColor = Color.Black;
+                if (Lab2.Text.Length > 3)
+                {
+                    Lab2.Text = Lab2.Text.Substring(0, Lab2.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab2.Text = Lab2.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 2 is the 1st when the month starts on a Monday (wkdaynum 2) and the 2nd for
+                // a Sunday start. For any later start it is a day of the previous month.
+                fileindex = jan1.AddDays(2).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod2x = xmlFixDoc.CreateElement("HourMin");
+                    tod2x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod2x);
+                }              
+            }
+            if (Lab3.BackColor == Color.Red)
+            {
+                Lab3.BackColor = Color.Gray;
+                Lab3.ForeColor = Color.Black;
+                if (Lab3.Text.Length > 3)
+                {
+                    Lab3.Text = Lab3.Text.Substring(0, Lab3.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab3.Text = Lab3.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 3 is at most the 3rd (wkdaynum 1). With wkdaynum 4 or more it falls in the
+                // previous month.
+                fileindex = jan1.AddDays(3).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod3x = xmlFixDoc.CreateElement("HourMin");
+                    tod3x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod3x);
+                }
+
+            }
+            if (Lab4.BackColor == Color.Red)
+            {
+                Lab4.BackColor = Color.Gray;
+                Lab4.ForeColor = Color.Black;
+                if (Lab4.Text.Length > 3)
+                {
+                    Lab4.Text = Lab4.Text.Substring(0, Lab4.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab4.Text = Lab4.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 4 is the 1st for a Wednesday start (wkdaynum 4) and the 4th for a Sunday
+                // start.
+                fileindex = jan1.AddDays(4).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod4x = xmlFixDoc.CreateElement("HourMin");
+                    tod4x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod4x);
+                }
+            }
+            if (Lab5.BackColor == Color.Red)
+            {
+                Lab5.BackColor = Color.Gray;
+                Lab5.ForeColor = Color.Black;
+                if (Lab5.Text.Length > 3)
+                {
+                    Lab5.Text = Lab5.Text.Substring(0, Lab5.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab5.Text = Lab5.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 5 is the 1st when the month starts on a Thursday (wkdaynum 5).
+                fileindex = jan1.AddDays(5).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod5x = xmlFixDoc.CreateElement("HourMin");
+                    tod5x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod5x);
+                }
+            }
+            if (Lab6.BackColor == Color.Red)
+            {
+                Lab6.BackColor = Color.Gray;
+                Lab6.ForeColor = Color.Black;
+                if (Lab6.Text.Length > 3)
+                {
+                    Lab6.Text = Lab6.Text.Substring(0, Lab6.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab6.Text = Lab6.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 6 is the 1st for a Friday start. Only wkdaynum 7 puts it in the previous
+                // month, on that month's last day.
+                fileindex = jan1.AddDays(6).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod6x = xmlFixDoc.CreateElement("HourMin");
+                    tod6x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod6x);
+                }
+
+            }
+            if (Lab7.BackColor == Color.Red)
+            {
+                Lab7.BackColor = Color.Gray;
+                Lab7.ForeColor = Color.Black;
+                if (Lab7.Text.Length > 3)
+                {
+                    Lab7.Text = Lab7.Text.Substring(0, Lab7.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab7.Text = Lab7.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 7 is always in the displayed month: from the 1st (Saturday start, wkdaynum
+                // 7) to the 7th (Sunday start).
+                fileindex = jan1.AddDays(7).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod7x = xmlFixDoc.CreateElement("HourMin");
+                    tod7x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod7x);
+                }
+            }
+            if (Lab8.BackColor == Color.Red)
+            {
+                Lab8.BackColor = Color.Gray;
+                Lab8.ForeColor = Color.Black;
+                if (Lab8.Text.Length > 3)
+                {
+                    Lab8.Text = Lab8.Text.Substring(0, Lab8.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab8.Text = Lab8.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 8 starts the second row and runs from the 2nd to the 8th. Every cell from 7
+                // to 28 lies inside the displayed month, whatever the weekday of the 1st.
+                fileindex = jan1.AddDays(8).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod8x = xmlFixDoc.CreateElement("HourMin");
+                    tod8x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod8x);
+                }
+            }
+            if (Lab9.BackColor == Color.Red)
+            {
+                Lab9.BackColor = Color.Gray;
+                Lab9.ForeColor = Color.Black;
+                if (Lab9.Text.Length > 3)
+                {
+                    Lab9.Text = Lab9.Text.Substring(0, Lab9.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab9.Text = Lab9.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 9 falls between the 3rd and the 9th of the displayed month.
+                fileindex = jan1.AddDays(9).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod9x = xmlFixDoc.CreateElement("HourMin");
+                    tod9x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod9x);
+                }
+
+            }
+            if (Lab10.BackColor == Color.Red)
+            {
+                Lab10.BackColor = Color.Gray;
+                Lab10.ForeColor = Color.Black;
+                if (Lab10.Text.Length > 3)
+                {
+                    Lab10.Text = Lab10.Text.Substring(0, Lab10.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab10.Text = Lab10.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 10 falls between the 4th and the 10th; with wkdaynum 4 it is the 7th.
+                fileindex = jan1.AddDays(10).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod10x = xmlFixDoc.CreateElement("HourMin");
+                    tod10x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod10x);
+                }     
+            }
+            if (Lab11.BackColor == Color.Red)
+            {
+                Lab11.BackColor = Color.Gray;
+                Lab11.ForeColor = Color.Black;
+                if (Lab11.Text.Length > 3)
+                {
+                    Lab11.Text = Lab11.Text.Substring(0, Lab11.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab11.Text = Lab11.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 11 falls between the 5th and the 11th.
+                fileindex = jan1.AddDays(11).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod11x = xmlFixDoc.CreateElement("HourMin");
+                    tod11x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod11x);
+                }
+            }
+            if (Lab12.BackColor == Color.Red)
+            {
+                Lab12.BackColor = Color.Gray;
+                Lab12.ForeColor = Color.Black;
+                if (Lab12.Text.Length > 3)
+                {
+                    Lab12.Text = Lab12.Text.Substring(0, Lab12.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab12.Text = Lab12.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 12 falls between the 6th and the 12th.
+                fileindex = jan1.AddDays(12).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod12x = xmlFixDoc.CreateElement("HourMin");
+                    tod12x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod12x);
+                }
+
+            }
+            if (Lab13.BackColor == Color.Red)
+            {
+                Lab13.BackColor = Color.Gray;
+                Lab13.ForeColor = Color.Black;
+                if (Lab13.Text.Length > 3)
+                {
+                    Lab13.Text = Lab13.Text.Substring(0, Lab13.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab13.Text = Lab13.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 13 falls between the 7th and the 13th.
+                fileindex = jan1.AddDays(13).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod13x = xmlFixDoc.CreateElement("HourMin");
+                    tod13x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod13x);
+                }
+            }
+            if (Lab14.BackColor == Color.Red)
+            {
+                Lab14.BackColor = Color.Gray;
+                Lab14.ForeColor = Color.Black;
+                if (Lab14.Text.Length > 3)
+                {
+                    Lab14.Text = Lab14.Text.Substring(0, Lab14.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab14.Text = Lab14.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 14 ends the second row, between the 8th and the 14th, and is always a
+                // Saturday like cell 7.
+                fileindex = jan1.AddDays(14).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod14x = xmlFixDoc.CreateElement("HourMin");
+                    tod14x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod14x);
+                }
+            }
+            if (Lab15.BackColor == Color.Red)
+            {
+                Lab15.BackColor = Color.Gray;
+                Lab15.ForeColor = Color.Black;
+                if (Lab15.Text.Length > 3)
+                {
+                    Lab15.Text = Lab15.Text.Substring(0, Lab15.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab15.Text = Lab15.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 15 starts the third row, between the 9th and the 15th, and is always a
+                // Sunday.
+                fileindex = jan1.AddDays(15).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod15x = xmlFixDoc.CreateElement("HourMin");
+                    tod15x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod15x);
+                }
+
+            }
+            if (Lab16.BackColor == Color.Red)
+            {
+                Lab16.BackColor = Color.Gray;
+                Lab16.ForeColor = Color.Black;
+                if (Lab16.Text.Length > 3)
+                {
+                    Lab16.Text = Lab16.Text.Substring(0, Lab16.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab16.Text = Lab16.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 16 falls between the 10th and the 16th.
+                fileindex = jan1.AddDays(16).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod16x = xmlFixDoc.CreateElement("HourMin");
+                    tod16x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod16x);
+                }
+            }
+            if (Lab17.BackColor == Color.Red)
+            {
+                Lab17.BackColor = Color.Gray;
+                Lab17.ForeColor = Color.Black;
+                if (Lab17.Text.Length > 3)
+                {
+                    Lab17.Text = Lab17.Text.Substring(0, Lab17.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab17.Text = Lab17.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 17 falls between the 11th and the 17th.
+                fileindex = jan1.AddDays(17).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod17x = xmlFixDoc.CreateElement("HourMin");
+                    tod17x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod17x);
+                }
+            }
+            if (Lab18.BackColor == Color.Red)
+            {
+                Lab18.BackColor = Color.Gray;
+                Lab18.ForeColor = Color.Black;
+                if (Lab18.Text.Length > 3)
+                {
+                    Lab18.Text = Lab18.Text.Substring(0, Lab18.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab18.Text = Lab18.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 18 falls between the 12th and the 18th.
+                fileindex = jan1.AddDays(18).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod18x = xmlFixDoc.CreateElement("HourMin");
+                    tod18x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod18x);
+                }
+            }
+            if (Lab19.BackColor == Color.Red)
+            {
+                Lab19.BackColor = Color.Gray;
+                Lab19.ForeColor = Color.Black;
+                if (Lab19.Text.Length > 3)
+                {
+                    Lab19.Text = Lab19.Text.Substring(0, Lab19.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab19.Text = Lab19.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 19 falls between the 13th and the 19th.
+                fileindex = jan1.AddDays(19).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod19x = xmlFixDoc.CreateElement("HourMin");
+                    tod19x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod19x);
+                }
+
+            }
+            if (Lab20.BackColor == Color.Red)
+            {
+                Lab20.BackColor = Color.Gray;
+                Lab20.ForeColor = Color.Black;
+                if (Lab20.Text.Length > 3)
+                {
+                    Lab20.Text = Lab20.Text.Substring(0, Lab20.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab20.Text = Lab20.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 20 falls between the 14th and the 20th.
+                fileindex = jan1.AddDays(20).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod20x = xmlFixDoc.CreateElement("HourMin");
+                    tod20x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod20x);
+                }
+            }
+            if (Lab21.BackColor == Color.Red)
+            {
+                Lab21.BackColor = Color.Gray;
+                Lab21.ForeColor = Color.Black;
+                if (Lab21.Text.Length > 3)
+                {
+                    Lab21.Text = Lab21.Text.Substring(0, Lab21.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab21.Text = Lab21.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 21 ends the third row, between the 15th and the 21st.
+                fileindex = jan1.AddDays(21).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod21x = xmlFixDoc.CreateElement("HourMin");
+                    tod21x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod21x);
+                }              
+            }
+            if (Lab22.BackColor == Color.Red)
+            {
+                Lab22.BackColor = Color.Gray;
+                Lab22.ForeColor = Color.Black;
+                if (Lab22.Text.Length > 3)
+                {
+                    Lab22.Text = Lab22.Text.Substring(0, Lab22.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab22.Text = Lab22.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 22 falls between the 16th and the 22nd.
+                fileindex = jan1.AddDays(22).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod22x = xmlFixDoc.CreateElement("HourMin");
+                    tod22x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod22x);
+                }
+            }
+            if (Lab23.BackColor == Color.Red)
+            {
+                Lab23.BackColor = Color.Gray;
+                Lab23.ForeColor = Color.Black;
+                if (Lab23.Text.Length > 3)
+                {
+                    Lab23.Text = Lab23.Text.Substring(0, Lab23.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab23.Text = Lab23.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 23 falls between the 17th and the 23rd.
+                fileindex = jan1.AddDays(23).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod23x = xmlFixDoc.CreateElement("HourMin");
+                    tod23x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod23x);
+                }
+            }
+            if (Lab24.BackColor == Color.Red)
+            {
+                Lab24.BackColor = Color.Gray;
+                Lab24.ForeColor = Color.Black;
+                if (Lab24.Text.Length > 3)
+                {
+                    Lab24.Text = Lab24.Text.Substring(0, Lab24.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab24.Text = Lab24.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 24 falls between the 18th and the 24th.
+                fileindex = jan1.AddDays(24).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod24x = xmlFixDoc.CreateElement("HourMin");
+                    tod24x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod24x);
+                }
+            }
+            if (Lab25.BackColor == Color.Red)
+            {
+                Lab25.BackColor = Color.Gray;
+                Lab25.ForeColor = Color.Black;
+                if (Lab25.Text.Length > 3)
+                {
+                    Lab25.Text = Lab25.Text.Substring(0, Lab25.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab25.Text = Lab25.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 25 falls between the 19th and the 25th.
+                fileindex = jan1.AddDays(25).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod25x = xmlFixDoc.CreateElement("HourMin");
+                    tod25x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod25x);
+                }
+            }
+            if (Lab26.BackColor == Color.Red)
+            {
+                Lab26.BackColor = Color.Gray;
+                Lab26.ForeColor = Color.Black;
+                if (Lab26.Text.Length > 3)
+                {
+                    Lab26.Text = Lab26.Text.Substring(0, Lab26.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab26.Text = Lab26.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 26 falls between the 20th and the 26th.
+                fileindex = jan1.AddDays(26).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod26x = xmlFixDoc.CreateElement("HourMin");
+                    tod26x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod26x);
+                }
+            }
+            if (Lab27.BackColor == Color.Red)
+            {
+                Lab27.BackColor = Color.Gray;
+                Lab27.ForeColor = Color.Black;
+                if (Lab27.Text.Length > 3)
+                {
+                    Lab27.Text = Lab27.Text.Substring(0, Lab27.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab27.Text = Lab27.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 27 falls between the 21st and the 27th.
+                fileindex = jan1.AddDays(27).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod27x = xmlFixDoc.CreateElement("HourMin");
+                    tod27x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod27x);
+                }
+            }
+            if (Lab28.BackColor == Color.Red)
+            {
+                Lab28.BackColor = Color.Gray;
+                Lab28.ForeColor = Color.Black;
+                if (Lab28.Text.Length > 3)
+                {
+                    Lab28.Text = Lab28.Text.Substring(0, Lab28.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab28.Text = Lab28.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 28 falls between the 22nd and the 28th, so it stays in the displayed month
+                // even in a 28-day February.
+                fileindex = jan1.AddDays(28).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod28x = xmlFixDoc.CreateElement("HourMin");
+                    tod28x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod28x);
+                }            
+            }
+            if (Lab29.BackColor == Color.Red)
+            {
+                Lab29.BackColor = Color.Gray;
+                Lab29.ForeColor = Color.Black;
+                if (Lab29.Text.Length > 3)
+                {
+                    Lab29.Text = Lab29.Text.Substring(0, Lab29.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab29.Text = Lab29.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 29 is at most day 29. In a 28-day February with wkdaynum 1, AddDays rolls
+                // that over to 1 March. From this cell on, a cell can hold a date in the next
+                // month.
+                fileindex = jan1.AddDays(29).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod29x = xmlFixDoc.CreateElement("HourMin");
+                    tod29x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod29x);
+                }
+            }
+            if (Lab30.BackColor == Color.Red)
+            {
+                Lab30.BackColor = Color.Gray;
+                Lab30.ForeColor = Color.Black;
+                if (Lab30.Text.Length > 3)
+                {
+                    Lab30.Text = Lab30.Text.Substring(0, Lab30.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab30.Text = Lab30.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 30 is at most day 30. For a leap-year February with wkdaynum 1, jan1 + 29
+                // is 1 March.
+                fileindex = jan1.AddDays(30).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod30x = xmlFixDoc.CreateElement("HourMin");
+                    tod30x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod30x);
+                }
+            }
+            if (Lab31.BackColor == Color.Red)
+            {
+                Lab31.BackColor = Color.Gray;
+                Lab31.ForeColor = Color.Black;
+                if (Lab31.Text.Length > 3)
+                {
+                    Lab31.Text = Lab31.Text.Substring(0, Lab31.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab31.Text = Lab31.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 31 is at most day 31. With wkdaynum 1 in a 30-day month, it is the 1st of
+                // the next month.
+                fileindex = jan1.AddDays(31).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod31x = xmlFixDoc.CreateElement("HourMin");
+                    tod31x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod31x);
+                }
+            }
+            if (Lab32.BackColor == Color.Red)
+            {
+                Lab32.BackColor = Color.Gray;
+                Lab32.ForeColor = Color.Black;
+                if (Lab32.Text.Length > 3)
+                {
+                    Lab32.Text = Lab32.Text.Substring(0, Lab32.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab32.Text = Lab32.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 32 is day 26 to 32 counted from the 1st; with wkdaynum 1 it is always in
+                // the next month.
+                fileindex = jan1.AddDays(32).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod32x = xmlFixDoc.CreateElement("HourMin");
+                    tod32x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod32x);
+                }
+            }
+            if (Lab33.BackColor == Color.Red)
+            {
+                Lab33.BackColor = Color.Gray;
+                Lab33.ForeColor = Color.Black;
+                if (Lab33.Text.Length > 3)
+                {
+                    Lab33.Text = Lab33.Text.Substring(0, Lab33.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab33.Text = Lab33.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 33 is day 27 to 33; with wkdaynum 1 or 2 it is always in the next month.
+                fileindex = jan1.AddDays(33).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod33x = xmlFixDoc.CreateElement("HourMin");
+                    tod33x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod33x);
+                }
+            }
+            if (Lab34.BackColor == Color.Red)
+            {
+                Lab34.BackColor = Color.Gray;
+                Lab34.ForeColor = Color.Black;
+                if (Lab34.Text.Length > 3)
+                {
+                    Lab34.Text = Lab34.Text.Substring(0, Lab34.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab34.Text = Lab34.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 34 is day 28 to 34; with wkdaynum 1, 2 or 3 it is always in the next month.
+                fileindex = jan1.AddDays(34).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod34x = xmlFixDoc.CreateElement("HourMin");
+                    tod34x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod34x);
+                }
+            }
+            if (Lab35.BackColor == Color.Red)
+            {
+                Lab35.BackColor = Color.Gray;
+                Lab35.ForeColor = Color.Black;
+                if (Lab35.Text.Length > 3)
+                {
+                    Lab35.Text = Lab35.Text.Substring(0, Lab35.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab35.Text = Lab35.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 35 ends the fifth row as day 29 to 35. With wkdaynum 1 this is jan1 + 34,
+                // which is past the end of every month.
+                fileindex = jan1.AddDays(35).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod35x = xmlFixDoc.CreateElement("HourMin");
+                    tod35x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod35x);
+                }
+            }
+            if (Lab36.BackColor == Color.Red)
+            {
+                Lab36.BackColor = Color.Gray;
+                Lab36.ForeColor = Color.Black;
+                if (Lab36.Text.Length > 3)
+                {
+                    Lab36.Text = Lab36.Text.Substring(0, Lab36.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab36.Text = Lab36.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 36 starts the sixth row as day 30 to 36, so in February it is always a date
+                // in March.
+                fileindex = jan1.AddDays(36).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod36x = xmlFixDoc.CreateElement("HourMin");
+                    tod36x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod36x);
+                }
+            }
+            if (Lab37.BackColor == Color.Red)
+            {
+                Lab37.BackColor = Color.Gray;
+                Lab37.ForeColor = Color.Black;
+                if (Lab37.Text.Length > 3)
+                {
+                    Lab37.Text = Lab37.Text.Substring(0, Lab37.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab37.Text = Lab37.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 37 is day 31 to 37, so in any month shorter than 31 days it is always in
+                // the next month.
+                fileindex = jan1.AddDays(37).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod37x = xmlFixDoc.CreateElement("HourMin");
+                    tod37x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod37x);
+                }
+            }
+            if (Lab38.BackColor == Color.Red)
+            {
+                Lab38.BackColor = Color.Gray;
+                Lab38.ForeColor = Color.Black;
+                if (Lab38.Text.Length > 3)
+                {
+                    Lab38.Text = Lab38.Text.Substring(0, Lab38.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab38.Text = Lab38.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 38 is day 32 to 38. From here on, every cell's date is in the next month,
+                // whatever the month and start day.
+                fileindex = jan1.AddDays(38).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod38x = xmlFixDoc.CreateElement("HourMin");
+                    tod38x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod38x);
+                }
+            }
+            if (Lab39.BackColor == Color.Red)
+            {
+                Lab39.BackColor = Color.Gray;
+                Lab39.ForeColor = Color.Black;
+                if (Lab39.Text.Length > 3)
+                {
+                    Lab39.Text = Lab39.Text.Substring(0, Lab39.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab39.Text = Lab39.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 39 is day 33 to 39, always in the next month.
+                fileindex = jan1.AddDays(39).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod39x = xmlFixDoc.CreateElement("HourMin");
+                    tod39x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod39x);
+                }
+            }
+            if (Lab40.BackColor == Color.Red)
+            {
+                Lab40.BackColor = Color.Gray;
+                Lab40.ForeColor = Color.Black;
+                if (Lab40.Text.Length > 3)
+                {
+                    Lab40.Text = Lab40.Text.Substring(0, Lab40.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab40.Text = Lab40.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 40 is day 34 to 40, always in the next month.
+                fileindex = jan1.AddDays(40).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod40x = xmlFixDoc.CreateElement("HourMin");
+                    tod40x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod40x);
+                }
+            }
+            if (Lab41.BackColor == Color.Red)
+            {
+                Lab41.BackColor = Color.Gray;
+                Lab41.ForeColor = Color.Black;
+                if (Lab41.Text.Length > 3)
+                {
+                    Lab41.Text = Lab41.Text.Substring(0, Lab41.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab41.Text = Lab41.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 41 is day 35 to 41, always in the next month.
+                fileindex = jan1.AddDays(41).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod41x = xmlFixDoc.CreateElement("HourMin");
+                    tod41x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod41x);
+                }
+            }
+            if (Lab42.BackColor == Color.Red)
+            {
+                Lab42.BackColor = Color.Gray;
+                Lab42.ForeColor = Color.Black;
+                if (Lab42.Text.Length > 3)
+                {
+                    Lab42.Text = Lab42.Text.Substring(0, Lab42.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+                else
+                {
+                    Lab42.Text = Lab42.Text + "(" + Convert.ToString(i) + ")";
+                }
+                // Cell 42 is the last cell, day 36 to 42 and always a Saturday. It falls exactly
+                // five weeks after cell 7.
+                fileindex = jan1.AddDays(42).Subtract(DateTime.Today).Days - wkdaynum;
+                if (fileindex < 0)
+                {
+                    fileindex = fileindex + doy;
+                }
+                if (fileindex > doy - 1)
+                {
+                    fileindex = doy - 1;
+                }
+                for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[depth]);
+                }
+                for (depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod42x = xmlFixDoc.CreateElement("HourMin");
+                    tod42x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod42x);
+                }
+            }
+
+            // Save the XML.
+            xmlFixDoc.Save(@"C:\Northwind Field Gear\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
+        }
+    }
+}

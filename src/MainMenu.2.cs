@@ -1,0 +1,1378 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using System.Threading;
+using System.Media;
+using System.IO.Ports;  // serial port functions
+using System.Xml;  // xmltextwriter needed to write
+using Microsoft.Win32;
+
+namespace GARTEZO
+{
+	public partial class MainMenu : System.Windows.Forms.Form
+	{
+		//Programmer gpsCollar button programming device for GPS Store versions
+		private void ProgramGpsCollar_Click(object sender, System.EventArgs e)
+		{
+			#region Iridium
+			//If Iridium collar programming function here
+			//Regardless of model, this is the programming function fired from the iridium programming button
+			if ((ProductModel.Text == "Iridium G2110E2") ||
+				(ProductModel.Text == "Iridium G2110E2H") ||
+				(ProductModel.Text == "Iridium G5-2DH") ||
+				(ProductModel.Text == "Iridium G5-2D") ||
+				(ProductModel.Text == "Iridium G5-D") ||
+				(ProductModel.Text == "Iridium G5-2A") ||
+				(ProductModel.Text == "Iridium G5-L2A") ||
+				(ProductModel.Text == "Iridium G5-LD") ||
+				(ProductModel.Text == "Iridium G5-LC") ||
+				(ProductModel.Text == "Iridium G5-T2A") ||
+				(ProductModel.Text == "Iridium G5M-2D") ||
+				(ProductModel.Text == "Iridium G5M-D") ||
+				(ProductModel.Text == "Iridium G5M-2A"))
+			{
+				SerialPort collar;
+				int returner = 0;
+				int collarInt, jdate;
+				string dId;
+				string sId = "";
+				string cId = "";
+				bool ack = false;
+				string galvefenProdType = "";
+				int siteIndexBaseline = 0;
+				int siteIndexCurrent = 0;
+				string siteIndexCurrentByte = "";
+				string dbhCurrent = "";
+				int dbhCurrentInt = 0;
+				System.DateTime date;
+				byte[] buffer = new byte[64];
+				int returnVal;
+				string phoneSched = "000";
+				string phoneMailSched = "00";
+				string phoneMailSchedOn = "0";
+				string textAutoPos = "1";
+				string textMailSchedYes = "0";
+				string textGpsTestYes = "1";
+				string mortality = "None";
+				string EmailSched1Str = "000";
+				string EmailSched2Str = "000";
+				string EmailSched3Str = "000";
+				string Email1HourStart = "00";
+				string Email1HourStop = "00";
+				string Email1Interval = "00";
+				string Email2HourStart = "00";
+				string Email2HourStop = "00";
+				string Email2Interval = "00";
+				string Email3HourStart = "00";
+				string Email3HourStop = "00";
+				string Email3Interval = "00";
+				string alternateFixIntervalMinutes = "000";
+				string durationAlternateFixIntervalHours = "00";
+				bool idcheck = true;
+
+				if (SerPort.Text == "")
+				{
+					MessageBox.Show("Choose a Serial Port to use!", "Choose Port");
+				}
+				if (SerPort.Text != "")
+				{
+					//Create an XML file to store CollarOptions Settings
+					xtw = new XmlTextWriter(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml", null);
+					xtw.WriteStartDocument();
+					xtw.WriteStartElement("ProgramOptions");
+					xtw.WriteStartElement("Options");
+					xtw.WriteElementString("Terrain", "None");
+					xtw.WriteElementString("TimeZone", "None");
+					xtw.WriteElementString("VhfTimeOn", "00:00");
+					xtw.WriteElementString("VhfTimeOff", "00:00");
+					xtw.WriteElementString("Mortality", "No");
+					xtw.WriteElementString("Frequency", "000.000");
+					xtw.WriteElementString("Activity", "Entire time between fixes");
+					xtw.WriteElementString("BreakOffCollarAutomaticallyOnLowBattery", "Yes");
+					xtw.WriteElementString("CollarID", gpsCollarID.Text);
+					xtw.WriteElementString("SatelliteTransmitInterval", "000");				//also known as phoneSched or TS
+					xtw.WriteElementString("MortalityTime", "00");							//also known as phoneMailSched or TM
+					xtw.WriteElementString("ProductModel", ProductModel.Text);
+
+					xtw.WriteElementString("FixSchedules", "1");
+					xtw.WriteElementString("FirstSchedJDayStart", "001");
+					xtw.WriteElementString("FirstSchedFirstFix", "00");
+					xtw.WriteElementString("FirstSchedFixInterval", "01");
+					xtw.WriteElementString("FirstSchedLastFix", "23");
+
+					xtw.WriteElementString("SecondSchedJDayStart", "000");
+					xtw.WriteElementString("SecondSchedFirstFix", "00");
+					xtw.WriteElementString("SecondSchedFixInterval", "00");
+					xtw.WriteElementString("SecondSchedLastFix", "00");
+
+					xtw.WriteElementString("ThirdSchedJDayStart", "000");
+					xtw.WriteElementString("ThirdSchedFirstFix", "00");
+					xtw.WriteElementString("ThirdSchedFixInterval", "00");
+					xtw.WriteElementString("ThirdSchedLastFix", "00");
+
+					xtw.WriteElementString("Event", "None");
+					xtw.WriteElementString("AlternateFixIntervalMinutes", "000");
+					xtw.WriteElementString("DurationAlternateFixIntervalHours", "00");
+
+					xtw.WriteEndElement(); //Options
+					xtw.WriteEndElement(); //ProgramOptions
+
+					xtw.WriteEndDocument();
+					xtw.Flush();
+					xtw.Close();
+
+					// jday is two-digit year plus zero-padded day of year. For example, 2024 day 5
+					// gives "24005".
+					string jday = System.DateTime.Today.Year.ToString().Substring(2, 2) + System.DateTime.Today.DayOfYear.ToString("000");
+					Form FrmData = new FormGpsStep1(this.gpsCollarID.Text, this.ProductModel.Text);
+
+					this.Visible = false;
+
+					// Show FrmData as a modal dialog and determine its DialogResult.
+					FrmData.ShowDialog();
+					// OK and No both just show this form again. Only Yes goes on to talk to a
+					// collar.
+					if (FrmData.DialogResult == DialogResult.OK)
+					{
+						this.Visible = true;
+					}
+					if (FrmData.DialogResult == DialogResult.No)
+					{
+						this.Visible = true;
+					}
+					if (FrmData.DialogResult == DialogResult.Yes)
+					{
+						FrmData.Dispose();
+						// Each pass through this loop is one whole attempt on one collar. It
+						// repeats only when a later step sets idcheck back to true, which happens
+						// when the user answers Yes on FrmTryAgain or frmMoreCollars.
+						while (idcheck)
+						{
+							idcheck = false;
+							this.Visible = true; //need to bring the mainmenu window to the user when the collar program works
+
+							// State 1 sets the normal bar colour. Error paths set state 2.
+							ModifyProgressBarColor.SetState(progressBar.ProgressBar, 1);
+
+							// The link is fixed at 57600 baud with no handshake, and DTR and RTS
+							// are held low.
+							collar = new SerialPort(this.SerPort.Text, 57600);
+							collar.ReadTimeout = 1500;
+							collar.WriteTimeout = 100;
+							collar.DtrEnable = false;
+							collar.RtsEnable = false;
+							collar.Handshake = Handshake.None;
+							this.status.Visible = true;
+							this.progressBar.Value = 0;
+							collar.Open();
+							returner = 0;
+							while (returner < 10)
+							{
+								try
+								{
+									Application.DoEvents();
+									// Hiding the status panel by closing it is how the user
+									// aborts. 14 leaves the loop without matching any result
+									// branch.
+									if (!this.status.Visible)
+									{
+										returner = 14;
+									} //user hit the visible X to close the window and abort everything
+
+									// "HHH" is sent on every try until the collar answers.
+									// ReadTimeout is 1500 ms, so ten silent tries wait about 15
+									// seconds for the magnet swipe.
+									collar.Write("HHH");
+									collarInt = collar.ReadChar();
+
+									// 70 is 'F', which this code treats as a wrong port. 83 is
+									// 'S', which leads on to the ID reads. 65 is 'A', which means
+									// the collar already holds data. 14 ends the loop without
+									// matching any of the result branches below.
+									if (collarInt == 70)
+									{
+										//wrong serial port chosen
+										MessageBox.Show("Check the Serial Port Selection.", "Wrong Serial Port");
+										returner = 14;
+									}
+
+									if (collarInt == 83)
+									{
+										collar.DiscardOutBuffer();
+										//will take time for the vhf write if on before response
+
+										collar.ReadTimeout = 10000;
+										collar.WriteTimeout = 10000;
+										this.labelProgress.Text = "Getting Gps Collar Identification!";
+										this.labelProgress.Visible = true;
+										this.progressBar.Visible = true;
+										this.Refresh();
+										if (this.progressBar.Value < 100)
+											progressBar.PerformStep();
+										if (this.progressBar.Value >= 100)
+											this.progressBar.Value = 0;
+
+										XmlDocument xmlDoc = new XmlDocument();
+										xmlDoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
+										// The reads below are positional. They assume Options
+										// keeps the element order written above: 0 Terrain, 2
+										// VhfTimeOn, 3 VhfTimeOff, 9 SatelliteTransmitInterval, up
+										// to 27 DurationAlternateFixIntervalHours. Inserting or
+										// reordering an element shifts every index. VhfTimeOn
+										// "06:00" gives an hour of 6 here.
+										siteIndexBaseline = System.Convert.ToInt16(xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[2].ChildNodes[0].Value.Substring(0, 2));
+										// The VhfTimeOff hour, taken from the first two
+										// characters, so "18:00" gives 18. Together with
+										// siteIndexBaseline it sets the beep window reported at
+										// the end.
+										dbhCurrentInt = System.Convert.ToInt16(xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[3].ChildNodes[0].Value.Substring(0, 2));
+										phoneMailSchedOn = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[4].ChildNodes[0].Value;
+										textAutoPos = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[6].ChildNodes[0].Value;
+										textMailSchedYes = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[7].ChildNodes[0].Value;
+										phoneSched = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[9].ChildNodes[0].Value;
+										phoneMailSched = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[10].ChildNodes[0].Value;
+										textGpsTestYes = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[12].ChildNodes[0].Value;
+										EmailSched1Str = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[13].ChildNodes[0].Value;
+										Email1HourStart = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[14].ChildNodes[0].Value;
+										Email1HourStop = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[15].ChildNodes[0].Value;
+										Email1Interval = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[16].ChildNodes[0].Value;
+										EmailSched2Str = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[17].ChildNodes[0].Value;
+										Email2HourStart = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[18].ChildNodes[0].Value;
+										Email2HourStop = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[19].ChildNodes[0].Value;
+										Email2Interval = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[20].ChildNodes[0].Value;
+										EmailSched3Str = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[21].ChildNodes[0].Value;
+										Email3HourStart = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[22].ChildNodes[0].Value;
+										Email3HourStop = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[23].ChildNodes[0].Value;
+										Email3Interval = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[24].ChildNodes[0].Value;
+										mortality = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[25].ChildNodes[0].Value;
+										alternateFixIntervalMinutes = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value;
+										durationAlternateFixIntervalHours = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[27].ChildNodes[0].Value;
+
+										galvefenProdType = "78";
+										// Terrain picks a two-character code that is sent to the
+										// collar. It stays "78" for any value not listed,
+										// including "None".
+										switch (xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[0].ChildNodes[0].Value)
+										{
+											case "OpenField/LowBrush":
+												galvefenProdType = "3C";
+												break;
+											case "Forest":
+												galvefenProdType = "78";
+												break;
+											case "HeavyCanopy":
+												galvefenProdType = "B4";
+												break;
+										}
+										dbhCurrent = dbhCurrentInt.ToString("00");
+										siteIndexCurrentByte = siteIndexBaseline.ToString("00");
+
+										try
+										{
+											// Each ID character is turned into digits by
+											// subtracting 48 ('0'). A non-digit character gives a
+											// multi-digit or negative number, so the string can be
+											// longer than six characters.
+											sId = System.Convert.ToString((collar.ReadChar()) - 48);
+											sId = sId + System.Convert.ToString((collar.ReadChar()) - 48);
+											sId = sId + System.Convert.ToString((collar.ReadChar()) - 48);
+											sId = sId + System.Convert.ToString((collar.ReadChar()) - 48);
+											sId = sId + System.Convert.ToString((collar.ReadChar()) - 48);
+											sId = sId + System.Convert.ToString((collar.ReadChar()) - 48);
+										}
+										catch (TimeoutException)
+										{
+											returner = 13;
+										}
+
+										try
+										{
+											cId = System.Convert.ToString((collar.ReadChar()) - 48);
+											cId = cId + System.Convert.ToString((collar.ReadChar()) - 48);
+											cId = cId + System.Convert.ToString((collar.ReadChar()) - 48);
+											cId = cId + System.Convert.ToString((collar.ReadChar()) - 48);
+											cId = cId + System.Convert.ToString((collar.ReadChar()) - 48);
+											cId = cId + System.Convert.ToString((collar.ReadChar()) - 48);
+											returner = 11;
+										}
+										catch (TimeoutException)
+										{
+											returner = 13;
+										}
+									}
+
+									if (collarInt == 65)
+									{
+										returner = 12;
+									}
+								}
+								catch (TimeoutException) // come here if there is no response - try again
+								{
+									returner = returner + 1;
+
+									//continue and try it again...
+									this.labelProgress.Text = "Swipe magnet to begin.";
+									this.labelProgress.Visible = true;
+									this.progressBar.Visible = true;
+									this.Refresh();
+
+									if (this.progressBar.Value < 100)
+										this.progressBar.PerformStep();
+									if (this.progressBar.Value >= 100)
+										this.progressBar.Value = 0;
+								}
+							}
+
+							//Program here
+							if (returner == 10) // there is no response from the gps collar
+							{
+								this.labelProgress.Text = "";
+								this.status.Visible = false;
+								MessageBox.Show("No Response from GPS Collar!", "Communication Error");
+								Form tryAgain = new FrmTryAgain();
+								tryAgain.ShowDialog();
+								if (tryAgain.DialogResult == DialogResult.Yes)
+								{
+									idcheck = true;
+								}
+								collar.Close();
+							}
+
+							if (returner == 15) // there is no response from the GPS Sat
+							{
+								MessageBox.Show("Communication Attempt Ended", "Aborting Attempt");
+								Form tryAgain = new FrmTryAgain();
+								tryAgain.ShowDialog();
+								if (tryAgain.DialogResult == DialogResult.Yes)
+								{
+									idcheck = true;
+								}
+								collar.Close();
+							}
+
+							if (returner == 12) // data on collar
+							{
+								this.labelProgress.Text = "";
+								this.status.Visible = false;
+								MessageBox.Show("GPS Collar has data stored. Please erase the Collar before programming!", "Data Stored");
+								Form tryAgain = new FrmTryAgain();
+								tryAgain.ShowDialog();
+								if (tryAgain.DialogResult == DialogResult.Yes)
+								{
+									idcheck = true;
+								}
+								collar.Close();
+							}
+							if (returner == 13)
+							{
+								this.labelProgress.Text = "";
+								this.status.Visible = false;
+								MessageBox.Show("Error Getting GPS Collar Identification!", "Error");
+								Form tryAgain = new FrmTryAgain();
+								tryAgain.ShowDialog();
+								if (tryAgain.DialogResult == DialogResult.Yes)
+								{
+									idcheck = true;
+								}
+								collar.Close();
+							}
+
+							if (returner == 11)
+							{
+								XmlDocument xmlSitesDoc = new XmlDocument();
+								xmlSitesDoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
+
+								this.labelProgress.Text = "Preparing Upload to GPS Collar " + sId;
+								this.labelProgress.Visible = true;
+								this.progressBar.Visible = true;
+								this.Refresh();
+								if (this.progressBar.Value < 100)
+									this.progressBar.PerformStep();
+								if (this.progressBar.Value >= 100)
+									this.progressBar.Value = 0;
+								returner = 0;
+								// Reads are repeated until the collar sends 254. Any exception,
+								// not only a timeout, counts as one of the ten allowed misses.
+								while (returner < 10) // there is no response from the gps sat - data on sat, do not write
+								{
+									try
+									{
+										collarInt = collar.ReadByte();
+										if (collarInt == 254)// response for flash is good and direction
+										{
+											ack = true;
+											returner = 11;
+										}
+									}
+									catch
+									{
+										returner = returner + 1;
+									}
+								}
+								if (returner == 10)
+								{
+									ack = false;
+									this.labelProgress.Text = "";
+									this.status.Visible = false;
+									MessageBox.Show("Error on Flash Erase. If you have fawns running put on their magnets, they will interfere with your programming.", "Error");
+									Form tryAgain = new FrmTryAgain();
+									tryAgain.ShowDialog();
+									if (tryAgain.DialogResult == DialogResult.Yes)
+									{
+										idcheck = true;
+									}
+									collar.Close();
+								}
+								if (returner == 11)
+								{
+									if (ack) // there is a response
+									{
+										try
+										{
+											// The write order below is the record layout the
+											// collar expects, and it is echoed back field by field
+											// in the same order. The resend block at 528 and the
+											// echo checks must be kept in step with it.
+											dId = "";
+											collar.Write("A");
+											collar.Write(siteIndexCurrentByte);
+											collar.Write(dbhCurrent);
+											collar.Write(galvefenProdType);    // production model
+											// siteIndexCurrent is never changed from 0 here, so
+											// this always sends "0" followed by "0". The echo
+											// check further down reads two digits for the same
+											// reason.
+											if (siteIndexCurrent < 10) // need to place 0 in front for byte conversion after is read
+											{
+												collar.Write("0");
+											}
+
+											collar.Write(System.Convert.ToString(siteIndexCurrent));
+
+											if (textAutoPos == "15 minutes prior to fix")
+											{
+												textAutoPos = "1";
+											}
+											else
+											{
+												textAutoPos = "0";
+											}
+											collar.Write(textAutoPos); // text of gps good code
+
+											//4 bits on / off when parsed out
+											//Yes fast = 10
+											//Yes slow = 01
+											//No = 00
+											if (phoneMailSchedOn == "No")
+											{
+												phoneMailSchedOn = "0";
+											}
+											if (phoneMailSchedOn == "Yes slow")
+											{
+												phoneMailSchedOn = "1";
+											}
+											if (phoneMailSchedOn == "Yes fast")
+											{
+												phoneMailSchedOn = "2";
+											}
+
+
+											//this is the beep
+											collar.Write(phoneMailSchedOn); // beep
+
+
+											if (textMailSchedYes == "No")
+											{
+												textMailSchedYes = "0";
+											}
+											else
+											{
+												textMailSchedYes = "1";
+											}
+											collar.Write(textMailSchedYes);
+
+											collar.Write(phoneSched); // phone schedule
+											// MortalityTime goes out as one hex digit. "10" is
+											// sent as "A" and "12" as "C". Any other value sends
+											// nothing, which shifts every later field by one
+											// character.
+											if (phoneMailSched == "00")
+											{
+												collar.Write("0");
+											}
+											if (phoneMailSched == "04")
+											{
+												collar.Write("4");
+											}
+											if (phoneMailSched == "06")
+											{
+												collar.Write("6");
+											}
+											if (phoneMailSched == "08")
+											{
+												collar.Write("8");
+											}
+											if (phoneMailSched == "10")
+											{
+												collar.Write("A");
+											}
+											if (phoneMailSched == "12")
+											{
+												collar.Write("C");
+											}
+
+											collar.Write(textGpsTestYes); // text of gps code
+
+											// Each email schedule day value is padded with a
+											// leading "0", so "001" goes out as "0001".
+											collar.Write("0" + EmailSched1Str);
+											collar.Write(Email1HourStart);
+											collar.Write(Email1HourStop);
+											collar.Write(Email1Interval);
+
+											collar.Write("0" + EmailSched2Str);
+											collar.Write(Email2HourStart);
+											collar.Write(Email2HourStop);
+											collar.Write(Email2Interval);
+
+											collar.Write("0" + EmailSched3Str);
+											collar.Write(Email3HourStart);
+											collar.Write(Email3HourStop);
+											collar.Write(Email3Interval);
+
+											// The event block is always five characters wide.
+											// "None" sends five zeros. "Vit" and "GeoFencing" send
+											// a type digit, two minute digits and two more
+											// characters. Only the first two characters of the
+											// minutes are sent, so "030" goes out as "03".
+											if (mortality == "None")
+											{
+												collar.Write("00000");
+											}
+											if (mortality == "Vit")
+											{
+												collar.Write("1");
+												collar.Write(alternateFixIntervalMinutes.Substring(0, 2));
+												collar.Write(durationAlternateFixIntervalHours);
+											}
+											if (mortality == "GeoFencing")
+											{
+												collar.Write("5");
+												collar.Write(alternateFixIntervalMinutes.Substring(0, 2));
+												// The geofence alert choice is packed as two flags:
+												// entering is the first digit and leaving is the
+												// second. "AlertsForBoth" therefore sends "11".
+												if (durationAlternateFixIntervalHours == "NoAlerts")
+												{
+													collar.Write("00");
+												}
+												if (durationAlternateFixIntervalHours == "AlertsEnteringPolygons")
+												{
+													collar.Write("10");
+												}
+												if (durationAlternateFixIntervalHours == "AlertsLeavingPolygons")
+												{
+													collar.Write("01");
+												}
+												if (durationAlternateFixIntervalHours == "AlertsForBoth")
+												{
+													collar.Write("11");
+												}
+											}
+
+											// This first byte after the record is either 77, which
+											// asks for a resend, or the first echoed digit of the
+											// site index. It is reused by the check at 654.
+											returner = collar.ReadByte(); // looking for the ack
+
+											// The resend repeats the record without the leading
+											// "A". The mapping blocks are re-run, but by then the
+											// values are already codes. textAutoPos is forced to
+											// "0" at this point, because "1" no longer equals the
+											// label it tests for.
+											if (returner == 77) // programming error fixed by resending
+											{
+												collar.Write(siteIndexCurrentByte);
+												collar.Write(dbhCurrent);
+												collar.Write(galvefenProdType);    // production model
+												if (siteIndexCurrent < 10)
+												{
+													collar.Write("0");
+												}
+												collar.Write(System.Convert.ToString(siteIndexCurrent));
+
+												if (textAutoPos == "15 minutes prior to fix")
+												{
+													textAutoPos = "1";
+												}
+												else
+												{
+													textAutoPos = "0";
+												}
+												collar.Write(textAutoPos);
+
+												//4 bits on / off when parsed out
+												//Yes fast = 10
+												//Yes slow = 01
+												//No = 00
+												if (phoneMailSchedOn == "No")
+												{
+													phoneMailSchedOn = "0";
+												}
+												if (phoneMailSchedOn == "Yes slow")
+												{
+													phoneMailSchedOn = "1";
+												}
+												if (phoneMailSchedOn == "Yes fast")
+												{
+													phoneMailSchedOn = "2";
+												}
+												collar.Write(phoneMailSchedOn);
+
+
+												if (textMailSchedYes == "No")
+												{
+													textMailSchedYes = "0";
+												}
+												else
+												{
+													textMailSchedYes = "1";
+												}
+												collar.Write(textMailSchedYes);
+
+												collar.Write(phoneSched);
+												if (phoneMailSched == "00")
+												{
+													collar.Write("0");
+												}
+												if (phoneMailSched == "04")
+												{
+													collar.Write("4");
+												}
+												if (phoneMailSched == "06")
+												{
+													collar.Write("6");
+												}
+												if (phoneMailSched == "08")
+												{
+													collar.Write("8");
+												}
+												if (phoneMailSched == "10")
+												{
+													collar.Write("A");
+												}
+												if (phoneMailSched == "12")
+												{
+													collar.Write("C");
+												}
+												collar.Write(textGpsTestYes);
+
+												collar.Write("0" + EmailSched1Str);
+												collar.Write(Email1HourStart);
+												collar.Write(Email1HourStop);
+												collar.Write(Email1Interval);
+
+												collar.Write("0" + EmailSched2Str);
+												collar.Write(Email2HourStart);
+												collar.Write(Email2HourStop);
+												collar.Write(Email2Interval);
+
+												collar.Write("0" + EmailSched3Str);
+												collar.Write(Email3HourStart);
+												collar.Write(Email3HourStop);
+												collar.Write(Email3Interval);
+
+												if (mortality == "None")
+												{
+													collar.Write("00000");
+												}
+												if (mortality == "Vit")
+												{
+													collar.Write("1");
+													collar.Write(alternateFixIntervalMinutes.Substring(0, 2));
+													collar.Write(durationAlternateFixIntervalHours);
+												}
+												if (mortality == "GeoFencing")
+												{
+													collar.Write("5");
+													collar.Write(alternateFixIntervalMinutes.Substring(0, 2));
+													if (durationAlternateFixIntervalHours == "NoAlerts")
+													{
+														collar.Write("00");
+													}
+													if (durationAlternateFixIntervalHours == "AlertsEnteringPolygons")
+													{
+														collar.Write("10");
+													}
+													if (durationAlternateFixIntervalHours == "AlertsLeavingPolygons")
+													{
+														collar.Write("01");
+													}
+													if (durationAlternateFixIntervalHours == "AlertsForBoth")
+													{
+														collar.Write("11");
+													}
+												}
+												returner = collar.ReadByte();
+											}
+
+											// Echo digits are rebuilt the same way as the IDs, as
+											// byte minus 48.
+											dId = dId + System.Convert.ToString((returner - 48));
+											returner = collar.ReadByte();
+											dId = dId + System.Convert.ToString((returner - 48));
+
+
+											if (dId == siteIndexCurrentByte) //check for receipt of site index first
+											{
+												try
+												{
+													dId = "";
+													returner = collar.ReadByte();
+													dId = dId + System.Convert.ToString((returner - 48));
+													returner = collar.ReadByte();
+													dId = dId + System.Convert.ToString((returner - 48));
+													if (dId == dbhCurrent) //check for receipt of DBH
+													{
+														try
+														{
+															dId = "";
+															// The expected echo is rewritten to match the
+															// byte-minus-48 decoding of hex letters. For "3C",
+															// '3' gives 3 and 'C' (67) gives 19, so the expected
+															// echo is "319". For "B4", 'B' (66) gives 18, so it
+															// is "184". "78" decodes unchanged.
+															if (galvefenProdType == "3C")
+															{
+																galvefenProdType = "319";
+															}
+															if (galvefenProdType == "B4")
+															{
+																galvefenProdType = "184";
+															}
+															returner = collar.ReadByte();
+															dId = dId + System.Convert.ToString((returner - 48));
+															returner = collar.ReadByte();
+															dId = dId + System.Convert.ToString((returner - 48));
+															if (dId == galvefenProdType) //check for receipt of prod model
+															{
+																try
+																{
+																	dId = "";
+																	returner = collar.ReadByte();
+																	dId = dId + System.Convert.ToString((returner - 48));
+																	// A leading "0" is dropped so that the two echoed
+																	// digits compare equal to siteIndexCurrent written
+																	// without padding. For 0 this means "00" becomes
+																	// "0".
+																	if (dId == "0")
+																	{
+																		dId = "";
+																	}
+																	returner = collar.ReadByte();
+																	dId = dId + System.Convert.ToString((returner - 48));
+																	if (dId == System.Convert.ToString(siteIndexCurrent))
+																	{
+																		try
+																		{
+																			//check for text gps good code and beep
+																			dId = "";
+																			returner = collar.ReadChar();
+																			dId = dId + System.Convert.ToString((returner - 48));
+																			returner = collar.ReadChar();
+																			dId = dId + System.Convert.ToString((returner - 48));
+																			returner = collar.ReadChar();
+																			dId = dId + System.Convert.ToString((returner - 48));
+																			// Three single-digit flags are echoed together. For
+																			// example, auto-position "1", beep "2" and text-mail
+																			// "0" must come back as "120".
+																			if (dId == textAutoPos + phoneMailSchedOn + textMailSchedYes)
+																			{
+																				try
+																				{
+																					dId = "";
+																					returner = collar.ReadChar();
+																					dId = dId + System.Convert.ToString((returner - 48));
+																					returner = collar.ReadChar();
+																					dId = dId + System.Convert.ToString((returner - 48));
+																					returner = collar.ReadChar();
+																					dId = dId + System.Convert.ToString((returner - 48));
+
+																					if (dId == phoneSched)
+																					{
+																						//check for receipt of phoneSched
+																						try
+																						{
+																							dId = "";
+																							returner = collar.ReadChar();
+																							//0, 4, 6, 8, 10 or 12
+																							if (returner == 48 || returner == 52 || returner == 54 ||
+																								returner == 56 || returner == 65 || returner == 67)
+																							{
+																								ack = true;
+
+																								if (mortality == "GeoFencing")
+																								{
+																									// For a geofence, success waits on the polygon
+																									// upload and its reply. ack is cleared until the
+																									// collar answers 53 ('5').
+																									ack = false;
+																									XmlDocument xmlPolyourineDoc = new XmlDocument();
+																									xmlPolyourineDoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsPolygons.xml");
+																									// A copy of the polygon file is kept under the
+																									// collar's sId before upload.
+																									xmlPolyourineDoc.Save(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsPolygons" + sId + ".xml");
+
+																									// The upload has a fixed size: 10 polygons of 42
+																									// points, 4 bytes each, which is 1680 bytes. Every
+																									// slot is sent, including empty ones.
+																									for (int polygon = 0; polygon < 10; polygon++)
+																									{
+																										for (int point = 0; point < 42; point++)
+																										{
+																											try
+																											{
+																												string polyCoordinates = xmlPolyourineDoc.DocumentElement.ChildNodes[polygon].ChildNodes[point].ChildNodes[0].Value;
+																												Single latitude;
+																												if (polyCoordinates == "None")
+																												{
+																													latitude = 0.0f;
+																												}
+																												else
+																												{
+																													// The text is split at the first '.', and the
+																													// fraction is applied with the sign of the whole
+																													// part. "-12.5" gives -12, then -12 - 5/10 = -12.5.
+																													// "45.25" gives 45 + 25/100 = 45.25. A value with no
+																													// '.' throws, which is not caught here.
+																													latitude = System.Convert.ToSingle(polyCoordinates.Substring(0, polyCoordinates.IndexOf(".")));
+																													polyCoordinates = polyCoordinates.Substring(polyCoordinates.IndexOf(".") + 1, polyCoordinates.Length - polyCoordinates.IndexOf(".") - 1);
+																													if (latitude < 0)
+																													{
+																														latitude = latitude - System.Convert.ToSingle(polyCoordinates) / System.Convert.ToSingle(Math.Pow(10, polyCoordinates.Length));
+																													}
+																													else
+																													{
+																														latitude = latitude + System.Convert.ToSingle(polyCoordinates) / System.Convert.ToSingle(Math.Pow(10, polyCoordinates.Length));
+																													}
+																												}
+																												byte[] floatN = BitConverter.GetBytes(latitude);
+																												// A value of 0, including "None", is sent as four
+																												// 0xFF bytes instead of float bytes.
+																												if (latitude == 0)
+																												{
+																													buffer[0] = 0x00FF;
+																													buffer[1] = 0x00FF;
+																													buffer[2] = 0x00FF;
+																													buffer[3] = 0x00FF;
+																												}
+																												else
+																												{
+																													// The bytes are reversed from BitConverter order. On
+																													// a little-endian host this sends the float most
+																													// significant byte first.
+																													buffer[0] = floatN[3];
+																													buffer[1] = floatN[2];
+																													buffer[2] = floatN[1];
+																													buffer[3] = floatN[0];
+																													// For this one model, two specific float bit
+																													// patterns are replaced by a repeated marker byte.
+																													// The comparison is on raw bytes, so it only matches
+																													// those exact values.
+																													if (ProductModel.Text == "Iridium G2110E2" && floatN[0] == 227 && floatN[1] == 56)
+																													{
+																														if (floatN[2] == 222 && floatN[3] == 66)
+																														{
+																															buffer[0] = 1;
+																															buffer[1] = 1;
+																															buffer[2] = 1;
+																															buffer[3] = 1;
+																														}
+																														if (floatN[2] == 94 && floatN[3] == 67)
+																														{
+																															buffer[0] = 2;
+																															buffer[1] = 2;
+																															buffer[2] = 2;
+																															buffer[3] = 2;
+																														}
+																													}
+																												}
+																												collar.Write(buffer, 0, 4);
+																											}
+																											catch (TimeoutException)
+																											{
+																												ModifyProgressBarColor.SetState(progressBar.ProgressBar, 2);
+																												ack = false;
+																												MessageBox.Show("Error in Programming GPS Collar!", "Timeout Error");
+																												// These assignments end both loops after a timeout.
+																												// The break then leaves the point loop.
+																												point = 42;
+																												polygon = 10;
+																												Form tryAgain = new FrmTryAgain();
+																												tryAgain.ShowDialog();
+																												if (tryAgain.DialogResult == DialogResult.Yes)
+																												{
+																													idcheck = true;
+																												}
+																												collar.Close();
+																												this.labelProgress.Text = "";
+																												this.status.Visible = false;
+																												break;
+																											}
+																										}
+																									}
+
+																									int readAttempts = 0;
+																									returner = 0;
+
+																									// At most two reads are made, 10 s each. Any nonzero
+																									// byte ends the wait. 53 ('5') means the polygons
+																									// were accepted, and 50 ('2') means they were
+																									// rejected. Any other value leaves ack false and
+																									// shows no message.
+																									while (readAttempts < 2) // there is no response from the gps sat - data on sat, do not write
+																									{
+																										try
+																										{
+																											returner = collar.ReadByte();
+																											if (returner > 0)// response for GEoFencing is good or bad
+																											{
+																												readAttempts = 2;
+																											}
+																										}
+																										catch (TimeoutException)
+																										{
+																											readAttempts = readAttempts + 1;
+																										}
+																									}
+																									if (returner == 53)// there is a response
+																									{
+																										ack = true;
+																									}
+
+																									if (returner == 50)// there is a response
+																									{
+																										this.labelProgress.Text = "";
+																										this.status.Visible = false;
+																										MessageBox.Show("Error in programming gps collar, error on Polygons", "Error");
+																										Form tryAgain = new FrmTryAgain();
+																										tryAgain.ShowDialog();
+																										if (tryAgain.DialogResult == DialogResult.Yes)
+																										{
+																											idcheck = true;
+																										}
+																										collar.Close();
+																									}
+
+																								}
+																							}
+																						}
+																						catch (TimeoutException ex)// there is no response - try again
+																						{
+																							ack = false;
+																							this.labelProgress.Text = "";
+																							this.status.Visible = false;
+																							MessageBox.Show("Error on Program Options", "Error");
+																							collar.Close();
+																							if (MessageBox.Show("Would you like to run a diagnostic?", "Diagnostics", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
+																							{
+																								dialogdiagon = true;
+																								this.Diagnostics_Click(sender, e);
+																								if (dialogdiagon)
+																								{
+																									dialogdiagon = false;
+																									// This break leaves the while (idcheck) loop, so
+																									// when the diagnostic runs, no retry is offered.
+																									break;
+																								}
+																							}
+																							Form tryAgain = new FrmTryAgain();
+																							tryAgain.ShowDialog();
+																							if (tryAgain.DialogResult == DialogResult.Yes)
+																							{
+																								idcheck = true;
+																							}
+																							Console.WriteLine(ex);
+																						}
+																					}
+																				}
+																				catch (TimeoutException ex) // there is no response - try again
+																				{
+																					ack = false;
+																					this.labelProgress.Text = "";
+																					this.status.Visible = false;
+																					MessageBox.Show("Error on Program Options", "Error");
+																					collar.Close();
+																					if (MessageBox.Show("Would you like to run a diagnostic?", "Diagnostics", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
+																					{
+																						dialogdiagon = true;
+																						this.Diagnostics_Click(sender, e);
+																						if (dialogdiagon)
+																						{
+																							dialogdiagon = false;
+																							break;
+																						}
+																					}
+																					Form tryAgain = new FrmTryAgain();
+																					tryAgain.ShowDialog();
+																					if (tryAgain.DialogResult == DialogResult.Yes)
+																					{
+																						idcheck = true;
+																					}
+																					Console.WriteLine(ex);
+																				}
+																			}
+																		}
+																		catch (TimeoutException ex)
+																		{
+																			ack = false;
+																			this.labelProgress.Text = "";
+																			this.status.Visible = false;
+																			MessageBox.Show("Error on Program Options", "Error");
+																			collar.Close();
+																			if (MessageBox.Show("Would you like to run a diagnostic?", "Diagnostics", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
+																			{
+																				dialogdiagon = true;
+																				this.Diagnostics_Click(sender, e);
+																				if (dialogdiagon)
+																				{
+																					dialogdiagon = false;
+																					break;
+																				}
+																			}
+																			Form tryAgain = new FrmTryAgain();
+																			tryAgain.ShowDialog();
+																			if (tryAgain.DialogResult == DialogResult.Yes)
+																			{
+																				idcheck = true;
+																			}
+																			Console.WriteLine(ex);
+																		}
+																	}
+																}
+																catch (TimeoutException ex)
+																{
+																	ack = false;
+																	this.labelProgress.Text = "";
+																	this.status.Visible = false;
+																	MessageBox.Show("Error on Program Options", "Error");
+																	collar.Close();
+																	if (MessageBox.Show("Would you like to run a diagnostic?", "Diagnostics", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
+																	{
+																		dialogdiagon = true;
+																		this.Diagnostics_Click(sender, e);
+																		if (dialogdiagon)
+																		{
+																			dialogdiagon = false;
+																			break;
+																		}
+																	}
+																	Form tryAgain = new FrmTryAgain();
+																	tryAgain.ShowDialog();
+																	if (tryAgain.DialogResult == DialogResult.Yes)
+																	{
+																		idcheck = true;
+																	}
+																	Console.WriteLine(ex);
+																}
+															}
+														}
+														catch (TimeoutException ex)
+														{
+															ack = false;
+															this.labelProgress.Text = "";
+															this.status.Visible = false;
+															MessageBox.Show("Error on Program Options", "Error");
+															collar.Close();
+															if (MessageBox.Show("Would you like to run a diagnostic?", "Diagnostics", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
+															{
+																dialogdiagon = true;
+																this.Diagnostics_Click(sender, e);
+																if (dialogdiagon)
+																{
+																	dialogdiagon = false;
+																	break;
+																}
+															}
+															Form tryAgain = new FrmTryAgain();
+															tryAgain.ShowDialog();
+															if (tryAgain.DialogResult == DialogResult.Yes)
+															{
+																idcheck = true;
+															}
+															Console.WriteLine(ex);
+														}
+													}
+													else
+													{
+														ack = false;
+														this.labelProgress.Text = "";
+														this.status.Visible = false;
+														MessageBox.Show("Error on Program Options", "Error");
+														collar.Close();
+														if (MessageBox.Show("Would you like to run a diagnostic?", "Diagnostics", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
+														{
+															dialogdiagon = true;
+															this.Diagnostics_Click(sender, e);
+															if (dialogdiagon)
+															{
+																dialogdiagon = false;
+																break;
+															}
+														}
+														Form tryAgain = new FrmTryAgain();
+														tryAgain.ShowDialog();
+														if (tryAgain.DialogResult == DialogResult.Yes)
+														{
+															idcheck = true;
+														}
+													}
+												}
+												catch (TimeoutException ex)
+												{
+													ack = false;
+													this.labelProgress.Text = "";
+													this.status.Visible = false;
+													MessageBox.Show("Error on Program Options", "Error");
+													collar.Close();
+													if (MessageBox.Show("Would you like to run a diagnostic?", "Diagnostics", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
+													{
+														dialogdiagon = true;
+														this.Diagnostics_Click(sender, e);
+														if (dialogdiagon)
+														{
+															dialogdiagon = false;
+															break;
+														}
+													}
+													Form tryAgain = new FrmTryAgain();
+													tryAgain.ShowDialog();
+													if (tryAgain.DialogResult == DialogResult.Yes)
+													{
+														idcheck = true;
+													}
+													Console.WriteLine(ex);
+												}
+											}
+											else
+											{
+												ack = false;
+												this.labelProgress.Text = "";
+												this.status.Visible = false;
+												MessageBox.Show("Error on Program Options", "Error");
+												collar.Close();
+												if (MessageBox.Show("Would you like to run a diagnostic?", "Diagnostics", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
+												{
+													dialogdiagon = true;
+													this.Diagnostics_Click(sender, e);
+													if (dialogdiagon)
+													{
+														dialogdiagon = false;
+														break;
+													}
+												}
+												Form tryAgain = new FrmTryAgain();
+												tryAgain.ShowDialog();
+												if (tryAgain.DialogResult == DialogResult.Yes)
+												{
+													idcheck = true;
+												}
+											}
+										}
+										catch (TimeoutException ex)
+										{
+											ack = false;
+											this.labelProgress.Text = "";
+											this.status.Visible = false;
+											MessageBox.Show("Error on Program Options", "Error");
+											collar.Close();
+											if (MessageBox.Show("Would you like to run a diagnostic?", "Diagnostics", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
+											{
+												dialogdiagon = true;
+												this.Diagnostics_Click(sender, e);
+												if (dialogdiagon)
+												{
+													dialogdiagon = false;
+													break;
+												}
+											}
+											Form tryAgain = new FrmTryAgain();
+											tryAgain.ShowDialog();
+											if (tryAgain.DialogResult == DialogResult.Yes)
+											{
+												idcheck = true;
+											}
+											Console.WriteLine(ex);
+										}
+									}
+								}
+
+								// The clock is set only after every echo has matched. The comment
+								// above says the collar does not keep correct time without this
+								// step.
+								if (ack)// there is good programming to the gps collar
+								{
+									//Writing date/time is REQUIRED. otherwise the collar doesn't properly set its time/date
+									date = System.DateTime.UtcNow;
+
+									//send to gps collar
+									try
+									{
+										returnVal = 0;
+										// The frame is five bytes of UTC. For 2024, day 300, 14:07
+										// it is 24, 1, 44, 14, 7, because 300 = 1*256 + 44.
+										buffer[0] = System.Convert.ToByte(System.Convert.ToString(date.Year).Substring(2, 2));  //make a substring 10
+										jdate = System.Convert.ToInt16(date.DayOfYear);  //make a substring 188
+										buffer[1] = System.Convert.ToByte(jdate / 256);  //make a substring 0
+										buffer[2] = System.Convert.ToByte(jdate % 256);  //make a substring 188
+										buffer[3] = System.Convert.ToByte(date.Hour);  //make a substring 22
+										buffer[4] = System.Convert.ToByte(date.Minute);  //make a substring 31
+										collar.Write(buffer, 0, 5);
+										returnVal = collar.ReadByte();
+
+										// One extra byte is allowed before the year echo, to skip
+										// anything the collar sends first.
+										if (returnVal != buffer[0]) //retry past any initialization
+										{
+											returnVal = collar.ReadByte();
+										}
+										if (returnVal == buffer[0])
+										{
+											returnVal = 0;
+											returnVal = collar.ReadByte();
+											// The day of year comes back high byte first and is
+											// rebuilt as high*256 + low.
+											returnVal = (returnVal * 256) + collar.ReadByte();
+											if (returnVal == (buffer[1] * 256) + buffer[2])
+											{
+												returnVal = collar.ReadByte();
+												if (returnVal == buffer[3])
+												{
+													returnVal = collar.ReadByte();
+													if (returnVal == buffer[4])
+													{
+														// ready for last step
+														collar.Write("T"); //program time and start gps collar receiver (Iridium)
+
+														string collarHours = "";
+														// The window is inclusive at both ends, in UTC
+														// hours. A window of 0 to 0 counts as always on.
+														if (date.Hour >= siteIndexBaseline && date.Hour <= dbhCurrentInt || (siteIndexBaseline == 0 && dbhCurrentInt == 0))
+														{
+															collarHours = "Once the Collar is done initializing, the vhf signal will beep at 50ppm.";
+														}
+														else
+														{
+															// The message reports the VHF hours read from the
+															// options file.
+															collarHours = "The vhf signal will not beep this hour. It is scheduled to beep from " + siteIndexBaseline.ToString() + "hours until " + dbhCurrentInt.ToString() + " hours.";
+														}
+
+														//Write a xml file for the collars coodinate settings
+														writeCollarxmlFile(xmlSitesDoc, sId, cId);
+
+														// The bar is stepped by 10 until it reaches 100, so
+														// a successful run always shows a full bar.
+														while (this.progressBar.Value < 100)
+														{
+															this.progressBar.Value = this.progressBar.Value + 10;
+														}
+														Console.Beep();
+														MessageBox.Show("GPS Collar " + sId + " Programming Complete! " +
+															collarHours + Environment.NewLine +
+															"Before deploying, please verify collar schedule options by performing a Diagnostics.", "Upload Successful");
+
+														Form moreCollars = new frmMoreCollars();
+														moreCollars.ShowDialog();
+														if (moreCollars.DialogResult == DialogResult.Yes)
+														{
+															idcheck = true;
+														}
+														collar.Close();
+														this.labelProgress.Text = "";
+														this.status.Visible = false;
+													}
+													else
+													{
+														ModifyProgressBarColor.SetState(progressBar.ProgressBar, 2);
+														MessageBox.Show("Error in Programming GPS Collar!", "Clock Error");
+														Form tryAgain = new FrmTryAgain();
+														tryAgain.ShowDialog();
+														if (tryAgain.DialogResult == DialogResult.Yes)
+														{
+															idcheck = true;
+														}
+														this.labelProgress.Text = "";
+														this.status.Visible = false;
+														collar.Close();
+													}
+												}
+												else
+												{
+													ModifyProgressBarColor.SetState(progressBar.ProgressBar, 2);
+													MessageBox.Show("Error in Programming GPS Collar!", "Clock Error");
+													Form tryAgain = new FrmTryAgain();
+													tryAgain.ShowDialog();
+													if (tryAgain.DialogResult == DialogResult.Yes)
+													{
+														idcheck = true;
+													}
+													this.labelProgress.Text = "";
+													this.status.Visible = false;
+													collar.Close();
+												}
+											}
+											else
+											{
+												ModifyProgressBarColor.SetState(progressBar.ProgressBar, 2);
+												MessageBox.Show("Error in Programming GPS Collar!", "Clock Error");
+												Form tryAgain = new FrmTryAgain();
+												tryAgain.ShowDialog();
+												if (tryAgain.DialogResult == DialogResult.Yes)
+												{
+													idcheck = true;
+												}
+												this.labelProgress.Text = "";
+												this.status.Visible = false;
+												collar.Close();
+											}
+										}
+										else
+										{
+											ModifyProgressBarColor.SetState(progressBar.ProgressBar, 2);
+											MessageBox.Show("Error in Programming GPS Collar!", "Clock Error");
+											Form tryAgain = new FrmTryAgain();
+											tryAgain.ShowDialog();
+											if (tryAgain.DialogResult == DialogResult.Yes)
+											{
+												idcheck = true;
+											}
+											this.labelProgress.Text = "";
+											this.status.Visible = false;
+											collar.Close();
+										}
+									}
+									catch (TimeoutException)
+									{
+										ModifyProgressBarColor.SetState(progressBar.ProgressBar, 2);
+										MessageBox.Show("Error in Programming GPS Collar!", "Clock Error");
+										Form tryAgain = new FrmTryAgain();
+										tryAgain.ShowDialog();
+										if (tryAgain.DialogResult == DialogResult.Yes)
+										{
+											idcheck = true;
+										}
+										this.labelProgress.Text = "";
+										this.status.Visible = false;
+										collar.Close();
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			#endregion
+		}
+	}
+}

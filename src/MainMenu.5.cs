@@ -1,0 +1,2066 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using System.Globalization;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using System.Diagnostics;
+
+namespace GARTEZO
+{
+    public partial class MainMenu : Form
+    {
+        /// <summary>
+        /// Runs the conversion chosen in the dialog on &lt;name&gt;.txt in the fixed GPS folder. At
+        /// most one of the Conversion blocks below runs, and fileLocked is used both as "input not
+        /// usable" and as the loop-exit flag.
+        /// </summary>
+        private void convertData_Click(object sender, EventArgs e)
+        {
+            string lastLine;
+            string fileName = "";
+            string Minute = "0";
+            string holdit, mons, monthName;
+            string latText, lonText;
+            int Year, Day, i, Hour;
+            string mins = "";
+            string secs = "";
+            string jd;
+            int md = 0;
+            int i1;
+            int md4s;
+            ulong altitude = 0;
+            int eyar = 0;
+            int Min = 0;
+            DataConversion myDataConversion = new DataConversion();
+            int Conversion = 0;
+            int formatOut = 0;
+            int myGMTOffset = 0;
+            // If the dialog is cancelled, fileName stays empty. The probe below then fails
+            // silently and no conversion runs.
+            if (myDataConversion.ShowDialog(this) == DialogResult.OK)
+            {
+                Conversion = myDataConversion.GetConversion();
+                fileName = myDataConversion.GetFileName();
+                mins = myDataConversion.GetMins();
+                secs = myDataConversion.GetSecs();
+                altitude = Convert.ToUInt64(myDataConversion.GetAltitude());
+                formatOut = Convert.ToInt32(myDataConversion.GetFormat());
+                myGMTOffset = Convert.ToInt32(myDataConversion.GetGMTOffset());
+                myDataConversion.Dispose();
+            }
+            bool fileLocked = false;
+            try
+            {
+                // The reader is opened and closed only to check that the file exists and can be
+                // read. Every branch below reopens it.
+                new StreamReader("C:\\GarvaRio, Inc.\\GPS\\" + fileName + ".txt").Close();
+            }
+            catch (Exception)
+            {
+                // An empty name means the dialog was cancelled, so no error box is shown in that
+                // case.
+                if (fileName != "")
+                {
+                    MessageBox.Show("File Name error.", "Error");
+                }
+                fileLocked = true;
+            }
+            //added UTM conversion type 7
+            if (fileLocked == false && Conversion == 7)
+            {
+                string dataPath = @"C:\GarvaRio, Inc.\GPS";
+                string outputPath = @"C:\GarvaRio, Inc.\GPS";
+                string inputFile = Path.Combine(dataPath, fileName + ".txt");
+                DateTime now = DateTime.Now;
+                // The name uses the day of year and HHmm, and the writer overwrites. Two runs in
+                // the same minute therefore replace each other's output.
+                string outputFile = Path.Combine(outputPath, string.Format("OUTPUT{0}-{1:HHmm}.txt", now.DayOfYear, now));
+
+                using (StreamReader sr = new StreamReader(inputFile))
+                {
+                    using (StreamWriter sw = new StreamWriter(outputFile, false, Encoding.ASCII))
+                    {
+                        string line0 = sr.ReadLine();
+                        if (line0 != null)
+                        {
+                            // Step 1: Find indexes of Latitude and Longitude columns
+                            string[] headers = line0.Split(',');
+                            int latIdx = -1;
+                            int lonIdx = -1;
+
+                            // The first column whose trimmed, lower-cased name contains "lat"
+                            // becomes latitude. The first containing "lon" or "lng" becomes
+                            // longitude. A header such as "Longitude" matches only the longitude
+                            // test.
+                            for (int col = 0; col < headers.Length; col++)
+                            {
+                                string h = headers[col].Trim().ToLower();
+                                if (latIdx == -1 && (h.Contains("lat") || h == "latitude")) latIdx = col;
+                                if (lonIdx == -1 && (h.Contains("lon") || h.Contains("lng") || h == "longitude")) lonIdx = col;
+                            }
+
+                            // Step 2: Proceed only if both columns are found
+                            if (latIdx > -1 && lonIdx > -1)
+                            {
+                                // Create a new header list
+                                List<string> newHeaderCols = new List<string>();
+
+                                // Keep columns in order and replace Lat/Lon position
+                                for (int col = 0; col < headers.Length; col++)
+                                {
+                                    // Skip old Lat/Lon names, we'll add UTM names in their place
+                                    if (col != latIdx && col != lonIdx)
+                                    {
+                                        // Both coordinate columns are dropped here, and the three
+                                        // UTM columns are then inserted at the index the latitude
+                                        // column had.
+                                        newHeaderCols.Add(headers[col].Trim());
+                                    }
+                                }
+
+                                // Insert UTM X, UTM Y, UTM Zone at the Latitude position
+                                newHeaderCols.InsertRange(latIdx, new string[] { "UTM X", "UTM Y", "UTM Zone" });
+                                sw.WriteLine(string.Join(",", newHeaderCols));
+
+                                // Step 3: Process lines
+                                while (!sr.EndOfStream)
+                                {
+                                    string[] parts = sr.ReadLine().Split(',');
+                                    // Rows too short to reach both coordinate columns, rows with
+                                    // an empty coordinate, and rows that do not parse are all left
+                                    // out of the output without a message.
+                                    if (latIdx < parts.Length && lonIdx < parts.Length)
+                                    {
+                                        string sLat = parts[latIdx]?.Trim();
+                                        string sLon = parts[lonIdx]?.Trim();
+
+                                        if (!string.IsNullOrEmpty(sLat) && !string.IsNullOrEmpty(sLon))
+                                        {
+                                            // A leading '+' is removed before parsing.
+                                            // double.TryParse uses the current culture, so the
+                                            // decimal separator must match the machine's settings.
+                                            string latVal = parts[latIdx].Trim().TrimStart('+');
+                                            string lonVal = parts[lonIdx].Trim().TrimStart('+');
+                                            double workLat, workLon;
+
+                                            if (double.TryParse(latVal, out workLat) && double.TryParse(lonVal, out workLon))
+                                            {
+                                                try
+                                                {
+                                                    // ConvertToUTM must return exactly three strings, to
+                                                    // line up with the "UTM X", "UTM Y" and "UTM Zone"
+                                                    // header names.
+                                                    string[] Results = new UTMconversion().ConvertToUTM(workLat, workLon);
+
+                                                    // Prepare the row: remainder of columns + UTM values in the Lat column position
+                                                    List<string> newRowCols = new List<string>();
+                                                    for (int col = 0; col < parts.Length; col++)
+                                                    {
+                                                        if (col != latIdx && col != lonIdx)
+                                                        {
+                                                            newRowCols.Add(parts[col].Trim());
+                                                        }
+                                                    }
+                                                    newRowCols.InsertRange(latIdx, Results); // Insert UTM X, Y, Zone at Lat index
+
+                                                    sw.WriteLine(string.Join(",", newRowCols));
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    // A failed row shows its own message box and is
+                                                    // skipped, so a file with many bad rows shows one
+                                                    // box per row.
+                                                    MessageBox.Show("UTM Conversion Error: " + ex.Message);
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                                MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
+                            }
+                            else
+                            {
+                                // Only the first missing column is reported.
+                                if (latIdx == -1) MessageBox.Show("UTM Conversion Error: Latitude not detected in header.");
+                                else if (lonIdx == -1) MessageBox.Show("UTM Conversion Error: Longitude not detected in header.");
+                            }
+                        }
+                        else
+                        {
+                            MessageBox.Show("UTM Conversion Error: File is empty or corrupted.");
+                        }
+                    }
+                }
+            }
+            //added Google Earth KML file conversion type 6
+            if (fileLocked == false && Conversion == 6)
+            {
+                StreamReader sr = new StreamReader(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
+                //skip past first two lines of gps txt since they are the headings
+                lastLine = "";
+                // The first two lines are headers. If the file has fewer than two lines, the
+                // record loop below does not run.
+                lastLine = sr.ReadLine();
+                lastLine = sr.ReadLine();
+                if (lastLine == null)
+                {
+                    fileLocked = true;
+                }
+
+                // The output name is "O", then characters 1-6 of the input name, then the day of
+                // year, "-", hour and minute, without zero padding (9:05 gives "95"). The input
+                // name must therefore be at least seven characters long.
+                StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\O" + fileName.Substring(1, 6) + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".kml", false, Encoding.ASCII);
+
+                //write these lines to the file stream
+                holdit = "";
+                // This header declares UTF-8, while the writer uses ASCII. The output is only
+                // consistent while every written character is ASCII.
+                holdit = @"<?xml version=""1.0"" encoding=""UTF-8""?>" + "\r\n";
+                holdit = holdit + @"<kml xmlns=""http://www.opengis.net/kml/2.2"">" + "\r\n";
+                holdit = holdit + @"<Document>" + "\r\n";
+                holdit = holdit + @"<Folder id=" + '\u0022' + "Tracks" + '\u0022' + ">" + "\r\n";
+
+                // Every placemark refers to this style with "#bendigo", and its balloon shows the
+                // placemark's description.
+                holdit = holdit + @"<Style id=" + '\u0022' + "bendigo" + '\u0022' + ">" + "\r\n";
+                holdit = holdit + @"<BalloonStyle>" + "\r\n";
+                holdit = holdit + @"<text>$[description]</text>" + "\r\n";
+                holdit = holdit + @"</BalloonStyle>" + "\r\n";
+                holdit = holdit + @"<IconStyle>" + "\r\n";
+                holdit = holdit + @"<color>ff00ff00</color>" + "\r\n";
+                holdit = holdit + @"<scale>0.7</scale>" + "\r\n";
+                holdit = holdit + @"<Icon>" + "\r\n";
+                holdit = holdit + @"<href>http://maps.google.com/mapfiles/kml/shapes/shaded_dot.png</href>" + "\r\n";
+                holdit = holdit + @"</Icon>" + "\r\n";
+                holdit = holdit + @"</IconStyle>" + "\r\n";
+                holdit = holdit + @"</Style>" + "\r\n";
+                sw.Write(holdit);
+
+                //prep for first step through
+                holdit = "";
+
+                // Each record is a fixed-width line: year 0-1, day of year 3-5, hour 7-8, minute
+                // 10-11, type 13, block 22-26, latitude from 28 with hemisphere at 38, and
+                // longitude from 40 with hemisphere at 51.
+                while (fileLocked == false)
+                {
+                    lastLine = "";
+                    mons = holdit;
+                    lastLine = sr.ReadLine();
+
+                    //if we reach the end of the file, write the last lines, close the reader, close the writer
+                    if (lastLine == null)
+                    {
+                        holdit = @"</Folder>" + "\r\n";
+                        holdit = holdit + @"</Document>" + "\r\n";
+                        holdit = holdit + @"</kml>" + "\r\n";
+                        sw.Write(holdit);
+                        fileLocked = true;
+                        sr.Close();
+                        sw.Close();
+                        MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the letter O.", "Done");
+                    }
+                    //this section is processed if the data type is a 2, which is the main data type we are interested in
+                    else if (lastLine.Substring(13, 1) == "2")
+
+                    {
+                        holdit = "";
+                        //if lat is S or N and long is E or W, we need to treat it as a degrees minutes type convertion; show as degrees
+                        if ((lastLine.Substring(38, 1) == "S" || (lastLine.Substring(38, 1) == "N")))
+                        {
+
+                            Year = Convert.ToInt16(lastLine.Substring(0, 2));
+                            Day = Convert.ToInt16(lastLine.Substring(3, 3));
+                            // The day-of-year is turned into a month name and day of month for the
+                            // description.
+                            md = getDayOfMonthFromJday(Day, Year);
+                            monthName = getMonthFromJday(Day, Year);
+                            Hour = Convert.ToInt16(lastLine.Substring(7, 2));
+                            Minute = lastLine.Substring(10, 2);
+                            i = Convert.ToInt16(lastLine.Substring(22, 5));
+                            i1 = lastLine.Substring(40, 10).IndexOf(".");
+                            double p;
+                            // Longitude: if the first '.' in the 10-character slice is the fourth
+                            // character, the three characters before it are degrees and the seven
+                            // after it, divided by 10000, are minutes. Otherwise the 7 characters
+                            // from 43 are read as minutes.
+                            if ((lastLine.Substring(43, 1) == ".") && (i1 == 3))
+                            {
+                                p = Convert.ToDouble(lastLine.Substring(44, 7)) / 10000;
+                                p = p / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+
+                            }
+                            else
+                            {
+                                p = Convert.ToDouble(lastLine.Substring(43, 7));
+
+                                p = p / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+                            }
+                            double latitude;
+                            i1 = lastLine.Substring(28, 9).IndexOf(".");
+                            // Latitude has two degree digits. For example, "45" with minutes
+                            // "30.1234" gives 45 + 30.1234 / 60 = 45.502057.
+                            if ((lastLine.Substring(30, 1) == ".") && (i1 == 2))
+                            {
+                                latitude = Convert.ToDouble(lastLine.Substring(31, 7)) / 10000;
+                                latitude = latitude / 60 + Convert.ToDouble(lastLine.Substring(28, 2));
+
+                            }
+                            else
+                            {
+                                latitude = Convert.ToDouble(lastLine.Substring(30, 7));
+
+                                latitude = latitude / 60 + Convert.ToDouble(lastLine.Substring(28, 2));
+                            }
+                            holdit = "";
+                            holdit = holdit + @"<Placemark>" + "\r\n";
+
+                            holdit = holdit + @"<description>";
+                            holdit = holdit + "block #" + i.ToString() + "\r\n";
+                            holdit = holdit + "yr:" + Year.ToString() + " month:" + monthName + " day:" + md.ToString() + "\r\n";
+                            holdit = holdit + "hr:" + Hour.ToString() + " mn:" + Minute + "\r\n";
+                            // The hemisphere letter becomes the sign of the value. A letter other
+                            // than N/S or E/W leaves that line out of the description.
+                            if (lastLine.Substring(38, 1) == "S")
+                            {
+                                holdit = holdit + "lat:-" + latitude.ToString() + "\r\n";
+                            }
+                            if (lastLine.Substring(38, 1) == "N")
+                            {
+                                holdit = holdit + "lat:+" + latitude.ToString() + "\r\n";
+                            }
+                            if (lastLine.Substring(51, 1) == "W")
+                            {
+                                holdit = holdit + "long:-" + p.ToString() + "</description>" + "\r\n";
+                            }
+                            if (lastLine.Substring(51, 1) == "E")
+                            {
+                                holdit = holdit + "long:+" + p.ToString() + "</description>" + "\r\n";
+                            }
+
+                            // A Camera element is added only when the altitude from the dialog is
+                            // above zero. It looks straight down (tilt 0, heading 0) at that
+                            // height above the ground.
+                            if (altitude > 0)
+                            {
+                                holdit = holdit + @"<Camera>" + "\r\n";
+                                if (lastLine.Substring(38, 1) == "S")
+                                {
+                                    holdit = holdit + "<latitude>-" + latitude.ToString() + "</latitude>" + "\r\n";
+                                }
+                                if (lastLine.Substring(38, 1) == "N")
+                                {
+                                    holdit = holdit + "<latitude>+" + latitude.ToString() + "</latitude>" + "\r\n";
+                                }
+                                if (lastLine.Substring(51, 1) == "W")
+                                {
+                                    holdit = holdit + "<longitude>-" + p.ToString() + "</longitude>" + "\r\n";
+                                }
+                                if (lastLine.Substring(51, 1) == "E")
+                                {
+                                    holdit = holdit + "<longitude>+" + p.ToString() + "</longitude>" + "\r\n";
+                                }
+
+                                holdit = holdit + "<altitude>" + altitude.ToString() + "</altitude>" + "\r\n";
+                                holdit = holdit + "<tilt>" + 0.ToString() + "</tilt>" + "\r\n";
+                                holdit = holdit + "<heading>" + 0.ToString() + "</heading>" + "\r\n";
+                                holdit = holdit + @"<altitudeMode>relativeToGround</altitudeMode>" + "\r\n";
+                                holdit = holdit + @"</Camera>" + "\r\n";
+
+                            }
+
+                            holdit = holdit + @"<styleUrl>#bendigo</styleUrl>" + "\r\n";
+
+
+                            // KML coordinates are longitude, latitude, altitude, and altitude is
+                            // always written as 0.000.
+                            holdit = holdit + @"<Point>" + "\r\n";
+
+                            holdit = holdit + @"<coordinates>";
+
+                            //put in a plus or minus here as opposed to for formatOut==1
+                            if (lastLine.Substring(51, 1) == "W")
+                            {
+                                holdit = holdit + "-";
+                            }
+                            if (lastLine.Substring(51, 1) == "E")
+                            {
+                                holdit = holdit + "+";
+                            }
+                            // double.ToString follows the current culture, so a comma decimal
+                            // separator would end up inside the comma-separated coordinates.
+                            holdit = holdit + p.ToString() + ",";
+
+                            //put in a plus or minus here as opposed to for formatOut==1
+                            if (lastLine.Substring(38, 1) == "S")
+                            {
+                                holdit = holdit + "-";
+                            }
+                            if (lastLine.Substring(38, 1) == "N")
+                            {
+                                holdit = holdit + "+";
+                            }
+                            holdit = holdit + Convert.ToString(latitude) + ",0.000";
+
+                            holdit = holdit + @"</coordinates>" + "\r\n";
+                            holdit = holdit + @"</Point>" + "\r\n";
+                            holdit = holdit + @"</Placemark>" + "\r\n";
+
+
+
+                            sw.Write(holdit);
+
+
+                        }
+                        else //lat is not S or N
+                        {
+
+                            Year = Convert.ToInt16(lastLine.Substring(0, 2));
+                            Day = Convert.ToInt16(lastLine.Substring(3, 3));
+                            md = getDayOfMonthFromJday(Day, Year);
+                            monthName = getMonthFromJday(Day, Year);
+                            Hour = Convert.ToInt16(lastLine.Substring(7, 2));
+                            Minute = lastLine.Substring(10, 2);
+                            i = Convert.ToInt16(lastLine.Substring(22, 5));
+
+                            // Signed decimal degrees: when the sign character is present, it is
+                            // included in the slice (11 characters for longitude, 10 for
+                            // latitude). Otherwise the slice starts one character later.
+                            if ((lastLine.Substring(39, 1) == "-"))
+                            {
+                                lonText = lastLine.Substring(39, 11);
+                            }
+                            else
+                            {
+                                lonText = lastLine.Substring(40, 10);
+                            }
+
+                            if ((lastLine.Substring(28, 1) == "-"))
+                            {
+                                latText = lastLine.Substring(28, 10);
+                            }
+                            else
+                            {
+                                latText = lastLine.Substring(29, 9);
+                            }
+
+                            holdit = "";
+                            holdit = holdit + @"<Placemark>" + "\r\n";
+
+                            holdit = holdit + @"<description>";
+                            holdit = holdit + "block #" + i.ToString() + "\r\n";
+                            holdit = holdit + "yr:" + Year.ToString() + " month:" + monthName + " day:" + md.ToString() + "\r\n";
+                            holdit = holdit + "hr:" + Hour.ToString() + " mn:" + Minute + "\r\n";
+                            holdit = holdit + @"lat:" + latText + "\r\n";
+                            holdit = holdit + @"long:" + lonText + "</description>" + "\r\n";
+
+                            holdit = holdit + @"<styleUrl>#bendigo</styleUrl>" + "\r\n";
+
+
+                            holdit = holdit + @"<Point>" + "\r\n";
+
+                            holdit = holdit + @"<coordinates>";
+
+                            if ((lastLine.Substring(39, 1) == "-"))
+                            {
+                                holdit = holdit + lastLine.Substring(39, 11) + ",";
+                            }
+                            else
+                            {
+                                holdit = holdit + lastLine.Substring(40, 10) + ",";
+                            }
+
+                            if ((lastLine.Substring(28, 1) == "-"))
+                            {
+                                holdit = holdit + lastLine.Substring(28, 10) + ",0.000";
+                            }
+                            else
+                            {
+                                holdit = holdit + lastLine.Substring(29, 9) + ",0.000";
+
+                            }
+
+
+
+
+                            holdit = holdit + @"</coordinates>" + "\r\n";
+                            holdit = holdit + @"</Point>" + "\r\n";
+                            holdit = holdit + @"</Placemark>" + "\r\n";
+
+
+
+                            sw.Write(holdit);
+
+                        }
+                    }
+                }
+            }
+
+            //added Google Earth KML file conversion type 5
+            if (fileLocked == false && Conversion == 5)
+            {
+                // This block is the same as conversion 6, except that the description shows the
+                // raw year and day of year ("jd:") instead of month and day.
+                StreamReader sr = new StreamReader(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
+                //skip past first two lines of gps txt since they are the headings
+                lastLine = "";
+                lastLine = sr.ReadLine();
+                lastLine = sr.ReadLine();
+                if (lastLine == null)
+                {
+                    fileLocked = true;
+                }
+
+                StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\O" + fileName.Substring(1, 6) + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".kml", false, Encoding.ASCII);
+
+                //write these lines to the file stream
+                holdit = "";
+                holdit = @"<?xml version=""1.0"" encoding=""UTF-8""?>" + "\r\n";
+                holdit = holdit + @"<kml xmlns=""http://www.opengis.net/kml/2.2"">" + "\r\n";
+                holdit = holdit + @"<Document>" + "\r\n";
+                holdit = holdit + @"<Folder id=" + '\u0022' + "Tracks" + '\u0022' + ">" + "\r\n";
+
+                holdit = holdit + @"<Style id=" + '\u0022' + "bendigo" + '\u0022' + ">" + "\r\n";
+                holdit = holdit + @"<BalloonStyle>" + "\r\n";
+                holdit = holdit + @"<text>$[description]</text>" + "\r\n";
+                holdit = holdit + @"</BalloonStyle>" + "\r\n";
+                holdit = holdit + @"<IconStyle>" + "\r\n";
+                holdit = holdit + @"<color>ff00ff00</color>" + "\r\n";
+                holdit = holdit + @"<scale>0.7</scale>" + "\r\n";
+                holdit = holdit + @"<Icon>" + "\r\n";
+                holdit = holdit + @"<href>http://maps.google.com/mapfiles/kml/shapes/shaded_dot.png</href>" + "\r\n";
+                holdit = holdit + @"</Icon>" + "\r\n";
+                holdit = holdit + @"</IconStyle>" + "\r\n";
+                holdit = holdit + @"</Style>" + "\r\n";
+                sw.Write(holdit);
+
+                //prep for first step through
+                holdit = "";
+
+                while (fileLocked == false)
+                {
+                    lastLine = "";
+                    mons = holdit;
+                    lastLine = sr.ReadLine();
+
+                    //if we reach the end of the file, write the last lines, close the reader, close the writer
+                    if (lastLine == null)
+                    {
+                        holdit = @"</Folder>" + "\r\n";
+                        holdit = holdit + @"</Document>" + "\r\n";
+                        holdit = holdit + @"</kml>" + "\r\n";
+                        sw.Write(holdit);
+                        fileLocked = true;
+                        sr.Close();
+                        sw.Close();
+                        MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the letter O.", "Done");
+                    }
+                    //this section is processed if the data type is a 2, which is the main data type we are interested in
+                    else if (lastLine.Substring(13, 1) == "2")
+
+                    {
+                        holdit = "";
+
+                        //if lat is S or N and long is E or W, we need to treat it as a degrees minutes type convertion; show as degrees
+                        if ((lastLine.Substring(38, 1) == "S" || (lastLine.Substring(38, 1) == "N")))
+                        {
+                            Year = Convert.ToInt16(lastLine.Substring(0, 2));
+                            Day = Convert.ToInt16(lastLine.Substring(3, 3));
+                            Hour = Convert.ToInt16(lastLine.Substring(7, 2));
+                            Minute = lastLine.Substring(10, 2);
+                            i = Convert.ToInt16(lastLine.Substring(22, 5));
+                            i1 = lastLine.Substring(40, 10).IndexOf(".");
+                            double p;
+                            if ((lastLine.Substring(43, 1) == ".") && (i1 == 3))
+                            {
+                                p = Convert.ToDouble(lastLine.Substring(44, 7)) / 10000;
+                                p = p / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+
+                            }
+                            else
+                            {
+                                p = Convert.ToDouble(lastLine.Substring(43, 7));
+
+                                p = p / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+                            }
+                            double latitude;
+                            i1 = lastLine.Substring(28, 9).IndexOf(".");
+                            if ((lastLine.Substring(30, 1) == ".") && (i1 == 2))
+                            {
+                                latitude = Convert.ToDouble(lastLine.Substring(31, 7)) / 10000;
+                                latitude = latitude / 60 + Convert.ToDouble(lastLine.Substring(28, 2));
+
+                            }
+                            else
+                            {
+                                latitude = Convert.ToDouble(lastLine.Substring(30, 7));
+
+                                latitude = latitude / 60 + Convert.ToDouble(lastLine.Substring(28, 2));
+                            }
+
+                            holdit = "";
+                            holdit = holdit + @"<Placemark>" + "\r\n";
+
+                            holdit = holdit + @"<description>";
+                            holdit = holdit + "block #" + i.ToString() + "\r\n";
+                            holdit = holdit + "yr:" + Year.ToString() + " jd:" + Day.ToString() + "\r\n";
+                            holdit = holdit + "hr:" + Hour.ToString() + " mn:" + Minute + "\r\n";
+                            if (lastLine.Substring(38, 1) == "S")
+                            {
+                                holdit = holdit + "lat:-" + latitude.ToString() + "\r\n";
+                            }
+                            if (lastLine.Substring(38, 1) == "N")
+                            {
+                                holdit = holdit + "lat:+" + latitude.ToString() + "\r\n";
+                            }
+                            if (lastLine.Substring(51, 1) == "W")
+                            {
+                                holdit = holdit + "long:-" + p.ToString() + "</description>" + "\r\n";
+                            }
+                            if (lastLine.Substring(51, 1) == "E")
+                            {
+                                holdit = holdit + "long:+" + p.ToString() + "</description>" + "\r\n";
+                            }
+
+                            if (altitude > 0)
+                            {
+                                holdit = holdit + @"<Camera>" + "\r\n";
+                                if (lastLine.Substring(38, 1) == "S")
+                                {
+                                    holdit = holdit + "<latitude>-" + latitude.ToString() + "</latitude>" + "\r\n";
+                                }
+                                if (lastLine.Substring(38, 1) == "N")
+                                {
+                                    holdit = holdit + "<latitude>+" + latitude.ToString() + "</latitude>" + "\r\n";
+                                }
+                                if (lastLine.Substring(51, 1) == "W")
+                                {
+                                    holdit = holdit + "<longitude>-" + p.ToString() + "</longitude>" + "\r\n";
+                                }
+                                if (lastLine.Substring(51, 1) == "E")
+                                {
+                                    holdit = holdit + "<longitude>+" + p.ToString() + "</longitude>" + "\r\n";
+                                }
+
+                                holdit = holdit + "<altitude>" + altitude.ToString() + "</altitude>" + "\r\n";
+                                holdit = holdit + "<tilt>" + 0.ToString() + "</tilt>" + "\r\n";
+                                holdit = holdit + "<heading>" + 0.ToString() + "</heading>" + "\r\n";
+                                holdit = holdit + @"<altitudeMode>relativeToGround</altitudeMode>" + "\r\n";
+                                holdit = holdit + @"</Camera>" + "\r\n";
+
+                            }
+
+                            holdit = holdit + @"<styleUrl>#bendigo</styleUrl>" + "\r\n";
+
+
+                            holdit = holdit + @"<Point>" + "\r\n";
+
+                            holdit = holdit + @"<coordinates>";
+
+                            //put in a plus or minus here as opposed to for formatOut==1
+                            if (lastLine.Substring(51, 1) == "W")
+                            {
+                                holdit = holdit + "-";
+                            }
+                            if (lastLine.Substring(51, 1) == "E")
+                            {
+                                holdit = holdit + "+";
+                            }
+                            holdit = holdit + p.ToString() + ",";
+
+                            //put in a plus or minus here as opposed to for formatOut==1
+                            if (lastLine.Substring(38, 1) == "S")
+                            {
+                                holdit = holdit + "-";
+                            }
+                            if (lastLine.Substring(38, 1) == "N")
+                            {
+                                holdit = holdit + "+";
+                            }
+                            holdit = holdit + Convert.ToString(latitude) + ",0.000";
+
+                            holdit = holdit + @"</coordinates>" + "\r\n";
+                            holdit = holdit + @"</Point>" + "\r\n";
+                            holdit = holdit + @"</Placemark>" + "\r\n";
+
+
+
+                            sw.Write(holdit);
+
+
+                        }
+                        else //lat is not S or N
+                        {
+                            Year = Convert.ToInt16(lastLine.Substring(0, 2));
+                            Day = Convert.ToInt16(lastLine.Substring(3, 3));
+                            Hour = Convert.ToInt16(lastLine.Substring(7, 2));
+                            Minute = lastLine.Substring(10, 2);
+                            i = Convert.ToInt16(lastLine.Substring(22, 5));
+
+                            if ((lastLine.Substring(39, 1) == "-"))
+                            {
+                                lonText = lastLine.Substring(39, 11);
+                            }
+                            else
+                            {
+                                lonText = lastLine.Substring(40, 10);
+                            }
+
+                            if ((lastLine.Substring(28, 1) == "-"))
+                            {
+                                latText = lastLine.Substring(28, 10);
+                            }
+                            else
+                            {
+                                latText = lastLine.Substring(29, 9);
+                            }
+
+                            holdit = "";
+                            holdit = holdit + @"<Placemark>" + "\r\n";
+
+                            holdit = holdit + @"<description>";
+                            holdit = holdit + "block #" + i.ToString() + "\r\n";
+                            holdit = holdit + "yr:" + Year.ToString() + " jd:" + Day.ToString() + "\r\n";
+                            holdit = holdit + "hr:" + Hour.ToString() + " mn:" + Minute + "\r\n";
+                            holdit = holdit + @"lat:" + latText + "\r\n";
+                            holdit = holdit + @"long:" + lonText + "</description>" + "\r\n";
+
+                            holdit = holdit + @"<styleUrl>#bendigo</styleUrl>" + "\r\n";
+
+                            holdit = holdit + @"<Point>" + "\r\n";
+
+                            holdit = holdit + @"<coordinates>";
+
+                            if ((lastLine.Substring(39, 1) == "-"))
+                            {
+                                holdit = holdit + lastLine.Substring(39, 11) + ",";
+                            }
+                            else
+                            {
+                                holdit = holdit + lastLine.Substring(40, 10) + ",";
+                            }
+
+                            if ((lastLine.Substring(28, 1) == "-"))
+                            {
+                                holdit = holdit + lastLine.Substring(28, 10) + ",0.000";
+                            }
+                            else
+                            {
+                                holdit = holdit + lastLine.Substring(29, 9) + ",0.000";
+
+                            }
+
+
+
+
+                            holdit = holdit + @"</coordinates>" + "\r\n";
+                            holdit = holdit + @"</Point>" + "\r\n";
+                            holdit = holdit + @"</Placemark>" + "\r\n";
+
+
+
+                            sw.Write(holdit);
+
+                        }
+                    }
+                }
+            }
+            //added Google Earth KML file conversion type 4
+            if (fileLocked == false && Conversion == 4)
+            {
+                StreamReader sr = new StreamReader(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
+                //skip past first two lines of gps txt since they are the headings
+                lastLine = "";
+                lastLine = sr.ReadLine();
+                lastLine = sr.ReadLine();
+                if (lastLine == null)
+                {
+                    fileLocked = true;
+                }
+
+                StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\O" + fileName.Substring(1, 6) + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".kml", false, Encoding.ASCII);
+                //write these lines to the file stream
+                holdit = "";
+                // Conversion 4 writes one LineString track through every type-2 point, instead of
+                // one placemark per point.
+                holdit = @"<?xml version=""1.0"" standalone=""yes""?>" + "\r\n";
+                holdit = holdit + @"<kml xmlns=""http://earth.google.com/kml/2.2"">" + "\r\n";
+                holdit = holdit + @"<Document>" + "\r\n";
+                holdit = holdit + @"<Folder id=" + '\u0022' + "Tracks" + '\u0022' + ">" + "\r\n";
+                holdit = holdit + @"<Placemark>" + "\r\n";
+                holdit = holdit + @"<MultiGeometry>" + "\r\n";
+                holdit = holdit + @"<LineString>" + "\r\n";
+                holdit = holdit + @"<altitudeMode>clampToGround</altitudeMode>" + "\r\n";
+                holdit = holdit + @"<coordinates>";
+                sw.Write(holdit);
+
+                //prep for first step through
+                holdit = "";
+
+                while (fileLocked == false)
+                {
+                    lastLine = "";
+                    // mons keeps the previous iteration's holdit. After the first point is
+                    // written, holdit is never empty again, so every later point is preceded by a
+                    // comma.
+                    mons = holdit;
+                    lastLine = sr.ReadLine();
+
+                    //if we reach the end of the file, write the last lines, close the reader, close the writer
+                    if (lastLine == null || lastLine == "")
+                    {
+                        holdit = @"</coordinates>" + "\r\n";
+                        holdit = holdit + @"<tessellate>1</tessellate>" + "\r\n";
+                        holdit = holdit + @"</LineString>" + "\r\n";
+                        holdit = holdit + @"</MultiGeometry>" + "\r\n";
+                        holdit = holdit + @"<Snippet></Snippet>" + "\r\n";
+                        holdit = holdit + @"<Style>" + "\r\n";
+                        holdit = holdit + @"<LineStyle>" + "\r\n";
+                        holdit = holdit + @"<color>FFE600E6</color>" + "\r\n";
+                        holdit = holdit + @"<width>4</width>" + "\r\n";
+                        holdit = holdit + @"</LineStyle>" + "\r\n";
+                        holdit = holdit + @"</Style>" + "\r\n";
+                        holdit = holdit + @"<description><![CDATA[&nbsp;]]></description>" + "\r\n";
+                        holdit = holdit + @"<name><![CDATA[GPS data]]></name>" + "\r\n";
+                        holdit = holdit + @"</Placemark>" + "\r\n";
+                        holdit = holdit + @"</Folder>" + "\r\n";
+                        holdit = holdit + @"</Document>" + "\r\n";
+                        holdit = holdit + @"</kml>" + "\r\n";
+                        sw.Write(holdit);
+                        fileLocked = true;
+                        sr.Close();
+                        sw.Close();
+                        MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the letter O.", "Done");
+                    }
+                    //this section is processed if the data type is a 2, which is the main data type we are interested in
+                    else if (lastLine.Substring(13, 1) == "2")
+                    {
+                        holdit = "";
+
+                        //if lat is S or N and long is E or W, we need to treat it as a degrees minutes type convertion; show as degrees
+                        if ((lastLine.Substring(38, 1) == "S" || (lastLine.Substring(38, 1) == "N")))
+                        {
+                            //put a comma here if not first run
+                            if (mons != "")
+                            {
+                                holdit = holdit + ",";
+                            }
+                            double horizontal;
+                            int isDecimal = lastLine.Substring(40, 10).IndexOf(".");
+                            if ((lastLine.Substring(43, 1) == ".") && (isDecimal == 3))
+                            {
+                                horizontal = Convert.ToDouble(lastLine.Substring(44, 7)) / 10000;
+                                horizontal = horizontal / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+
+                            }
+                            else
+                            {
+                                horizontal = Convert.ToDouble(lastLine.Substring(43, 7));
+
+                                horizontal = horizontal / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+                            }
+                            //put in a plus or minus here as opposed to for formatOut==1
+                            if (lastLine.Substring(51, 1) == "W")
+                            {
+                                // Only a minus is written for west or south, and no plus is added
+                                // for east or north.
+                                holdit = holdit + "-";
+                            }
+                            holdit = holdit + horizontal.ToString() + ",";
+
+                            double latitude;
+                            isDecimal = lastLine.Substring(28, 9).IndexOf(".");
+                            if ((lastLine.Substring(30, 1) == ".") && (isDecimal == 2))
+                            {
+                                latitude = Convert.ToDouble(lastLine.Substring(31, 7)) / 10000;
+                                latitude = latitude / 60 + Convert.ToDouble(lastLine.Substring(28, 2));
+
+                            }
+                            else
+                            {
+                                latitude = Convert.ToDouble(lastLine.Substring(30, 7));
+
+                                latitude = latitude / 60 + Convert.ToDouble(lastLine.Substring(28, 2));
+                            }
+
+                            //put in a plus or minus here as opposed to for formatOut==1
+                            if (lastLine.Substring(38, 1) == "S")
+                            {
+                                holdit = holdit + "-";
+                            }
+                            holdit = holdit + Convert.ToString(latitude) + ",0.000";
+
+
+                            sw.Write(holdit);
+
+
+                        }
+                        else //lat is not S or N
+                        {
+                            //put a comma here if not first run
+                            if (mons != "")
+                            {
+                                holdit = holdit + ",";
+                            }
+                            if ((lastLine.Substring(39, 1) == "-"))
+                            {
+                                holdit = holdit + lastLine.Substring(39, 11) + ",";
+                            }
+                            else
+                            {
+                                holdit = holdit + lastLine.Substring(40, 10) + ",";
+                            }
+
+                            if ((lastLine.Substring(28, 1) == "-"))
+                            {
+                                holdit = holdit + lastLine.Substring(28, 10) + ",0.000";
+                            }
+                            else
+                            {
+                                holdit = holdit + lastLine.Substring(29, 9) + ",0.000";
+
+                            }
+
+                            sw.Write(holdit);
+
+                        }
+                    }
+                }
+
+            }
+
+            //added "Full GPX" file conversion type 3
+            if (fileLocked==false && Conversion==3)
+            {
+                StreamReader sr = new StreamReader(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
+                // The first line is copied unchanged as the header.
+                lastLine = sr.ReadLine();
+                StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\OUTPUT" + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".txt", false, Encoding.ASCII);
+                sw.Write(lastLine);
+                sw.Write("\r\n");
+                // The minutes and seconds from the dialog are the drift per day. Both are parsed
+                // as Int16, so they must be whole numbers.
+                md4s = Convert.ToInt16(mins);
+                md = Convert.ToInt16(secs);
+                while (fileLocked==false)
+                {
+                    lastLine = sr.ReadLine();
+                    if (lastLine == null)
+                    {
+                        fileLocked = true;
+                        sr.Close();
+                        sw.Close();
+                        MessageBox.Show("File has blank line. File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
+                    }
+                    else
+                    {
+
+                        // Drift is counted in whole days from this fixed start date.
+                        DateTime startDate = new DateTime(2015, 12, 28, new GregorianCalendar());
+
+
+                        DateTime meDate = new DateTime(Convert.ToInt16(lastLine.Substring(0, 2)) + 2000, 1, 1, new GregorianCalendar());
+                        CultureInfo currCulture = System.Globalization.CultureInfo.InvariantCulture;
+                        Calendar currCalendar = currCulture.Calendar;
+
+                        // use these methods:
+                        meDate = currCalendar.AddDays(meDate, Convert.ToInt16(lastLine.Substring(3, 3)) - 1);
+                        meDate = currCalendar.AddHours(meDate, Convert.ToInt16(lastLine.Substring(7, 2)));
+
+                        // Records on or before the start date give 0 or less and are copied
+                        // unchanged.
+                        eyar = Convert.ToInt16(Math.Floor(meDate.Subtract(startDate).TotalDays));
+
+                        if (eyar > 0)
+                        {
+                            holdit = lastLine;
+                            // The correction grows with the number of days. For example, 1 min and
+                            // 30 s per day over 10 days adds 10 min + 300 s = 15 min.
+                            meDate = currCalendar.AddMinutes(meDate, md4s * eyar);
+                            meDate = currCalendar.AddSeconds(meDate, md * eyar);
+                            jd = System.Convert.ToString(meDate.Year).Substring(2, 2);
+                            // A day below 10 passes both tests and gets two zeros, so the day of
+                            // year is always three digits.
+                            if (meDate.DayOfYear < 10)
+                            {
+                                jd = jd + "0";
+                            }
+                            if (meDate.DayOfYear < 100)
+                            {
+                                jd = jd + "0";
+                            }
+                            jd = jd + System.Convert.ToString(meDate.DayOfYear);
+
+                            if (meDate.Hour < 10)
+                            {
+                                jd = jd + "0";
+                            }
+                            jd = jd + System.Convert.ToString(meDate.Hour);
+
+                            if (meDate.Minute < 10)
+                            {
+                                jd = jd + "0";
+                            }
+                            jd = jd + System.Convert.ToString(meDate.Minute);
+
+
+                            lastLine = "";
+                            // The corrected time is written as yy,ddd,HH,mm. It is followed by 49
+                            // characters of the source starting at column 13, so each record needs
+                            // at least 62 characters.
+                            lastLine = lastLine + jd.Substring(0, 2) + ",";
+                            lastLine = lastLine + jd.Substring(2, 3) + ",";
+                            lastLine = lastLine + jd.Substring(5, 2) + ",";
+                            lastLine = lastLine + jd.Substring(7, 2) + ",";
+                            sw.Write(lastLine);
+                            sw.Write(holdit.Substring(13, 49));
+                            sw.Write("\r\n");
+                        }
+                        else
+                        {
+                            sw.Write(lastLine);
+                            sw.Write("\r\n");
+                        }
+                    }
+                }
+                
+            }
+
+            //added GPS web file conversion type 2
+            if (fileLocked == false && Conversion == 2)
+            {
+                StreamReader sr = new StreamReader(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
+                lastLine = "";
+                holdit = "";
+                lastLine = sr.ReadLine();
+
+                // A file whose header contains "CollarSerialNumber" is copied line by line without
+                // filtering. A header containing "Year" keeps only type-'2' lines. Any other
+                // header produces no output.
+                if (lastLine.Contains("CollarSerialNumber"))
+                {
+                    StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\OUTPUT" + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".txt", false, Encoding.ASCII);
+                    sw.Write("CollarSerialNumber,Year,JulianDay,Hour,Minute,Activity,Temperature,Latitude,Longitude,HDOP,NumSats,FixTime,2D/3D");
+                    sw.Write("\r\n");
+
+                    while (fileLocked == false)
+                    {
+                        lastLine = "";
+                        holdit = "";
+                        lastLine = sr.ReadLine();
+                        if (lastLine == null)
+                        {
+                            fileLocked = true;
+                            sr.Close();
+                            sw.Close();
+                            MessageBox.Show("Files from web site already only contain successful fixes. File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
+                        }
+                        else
+                        {
+                            sw.Write(lastLine);
+                            sw.Write("\r\n");
+                        }
+                    }
+                }
+                else if (lastLine.Contains("Year"))//Comma Format File,this was the original for the web conversion
+                {
+                    StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\OUTPUT" + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".txt", false, Encoding.ASCII);
+					sw.Write("Year,JulianDay,Hour,Minute,Status,Activity,Temperature,Latitude,Longitude,HDOP,NumSats,FixTime,2D/3D");
+					sw.Write("\r\n");
+
+					while (fileLocked==false)
+					{
+						lastLine="";
+                        holdit = "";
+                        lastLine = sr.ReadLine();
+						if(lastLine==null)
+						{
+							fileLocked=true;
+							sr.Close();
+							sw.Close();
+                            MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
+                        }
+						else if (lastLine.Substring(13, 1) == "2") //only process 2D and 3D fixes
+                        {
+                            sw.Write(lastLine);
+                            sw.Write("\r\n");
+						}
+					}
+
+                }
+
+			}
+
+            //added GPS web file conversion type 1
+            if (fileLocked == false && Conversion == 1)
+            {
+                StreamReader sr = new StreamReader(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
+                lastLine = "";
+                string collarID = "";
+                holdit = "";
+                lastLine = sr.ReadLine();
+
+                if (lastLine.Contains("CollarSerialNumber"))
+                {
+                    // Serial-number layout: collar ID 0-5, two-digit year 7-8, day of year 10-12,
+                    // and the rest of the line from 14 is copied after the new date columns.
+                    lastLine = sr.ReadLine();
+
+                    StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\OUTPUT" + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".txt", false, Encoding.ASCII);
+                    sw.Write("CollarSerialNumber,Year,Month,Day,Hour,Minute,Status,Activity,Temperature,BlockNumber,Latitude,Longitude,HDOP,NumSats,FixTime,2D/3D");
+                    sw.Write("\r\n");
+
+                    if (lastLine == null)
+                    {
+                        fileLocked = true;
+                        sw.Close();
+                        MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
+                    }
+
+                    while (fileLocked == false)
+                    {
+
+                        collarID = lastLine.Substring(0, 6);
+                        Year = Convert.ToInt16(lastLine.Substring(7, 2));
+                        Day = Convert.ToInt16(lastLine.Substring(10, 3));
+
+                        lastLine = lastLine.Substring(14, lastLine.Length - 14);
+
+                        bool isleapyear = false;
+                        // The leap-year test uses the two-digit year, so 00 counts as a leap year.
+                        if ((Year % 4) == 0)
+                        {
+                            isleapyear = true;
+                        }
+
+                        Min = 0;
+                        jd = "01";
+                        //if leap year
+                        if (isleapyear == true)
+                        {
+
+                            // Each test overwrites the one before it, so the last boundary the day
+                            // passes decides the month. Min is the number of days before that
+                            // month. For example, day 60 in a regular year gives month 03, day 1;
+                            // in a leap year it gives month 02, day 29.
+                            if (Day > 31)
+                            {
+                                Min = 31;
+                                jd = "02";
+                            }
+                            if (Day > 60)
+                            {
+                                Min = 60;
+                                jd = "03";
+                            }
+                            if (Day > 91)
+                            {
+                                Min = 91;
+                                jd = "04";
+                            }
+                            if (Day > 121)
+                            {
+                                Min = 121;
+                                jd = "05";
+                            }
+                            if (Day > 152)
+                            {
+                                Min = 152;
+                                jd = "06";
+                            }
+                            if (Day > 182)
+                            {
+                                Min = 182;
+                                jd = "07";
+                            }
+                            if (Day > 213)
+                            {
+                                Min = 213;
+                                jd = "08";
+                            }
+                            if (Day > 244)
+                            {
+                                Min = 244;
+                                jd = "09";
+                            }
+                            if (Day > 274)
+                            {
+                                Min = 274;
+                                jd = "10";
+                            }
+                            if (Day > 305)
+                            {
+                                Min = 305;
+                                jd = "11";
+                            }
+                            if (Day > 335)
+                            {
+                                Min = 335;
+                                jd = "12";
+                            }
+                        }
+
+                        //if a regular year
+                        if (!isleapyear)
+                        {
+
+                            if (Day > 31)
+                            {
+                                Min = 31;
+                                jd = "02";
+                            }
+                            if (Day > 59)
+                            {
+                                Min = 59;
+                                jd = "03";
+                            }
+                            if (Day > 90)
+                            {
+                                Min = 90;
+                                jd = "04";
+                            }
+                            if (Day > 120)
+                            {
+                                Min = 120;
+                                jd = "05";
+                            }
+                            if (Day > 151)
+                            {
+                                Min = 151;
+                                jd = "06";
+                            }
+                            if (Day > 181)
+                            {
+                                Min = 181;
+                                jd = "07";
+                            }
+                            if (Day > 212)
+                            {
+                                Min = 212;
+                                jd = "08";
+                            }
+                            if (Day > 243)
+                            {
+                                Min = 243;
+                                jd = "09";
+                            }
+                            if (Day > 273)
+                            {
+                                Min = 273;
+                                jd = "10";
+                            }
+                            if (Day > 304)
+                            {
+                                Min = 304;
+                                jd = "11";
+                            }
+                            if (Day > 334)
+                            {
+                                Min = 334;
+                                jd = "12";
+                            }
+                        }
+                        // The year is written without padding (05 becomes "5"), while the day of
+                        // month is padded to two digits.
+                        jd = Convert.ToString(Year) + "," + jd + ",";
+                        if ((Day - Min) < 10)
+                        {
+                            jd = jd + "0";
+                        }
+                        jd = collarID + "," + jd + System.Convert.ToString(Day - Min) + ",";
+                        sw.Write(jd);
+                        sw.Write(lastLine);
+                        sw.Write("\r\n");
+                        holdit = "";
+						lastLine = "";
+                        lastLine = sr.ReadLine();
+                        // The next line is read at the end of each pass, so the loop stops at the
+                        // first missing line and a blank line throws on Substring.
+                        if (lastLine == null)
+                        {
+                            fileLocked = true;
+                            sr.Close();
+                            sw.Close();
+                            MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
+                        }
+                    }
+                }
+
+                else if (lastLine.Contains("Year"))//Comma Format File,this was the original for the web conversion
+                {
+                    lastLine = sr.ReadLine();
+                    StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\OUTPUT" + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".txt", false, Encoding.ASCII);
+                    sw.Write("Year,Month,Day,Hour,Minute,Status,Activity,Temperature,BlockNumber,Latitude,Longitude,HDOP,NumSats,FixTime,2D/3D");
+                    sw.Write("\r\n");
+                    if (lastLine == null)
+                    {
+                        fileLocked = true;
+                        sw.Close();
+                        MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
+                    }
+
+
+                    while (fileLocked == false)
+                    {
+
+                        // Plain layout: two-digit year 0-1, day of year 3-5, and the rest from
+                        // column 7 is copied after the new date columns.
+                        Year = Convert.ToInt16(lastLine.Substring(0, 2));
+                        Day = Convert.ToInt16(lastLine.Substring(3, 3));
+                        lastLine = lastLine.Substring(7, lastLine.Length - 7);
+
+                        bool isleapyear = false;
+                        if ((Year % 4) == 0)
+                        {
+                            isleapyear = true;
+                        }
+
+                        Min = 0;
+                        jd = "01";
+                        //if leap year
+                        if (isleapyear == true)
+                        {
+
+                            if (Day > 31)
+                            {
+                                Min = 31;
+                                jd = "02";
+                            }
+                            if (Day > 60)
+                            {
+                                Min = 60;
+                                jd = "03";
+                            }
+                            if (Day > 91)
+                            {
+                                Min = 91;
+                                jd = "04";
+                            }
+                            if (Day > 121)
+                            {
+                                Min = 121;
+                                jd = "05";
+                            }
+                            if (Day > 152)
+                            {
+                                Min = 152;
+                                jd = "06";
+                            }
+                            if (Day > 182)
+                            {
+                                Min = 182;
+                                jd = "07";
+                            }
+                            if (Day > 213)
+                            {
+                                Min = 213;
+                                jd = "08";
+                            }
+                            if (Day > 244)
+                            {
+                                Min = 244;
+                                jd = "09";
+                            }
+                            if (Day > 274)
+                            {
+                                Min = 274;
+                                jd = "10";
+                            }
+                            if (Day > 305)
+                            {
+                                Min = 305;
+                                jd = "11";
+                            }
+                            if (Day > 335)
+                            {
+                                Min = 335;
+                                jd = "12";
+                            }
+                        }
+
+                        //if a regular year
+                        if (!isleapyear)
+                        {
+
+                            if (Day > 31)
+                            {
+                                Min = 31;
+                                jd = "02";
+                            }
+                            if (Day > 59)
+                            {
+                                Min = 59;
+                                jd = "03";
+                            }
+                            if (Day > 90)
+                            {
+                                Min = 90;
+                                jd = "04";
+                            }
+                            if (Day > 120)
+                            {
+                                Min = 120;
+                                jd = "05";
+                            }
+                            if (Day > 151)
+                            {
+                                Min = 151;
+                                jd = "06";
+                            }
+                            if (Day > 181)
+                            {
+                                Min = 181;
+                                jd = "07";
+                            }
+                            if (Day > 212)
+                            {
+                                Min = 212;
+                                jd = "08";
+                            }
+                            if (Day > 243)
+                            {
+                                Min = 243;
+                                jd = "09";
+                            }
+                            if (Day > 273)
+                            {
+                                Min = 273;
+                                jd = "10";
+                            }
+                            if (Day > 304)
+                            {
+                                Min = 304;
+                                jd = "11";
+                            }
+                            if (Day > 334)
+                            {
+                                Min = 334;
+                                jd = "12";
+                            }
+                        }
+                        jd = Convert.ToString(Year) + "," + jd + ",";
+                        if ((Day - Min) < 10)
+                        {
+                            jd = jd + "0";
+                        }
+                        jd = jd + System.Convert.ToString(Day - Min) + ",";
+                        sw.Write(jd);
+                        sw.Write(lastLine);
+                        sw.Write("\r\n");
+                        holdit = "";
+                        holdit = "";
+                        lastLine = "";
+                        lastLine = sr.ReadLine();
+                        if (lastLine == null)
+                        {
+                            fileLocked = true;
+                            sr.Close();
+                            sw.Close();
+                            MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
+                        }
+                    }
+                }
+
+            }
+
+
+
+            if (fileLocked==false && Conversion==0)
+            {
+                string[] theText = File.ReadAllLines(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
+                ArrayList all = new ArrayList();
+                int[] TheNum;
+
+                int j, r;
+                bool breakout;
+                foreach (string strings in theText)
+                {
+                    // A row made entirely of 255 values is skipped, so those rows never reach the
+                    // record decoder and do not count towards the row index i1.
+                    if (strings != "255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,")
+                    {
+                        // This 32-element array is replaced on the next line, so the row length
+                        // comes from the text and not from this allocation.
+                        TheNum = new int[32];
+                        // Each row ends with a trailing comma, which is cut off before splitting.
+                        // Otherwise the last element would be empty and Convert.ToInt32 would
+                        // throw on it.
+                        TheNum = (from sub in strings.Substring(0, strings.Length - 1)
+                                  .Split(',')
+                                  select Convert.ToInt32(sub)).ToArray();
+                        all.Add(TheNum);
+                    }
+                }
+                // i1 is the row index into all, j is the column within that row, and r is the
+                // field position within the current 32-byte record.
+                i1 = 0;
+                j = 0;
+                r = 0;
+                breakout = false;
+                // The file is opened in append mode, so a second run in the same minute adds
+                // another legend line and its rows to the same file. "hh" is the 12-hour clock, so
+                // runs twelve hours apart on the same day also share a name.
+                using (StreamWriter streamWriter = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\" + "OUTPUT" + Convert.ToString(DateTime.Now.DayOfYear) + "-" + DateTime.Now.ToString("hh-mm")+".txt", true, Encoding.ASCII))
+                {
+                    string legend = "CollarSerialNumber" + ",";
+                    legend = legend + "Year" + ",";
+                    legend = legend + "Month" + ",";
+                    legend = legend + "Day" + ",";
+                    legend = legend + "Hour" + ",";
+                    legend = legend + "Minute" + ",";
+                    legend = legend + "Status" + ",";
+                    legend = legend + "Activity" + ",";
+                    legend = legend + "Temperature" + ",";
+                    legend = legend + "BlockNumber" + ",";
+                    legend = legend + "Latitude" + ",";
+                    legend = legend + "Longitude" + ",";
+                    legend = legend + "HDOP" + ",";
+                    legend = legend + "NumSats" + ",";
+                    legend = legend + "FixTime" + ",";
+                    legend = legend + "2D/3D";
+                    streamWriter.Write(legend);
+                    streamWriter.Write("\r\n");
+                    // Each record is 32 byte values, and rows are also 32 values, but the field
+                    // counter r and the row counter i1/j advance separately, so a record is read
+                    // across a row boundary whenever j wraps to 0 before r does.
+                    while (breakout==false)
+                    {
+                        TheNum = (int[])all[i1];
+                        jd = "";
+                        string type = "";
+                        int dateFlag = 0;
+                        int Latdiv = 0;
+                        int Latmod = 0;
+                        int val1 = 0;
+                        float latexp1 = 0;
+                        float latexp2 = 0;
+                        float latexp3 = 0;
+                        float latexp4 = 0;
+                        float latexp5 = 0;
+                        float latexp6 = 0;
+                        float latexp7 = 0;
+                        int[] val5 = new int[4]; //temp arr for detection date bytes;
+                        string[] resultDate = new string[4];//temp arr for date formatting(one array element per segment)
+                        try
+                        {
+                            while (r < 32)
+                            {
+                                try
+                                {
+                                    // Every field value passes through Convert.ToByte, so a value
+                                    // outside 0..255 in the text throws here and is reported as
+                                    // "Data Error" by the inner catch.
+                                    int valByte = Convert.ToByte(TheNum[j]);//must keep as int, formating func expects an array of ints
+                                    switch (r)
+                                    {
+                                        //Do Date[0]
+                                        case 0:
+                                            // Date bytes are collected in val5 and are only
+                                            // interpreted when all four are present at case 3.
+                                            // This byte is lifted by 256 when below 203 before it
+                                            // is stored.
+                                            if (valByte < 203)//first byte of date fields;
+                                            {
+                                                valByte = valByte + 256;
+                                            }
+                                            val5[r] = valByte;
+                                            break;//don't append, later functions will handle
+                                                  //do date [1] [2];
+                                        case 1:
+                                        case 2:
+                                            val5[r] = Convert.ToByte(TheNum[j]);//must keep as int, formating func expects an array of ints
+                                            break;//don't append, later functions will handle
+                                                  //do date [3], process FourBytesDate
+                                        case 3:
+                                            val5[r] = Convert.ToByte(TheNum[j]);
+                                            // isFourBytesDate supplies the start of jd. The slices
+                                            // at the write step read year from 0-1, day of year
+                                            // from 2-4, hour from 5-6 and minute from 7-8, so it
+                                            // must add exactly nine characters.
+                                            if (isFourBytesDate(val5, ref resultDate))
+                                            {
+                                                jd = jd + string.Join("", resultDate);
+                                            }
+                                            else//signal real failure
+                                            {
+                                                // r is set to -1 so that the r += 1 below lands on
+                                                // 0. That ends this record at once, and because jd
+                                                // is still empty, no line is written for it.
+                                                r = -1;
+                                            }
+                                            break;
+                                        case 4:
+                                            type = "";
+                                            // The fix byte becomes a one-character type code at jd
+                                            // position 9. Any byte not listed leaves type empty,
+                                            // and the throw below sends the record to the "Data
+                                            // Error" path.
+                                            switch (Convert.ToByte(TheNum[j]))//type of fix
+                                            {
+                                                case 192:
+                                                    type = "2";
+                                                    break;
+                                                case 208:
+                                                    type = "1";
+                                                    break;
+                                                case 224:
+                                                    type = "0";
+                                                    break;
+                                                case 240:
+                                                    type = "4";
+                                                    break;
+                                                case 241:
+                                                    type = "5";
+                                                    break;
+                                                case 255:
+                                                    type = "3";
+                                                    break;
+                                            }
+                                            if (type == "")
+                                                throw new Exception();
+                                            jd = jd + type;
+                                            break;
+                                        case 5:
+                                            // This field is always two characters wide: values
+                                            // above 99 are written as "00", so the slice jd 10-11
+                                            // stays aligned.
+                                            if (Convert.ToByte(TheNum[j]) > 99)
+                                            {
+                                                jd = jd + "00";
+                                            }
+                                            else
+                                            {
+                                                jd = jd + Convert.ToByte(TheNum[j]).ToString("00");
+                                            }
+                                            break;
+                                        case 6:
+                                            // For type codes "0" and "3", a 255 placeholder is
+                                            // zeroed first, so it prints as "+00" instead of
+                                            // "-175".
+                                            if (Convert.ToByte(TheNum[j]) == 255)
+                                            {
+                                                if ((type == "0") || (type == "3"))
+                                                {
+                                                    TheNum[j] = 0;
+                                                }
+                                            }
+                                            // This field is always a sign plus two digits (jd
+                                            // 12-14). Values up to 80 are written with "+", and
+                                            // larger ones are written with "-" and 80 subtracted,
+                                            // e.g. 85 gives "-05".
+                                            if (Convert.ToByte(TheNum[j]) < 81)
+                                            {
+                                                jd = jd + "+" + Convert.ToByte(TheNum[j]).ToString("00");
+                                            }
+                                            else
+                                            {
+                                                jd = jd + "-" + (Convert.ToByte(TheNum[j]) - 80).ToString("00");
+                                            }
+                                            break;
+                                        case 7:
+                                            if (Convert.ToByte(TheNum[j]) == 255)
+                                            {
+                                                if ((type == "0") || (type == "3"))
+                                                {
+                                                    TheNum[j] = 0;
+                                                }
+                                            }
+                                            // Bytes 7 and 8 form a big-endian 16-bit number,
+                                            // written as five digits at jd 15-19. For example, 1
+                                            // and 44 give 256 + 44 = 300, written as "00300".
+                                            val1 = Convert.ToByte(TheNum[j]) * 256;
+                                            break;
+                                        case 8:
+                                            if (Convert.ToByte(TheNum[j]) == 255)
+                                            {
+                                                if ((type == "0") || (type == "3"))
+                                                {
+                                                    TheNum[j] = 0;
+                                                }
+                                            }
+                                            jd = jd + (val1 + Convert.ToByte(TheNum[j])).ToString("00000");
+                                            break;
+                                        case 9:
+                                            // From here on, a 255 byte is zeroed for every type
+                                            // except "2". This makes placeholder coordinates and
+                                            // counters of non-2D/3D records print as zeros.
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            // The top bit of this byte is the coordinate's sign
+                                            // (dateFlag 128 means south/west), and the low 7 bits
+                                            // are the upper part of the exponent.
+                                            latexp1 = (Convert.ToByte(TheNum[j])) & 127;
+                                            dateFlag = Convert.ToByte((Convert.ToByte(TheNum[j])) & 128);
+                                            break;
+                                        case 10:
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            // The top bit of this byte is the lowest exponent bit,
+                                            // and the low 7 bits start the mantissa.
+                                            latexp2 = (Convert.ToByte(TheNum[j])) & 128;
+                                            latexp3 = (Convert.ToByte(TheNum[j])) & 127;
+                                            break;
+                                        case 11:
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            latexp4 = (Convert.ToByte(TheNum[j]));
+                                            break;
+                                        case 12:
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            latexp5 = (Convert.ToByte(TheNum[j]));
+                                            // This rebuilds an IEEE 754 single-precision value
+                                            // from its four bytes: exponent = 2*latexp1 + top bit
+                                            // of the second byte - 127, and mantissa = 1 + (23
+                                            // bits)/2^23. For example, latexp1 63, second byte 128
+                                            // and the rest 0 give 2^0 * 1 = 1.0. The sign is
+                                            // handled separately through dateFlag.
+                                            latexp6 = Convert.ToSingle((1 + (latexp3 + (latexp4 + (latexp5 / 256)) / 256) / 128) * (Math.Pow(2, ((latexp1 * 2) + (latexp2 / 128) - 127))));
+                                            // The stored value is scaled by one million. After
+                                            // this division, the integer part is the degrees and
+                                            // the fraction carries the rest.
+                                            latexp6 = latexp6 / 1000000;
+                                            if (formatOut == 1)
+                                            {
+                                                // With formatOut 1, latitude is written as 2 degree
+                                                // digits, 6 digits of fraction and one hemisphere
+                                                // letter, so it fills jd 20-28. For example,
+                                                // 45.301234 becomes "45301234N", and the write step
+                                                // shows it as "4530.1234,N".
+                                                Latdiv = Convert.ToInt16(Math.Floor(Math.Abs(latexp6)));
+
+                                                jd = jd + Latdiv.ToString("00");
+
+                                                Latmod = Convert.ToInt32(Math.Floor((Math.Abs(latexp6) - Latdiv) * 1000000));
+
+                                                jd = jd + Latmod.ToString("000000");
+
+                                                // A zero coordinate gets '0' in the letter slot
+                                                // instead of N/S, which keeps the field nine
+                                                // characters wide.
+                                                if ((Latdiv == 0) && (Latmod == 0))
+                                                {
+                                                    jd = jd + '0';
+                                                }
+                                                else
+                                                {
+                                                    if (dateFlag == 128)
+                                                    {
+                                                        jd = jd + 'S';
+                                                    }
+                                                    if (dateFlag == 0)
+                                                    {
+                                                        jd = jd + 'N';
+                                                    }
+                                                }
+                                            }
+                                            if (formatOut == 2)
+                                            {
+                                                // Convert.ToInt32 rounds, so any magnitude below 0.5
+                                                // degree gets "0" here instead of a sign. The field
+                                                // width is unchanged either way.
+                                                if (Convert.ToInt32(latexp6) == 0)
+                                                {
+                                                    jd = jd + "0";
+                                                }
+                                                else
+                                                {
+                                                    if (dateFlag == 128)
+                                                    {
+                                                        jd = jd + "-";
+                                                    }
+                                                    if (dateFlag == 0)
+                                                    {
+                                                        jd = jd + "+";
+                                                    }
+                                                }
+
+                                                // With formatOut 2, latitude is a sign plus 2 + 6
+                                                // digits (jd 20-28). The write step puts the decimal
+                                                // point after the third character.
+                                                Latdiv = Convert.ToInt16(Math.Floor(Math.Abs(latexp6)));
+                                                jd = jd + Latdiv.ToString("00");
+                                                // With formatOut 2, the six fraction digits are
+                                                // taken as minutes/100 and turned into decimal
+                                                // degrees. For example, 45.301234 gives 0.301234 *
+                                                // 100 / 60 = 0.502057, so the output is roughly
+                                                // "+45502056". Float precision can move the last
+                                                // digit.
+                                                latexp6 = ((Math.Abs(latexp6) - Latdiv) * 100) / 60;
+                                                latexp6 = latexp6 * 1000000;
+                                                Latmod = Convert.ToInt32(Math.Floor(latexp6));
+
+                                                jd = jd + Latmod.ToString("000000");
+                                            }
+                                            break;
+                                        case 13:
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            // The longitude bytes are decoded the same way as
+                                            // latitude bytes 9-12, and the sign bit again sets
+                                            // dateFlag.
+                                            latexp1 = (Convert.ToByte(TheNum[j])) & 127;
+                                            dateFlag = Convert.ToByte((Convert.ToByte(TheNum[j])) & 128);
+                                            break;
+                                        case 14:
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            latexp2 = (Convert.ToByte(TheNum[j])) & 128;
+                                            latexp3 = (Convert.ToByte(TheNum[j])) & 127;
+                                            break;
+                                        case 15:
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            latexp4 = (Convert.ToByte(TheNum[j]));
+                                            break;
+                                        case 16:
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            latexp5 = (Convert.ToByte(TheNum[j]));
+                                            latexp7 = Convert.ToSingle((1 + (latexp3 + (latexp4 + (latexp5 / 256)) / 256) / 128) * (Math.Pow(2, ((latexp1 * 2) + (latexp2 / 128) - 127))));
+                                            latexp7 = latexp7 / 1000000;
+                                            if (formatOut == 1)
+                                            {
+                                                Latdiv = Convert.ToInt16(Math.Floor(Math.Abs(latexp7)));
+                                                // Longitude degrees are three digits wide, so the
+                                                // formatOut 1 field is 3 + 6 + 1 letter = ten
+                                                // characters (jd 29-38). For example, 120.5 E
+                                                // becomes "120500000E".
+                                                jd = jd + Latdiv.ToString("000");
+                                                Latmod = Convert.ToInt32(Math.Floor((Math.Abs(latexp7) - Latdiv) * 1000000));
+                                                jd = jd + Latmod.ToString("000000");
+
+                                                if ((Latdiv == 0) && (Latmod == 0))
+                                                {
+                                                    jd = jd + '0';
+                                                }
+                                                else
+                                                {
+
+                                                    if (dateFlag == 128)
+                                                    {
+                                                        jd = jd + 'W';
+                                                    }
+                                                    if (dateFlag == 0)
+                                                    {
+                                                        jd = jd + 'E';
+                                                    }
+                                                }
+                                            }
+                                            if (formatOut == 2)
+                                            {
+
+                                                if (Convert.ToInt32(latexp7) == 0)
+                                                {
+                                                    jd = jd + "0";
+                                                }
+                                                else
+                                                {
+                                                    if (dateFlag == 128)
+                                                    {
+                                                        jd = jd + "-";
+                                                    }
+                                                    if (dateFlag == 0)
+                                                    {
+                                                        jd = jd + "+";
+                                                    }
+                                                }
+                                                Latdiv = Convert.ToInt16(Math.Floor(Math.Abs(latexp7)));
+                                                // With formatOut 2, longitude is a sign plus 3 + 6
+                                                // digits (jd 29-38). Keeping this width is what
+                                                // makes the fixed slices at the write step line up.
+                                                jd = jd + Latdiv.ToString("000");
+                                                latexp7 = ((Math.Abs(latexp7) - Latdiv) * 100) / 60;
+                                                latexp7 = latexp7 * 1000000;
+                                                Latmod = Convert.ToInt32(Math.Floor(latexp7));
+                                                jd = jd + Latmod.ToString("000000");
+                                            }
+                                            break;
+                                        case 17:
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            // Fields 17-19 are written zero-padded to 3, 2 and 3
+                                            // digits (jd 39-41, 42-43, 44-46).
+                                            jd = jd + Convert.ToByte(TheNum[j]).ToString("000");
+                                            break;
+                                        case 18:
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            jd = jd + Convert.ToByte(TheNum[j]).ToString("00");
+                                            break;
+                                        case 19:
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            jd = jd + Convert.ToByte(TheNum[j]).ToString("000");
+                                            break;
+                                        case 20:
+                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            {
+                                                TheNum[j] = 0;
+                                            }
+                                            // This last field is written unpadded. The write step
+                                            // takes only one character (jd 47), so a value of 10
+                                            // or more is cut to its first digit.
+                                            jd = jd + Convert.ToByte(TheNum[j]).ToString();
+                                            break;
+                                    }
+                                }
+                                catch (Exception)
+                                {
+                                    // On any error inside a field, jd is cleared and j and r are
+                                    // set to 31. The increments below then wrap both to 0, so
+                                    // decoding moves to the next row and starts a fresh record.
+                                    jd = "";
+                                    lastLine = "";
+                                    j = 31;
+                                    r = 31;
+                                    streamWriter.Write("Data Error\r\n");
+                                }
+                                j += 1;
+                                // When j wraps to 0, the next row of values is loaded. When there
+                                // is no next row, the whole conversion ends, even if a record is
+                                // only partly read.
+                                j = j % 32; 
+                                if (j == 0)
+                                {
+                                    i1 += 1;
+                                    if(i1 == all.Count)//end reading
+                                    {
+                                        breakout = true;
+                                        // r is set to 32 so the inner while loop condition also
+                                        // fails after the break.
+                                        r = 32;
+                                        break;
+                                    }
+                                    TheNum = (int[])all[i1];
+                                }
+                                r += 1;
+                                r %= 32;
+                                if (r == 0)
+                                {
+                                    // A record is written only when r has wrapped to 0 after field
+                                    // 31. An empty jd means the record failed or was cut short.
+                                    if (jd != "")
+                                    {
+                                        // The two-digit year is taken as 2000-2099. myCal does the
+                                        // calendar arithmetic, so a day-of-year past the year's
+                                        // end rolls into the next year.
+                                        DateTime tryOutBegin = new DateTime(Convert.ToInt16(jd.Substring(0, 2)) + 2000, 1, 1, myCal);
+                                        tryOutBegin = myCal.AddDays(tryOutBegin, Convert.ToInt16(jd.Substring(2, 3)) - 1);
+                                        tryOutBegin = myCal.AddHours(tryOutBegin, Convert.ToInt16(jd.Substring(5, 2)));
+                                        // The hour is moved by minus the GMT offset from the
+                                        // dialog, so year, day of year and hour can all change,
+                                        // e.g. day 001 hour 02 with offset 5 becomes the previous
+                                        // year's last day at hour 21. The minute still comes from
+                                        // the unshifted jd.
+                                        tryOutBegin = myCal.AddHours(tryOutBegin, myGMTOffset * -1);
+                                        lastLine = tryOutBegin.ToString("yy");
+
+                                        lastLine = lastLine + tryOutBegin.DayOfYear.ToString("000");
+
+                                        lastLine = lastLine + tryOutBegin.Hour.ToString("00");
+                                        
+                                        String line = "";
+                                        // Records with type code "0" produce no output line.
+                                        if (type != "0") 
+                                        {
+                                            
+                                            // A well-formed record makes jd exactly 48 characters
+                                            // (0-47). Anything shorter than 46 is written as "Data
+                                            // Error".
+                                            if (jd.Length > 45)
+                                            {
+                                                //year
+                                                line = line + lastLine.Substring(0, 2) + ',';
+                                                //day of year
+                                                line = line + lastLine.Substring(2, 3) + ',';
+                                                //hour
+                                                line = line + lastLine.Substring(5, 2) + ',';
+                                                // Minute, type, the two-digit field, the signed
+                                                // field and the block number are copied from jd
+                                                // without change.
+                                                line = line + jd.Substring(7, 2) + ',';
+                                                line = line + jd.Substring(9, 1) + ',';
+                                                line = line + jd.Substring(10, 2) + ',';
+                                                line = line + jd.Substring(12, 3) + ',';
+                                                line = line + jd.Substring(15, 5) + ',';
+                                                if (formatOut == 1)//accept DM lat from gps
+                                                {
+                                                    // With formatOut 1, the coordinates are printed as
+                                                    // ddmm.mmmm and dddmm.mmmm, each followed by its
+                                                    // hemisphere letter as a separate column.
+                                                    line = line + jd.Substring(20, 4) + '.' + jd.Substring(24, 4) + ',';
+                                                    line = line + jd.Substring(28, 1) + ',';
+                                                    line = line + jd.Substring(29, 5) + '.' + jd.Substring(34, 4) + ',';
+                                                    line = line + jd.Substring(38, 1) + ',';
+                                                }
+                                                if (formatOut == 2)//accept degrees lat from gps
+                                                {
+                                                    // With formatOut 2, the sign and degrees are the
+                                                    // first 3 (or 4) characters and the six decimals
+                                                    // follow the point.
+                                                    line = line + jd.Substring(20, 3) + '.' + jd.Substring(23, 6) + ',';
+                                                    line = line + jd.Substring(29, 4) + '.' + jd.Substring(33, 6) + ',';
+                                                }
+                                                // The 3-digit field 17 is printed with one decimal
+                                                // place, e.g. "015" becomes "01.5".
+                                                line = line + jd.Substring(39, 2) + '.' + jd.Substring(41, 1) + ',';
+                                                //write num sats field
+                                                line = line + jd.Substring(42, 2) + ',';
+                                                //write fix time field
+                                                line = line + jd.Substring(44, 3) + ',';
+                                                line = line + jd.Substring(47, 1);
+                                            }
+                                            else
+                                            {
+                                                line = "Data Error\r\n";
+                                            }
+                                        }
+                                        streamWriter.Write(line);
+                                        jd = "";
+                                    }
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                            // Any exception outside a single field, such as a bad date in jd, ends
+                            // the whole loop, and the finished message is still shown.
+                            breakout = true;
+                        }
+                    }
+                }
+                MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
+            }
+        }
+    }
+}

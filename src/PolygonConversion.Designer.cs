@@ -1,0 +1,12 @@
+namespace GARTEZO
+{
+    public class PolygonConversion
+    {
+        private string directory;
+
+        public PolygonConversion()
+        {
+
+        }
+    }
+}
