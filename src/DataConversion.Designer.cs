@@ -394,7 +394,7 @@ namespace GARTEZO
                 this.label3.Name = "label3";
                 this.label3.Size = new System.Drawing.Size(325, 19);
                 this.label3.TabIndex = 75;
-                this.label3.Text = "C:/GarvaRio, Inc/GPS";
+                this.label3.Text = "C:/GarvaRio, Inc./GPS";
                 // 
                 // contextMenuStrip1
                 // 

@@ -8,6 +8,36 @@ namespace GARTEZO
 {
     public partial class FormGpsStep3 : Form
     {
+        private int year, month;   // the month on show
+        private bool IsDrag;       // right-click drag-select mode
+        private Button All1, All2, All3, All4, ApplyChanges, EraseAll, NextMonth, PrevMonth;
+        private Button Previous, Stress, WipeFixes, help1, help2;
+        private CheckBox All, d00, d01, d02, d03, d04, d05, d06;
+        private CheckBox d07, d08, d09, d10, d11, d12, d13, d14;
+        private CheckBox d0015, d15, d16, d17, d18, d19, d20, d21;
+        private CheckBox d22, d23, d0030, d0045, d0115, d0130, d0145, d0215;
+        private CheckBox d0230, d0245, d0315, d0330, d0345, d0415, d0430, d0445;
+        private CheckBox d0515, d0530, d0545, d0615, d0630, d0645, d0715, d0730;
+        private CheckBox d0745, d0815, d0830, d0845, d0915, d0930, d0945, d1015;
+        private CheckBox d1030, d1045, d1115, d1130, d1145, d1215, d1230, d1245;
+        private CheckBox d1315, d1330, d1345, d1415, d1430, d1445, d1515, d1530;
+        private CheckBox d1545, d1615, d1630, d1645, d1715, d1730, d1745, d1815;
+        private CheckBox d1830, d1845, d1915, d1930, d1945, d2015, d2030, d2045;
+        private CheckBox d2115, d2130, d2145, d2215, d2230, d2245, d2315, d2330;
+        private CheckBox d2345;
+        private Label Fri, Lab1, Lab2, Lab3, Lab4, Lab5, Lab6, Lab7;
+        private Label Lab8, Lab9, Lab10, Lab11, Lab12, Lab13, Lab14, Lab15;
+        private Label Lab16, Lab17, Lab18, Lab19, Lab20, Lab21, Lab22, Lab23;
+        private Label Lab24, Lab25, Lab26, Lab27, Lab28, Lab29, Lab30, Lab31;
+        private Label Lab32, Lab33, Lab34, Lab35, Lab36, Lab37, Lab38, Lab39;
+        private Label Lab40, Lab41, Lab42, LabMonth, Mon, Note1, Note2, Sat;
+        private Label Sun, Thu, Tues, Wed, label20;
+
+        public FormGpsStep3()
+        {
+            InitializeComponent();
+        }
+
         #region Windows Form Designer generated code
 
         /// <summary>

@@ -274,7 +274,7 @@ namespace GARTEZO
                 // least daysInYear root children (366 when showing January or February of a leap
                 // year). Otherwise ChildNodes[i] gives null for a high index and the count checks
                 // below throw.
-                doc.Load("C:\\Northwind Devices\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
+                doc.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
 
                 // j is the day of the month counted from 0, so the date drawn is firstDay + j.
                 for (int j = 0; j < daysInMonth; j++)

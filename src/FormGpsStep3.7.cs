@@ -548,7 +548,7 @@ namespace GARTEZO
             // changed. The root's children are taken as one entry per day, with entry 0 being
             // today. The file is written only after every marked cell is handled. If anything
             // throws in between, no change reaches disk, but labels already turned gray stay gray.
-            xmlFixDoc.Load(@"C:\Northwind Field Gear\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
+            xmlFixDoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
             // Red marks a day the user picked. The label is turned gray here, so pressing Apply
             // again without re-marking skips this day.
             if (Lab1.BackColor == Color.Red)
@@ -1982,7 +1982,7 @@ namespace GARTEZO
             }
 
             // Save the XML.
-            xmlFixDoc.Save(@"C:\Northwind Field Gear\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
+            xmlFixDoc.Save(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
-using AccessControl;
 using System.Media;
 
 namespace GARTEZO
@@ -51,7 +50,7 @@ namespace GARTEZO
 					XmlDocument xmlDoc3 = new XmlDocument();
 					// The file is loaded before any label is touched. If the file is missing or
 					// cannot be parsed, the exception is thrown while the grid is still unchanged.
-					xmlDoc3.Load("C:\\Example Wildlife Tracking\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
+					xmlDoc3.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
 					
 					// Red back color marks a day the user selected. Any other color leaves both
 					// the cell and its schedule entries alone.
@@ -1009,7 +1008,7 @@ namespace GARTEZO
 					// Writes back to the same path it was loaded from, and only if every marked
 					// cell above was handled without throwing. Removals are held in memory until
 					// this call.
-					xmlDoc3.Save("C:\\Example Wildlife Tracking\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");		
+					xmlDoc3.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");		
 				}
 		
 	}

@@ -145,7 +145,7 @@ namespace GARTEZO
             // The file is loaded once per Load. It must exist at this path, and its root must have
             // at least j child elements, because indexes up to j - 1 are read.
             XmlDocument xmldoc = new XmlDocument();
-            xmldoc.Load(@"C:\Example Tracking Co\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
+            xmldoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
 
             // i is zero-based, so the day number shown is i + 1.
             for (int i = 0; i < daysinmonth; i++)

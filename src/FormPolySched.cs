@@ -55,7 +55,7 @@ namespace GARTEZO
             // With no resolver, external resources that the file references are not fetched during
             // load.
             xmldoc2.XmlResolver = null;
-            xmldoc2.Load(@"C:\Northwind Devices\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
+            xmldoc2.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
 
             // Mode is set to GeoFencing on every Done, even when both groups keep their defaults.
             xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[25].ChildNodes[0].Value = "GeoFencing";
@@ -129,7 +129,7 @@ namespace GARTEZO
                 xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[27].ChildNodes[0].Value = "AlertsForBoth";
             }
             // Saving over the loaded file keeps every other field as it was read.
-            xmldoc2.Save(@"C:\Northwind Devices\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
+            xmldoc2.Save(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
         }
 
         protected override void Dispose(bool disposing)

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 
-using GdalConfiguration;
 
 using OSGeo.GDAL;
 using OSGeo.OGR;
@@ -12,7 +11,6 @@ using System.IO;
 using System.IO.Ports;
 
 using System.Text;
-using GALVEFENTerrain;
 
 namespace GARTEZO
 {
@@ -26,9 +24,9 @@ namespace GARTEZO
 		/// </summary>
 		void SS_Click(object sender, EventArgs e)
 		{
-			// Only an exact match on this model string enters the G2110E path, so renaming the
-			// combo-box item silently disables it.
-			if (ProductModel.Text == "Iridium G2110E")
+			// Every listed Iridium model (G2110E2, G5 and G5M: those the erase accepts) takes the
+			// G2110E path; the LITE model has its own branch below.
+			if (ProductModel.Text.StartsWith("Iridium G"))
 			{
 				SerialPort Serial;
 				// SubState drives the handshake. While it is below 925 it counts timed-out
@@ -239,7 +237,7 @@ namespace GARTEZO
 								// or the constructor throws. The name uses the collar ID, "_FS_",
 								// the day of year and hour+minute without padding. For example,
 								// day 32 at 9:05 gives "32-95".
-								StreamWriter RadiosthDreport = new StreamWriter("C:\\Northwind Tracking\\GPS\\D" + ColarIDString + "_FS_" + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
+								StreamWriter RadiosthDreport = new StreamWriter("C:\\GarvaRio, Inc.\\GPS\\D" + ColarIDString + "_FS_" + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
 								while (!Done)
 								{
 									labelProgress.Text = "Downloading Blocks from GPS Collar " + ColarIDString;
@@ -644,7 +642,7 @@ namespace GARTEZO
 								Serial.WriteTimeout = 60000;
 								// The VS file name uses "_VS_" in place of "_FS_". Otherwise it
 								// follows the same folder and timestamp rules as the FS file.
-								StreamWriter RadiosthDreport = new StreamWriter("C:\\Northwind Tracking\\GPS\\D" + ColarIDString + "_VS_" + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
+								StreamWriter RadiosthDreport = new StreamWriter("C:\\GarvaRio, Inc.\\GPS\\D" + ColarIDString + "_VS_" + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
 								while (!Done)
 								{
 									labelProgress.Text = "Downloading Blocks from GPS Collar " + ColarIDString;
@@ -1333,7 +1331,7 @@ namespace GARTEZO
 						MaxLengthBytes = 30;
 						Trunk = 60;
 						SaveCollarData = "_FS_";
-						StreamWriter RadiosthDreport = new StreamWriter("C:\\Northwind Tracking\\GPS\\D" + ColarIDString + SaveCollarData + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
+						StreamWriter RadiosthDreport = new StreamWriter("C:\\GarvaRio, Inc.\\GPS\\D" + ColarIDString + SaveCollarData + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
 						while (!Done)
 						{
 							labelProgress.Text = "Downloading Blocks from GPS Collar " + ColarIDString;

@@ -914,7 +914,7 @@ namespace GARTEZO
 					int gpscounter;
 					// The name uses day of year, hour and minute without zero padding: day 45 at
 					// 09:05 gives "G45-95.txt". An existing file of the same name is overwritten.
-					System.IO.StreamWriter reader = new System.IO.StreamWriter( "C:\\Halvern Tracking\\GPS\\G" + gpsoutput + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
+					System.IO.StreamWriter reader = new System.IO.StreamWriter( "C:\\GarvaRio, Inc.\\GPS\\G" + gpsoutput + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
 					reader.Write("total # messages, message #, #sv visible, sv#, snr \r\n");
 					counter = 0;
 					while(counter < 10)

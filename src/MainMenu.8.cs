@@ -108,7 +108,7 @@ namespace GARTEZO
 			this.DownloadData.TabIndex = 1;
 			this.DownloadData.Text = "Download Data";
 			this.DownloadData.UseVisualStyleBackColor = false;
-			this.DownloadData.Click += new System.EventHandler(this.DownloadData_Click);
+			this.DownloadData.Click += new System.EventHandler(this.SS_Click);
 			// 
 			// ExitButton
 			// 

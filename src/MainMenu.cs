@@ -76,17 +76,17 @@ namespace GARTEZO
             // Throws if the designer list of models is empty.
             ProductModel.Text = ProductModel.Items[0].ToString();
             // Look for existing directory, if none, create it
-            DirectoryInfo dirInfo = new DirectoryInfo("C:/Fieldmark Labs/GPS");
+            DirectoryInfo dirInfo = new DirectoryInfo("C:/GarvaRio, Inc./GPS");
             if (!dirInfo.Exists)
             {
                 // The list file is written only when the folder is new; an existing folder with a
                 // deleted GpsCollarList.xml is not repaired, and the Load below then throws.
                 dirInfo.Create();
-                DirectoryInfo dirInfo2 = new DirectoryInfo("C:/Fieldmark Labs/GPS/GPS_COLLAR_PROGRAMS");
+                DirectoryInfo dirInfo2 = new DirectoryInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS");
                 dirInfo2.Create();
                 // A null encoding makes XmlTextWriter emit UTF-8 with no encoding attribute in the
                 // declaration.
-                xtw = new XmlTextWriter(@"C:\Fieldmark Labs\GPS\GPS_COLLAR_PROGRAMS\GpsCollarList.xml", null);
+                xtw = new XmlTextWriter(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsCollarList.xml", null);
                 xtw.WriteStartDocument();
                 xtw.WriteStartElement("CollarList");
                 // Seeds the list with the same text the picker shows by default, so a fresh
@@ -103,11 +103,11 @@ namespace GARTEZO
             {
                 // The parent folder can exist without the programs subfolder; this branch covers
                 // that case so the list file is still created.
-                DirectoryInfo dirInfo2 = new DirectoryInfo("C:/Fieldmark Labs/GPS/GPS_COLLAR_PROGRAMS");
+                DirectoryInfo dirInfo2 = new DirectoryInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS");
                 if (!dirInfo2.Exists)
                 {
                     dirInfo2.Create();
-                    xtw = new XmlTextWriter(@"C:\Fieldmark Labs\GPS\GPS_COLLAR_PROGRAMS\GpsCollarList.xml", null);
+                    xtw = new XmlTextWriter(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsCollarList.xml", null);
                     xtw.WriteStartDocument();
                     xtw.WriteStartElement("CollarList");
                     xtw.WriteElementString("CollarID", "New Collar Program");
@@ -127,7 +127,7 @@ namespace GARTEZO
             XmlDocument doc1 = new XmlDocument();
             // Set the location of the Collar List. This list is always in the same location
             // so I hard coded it here
-            doc1.Load(@"C:\Fieldmark Labs\GPS\GPS_COLLAR_PROGRAMS\GpsCollarList.xml");
+            doc1.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsCollarList.xml");
             // Now we want to go through each one of the entries and add it to the drop down box
             for (int i = 0; i < doc1.DocumentElement.ChildNodes.Count; i++)
             {

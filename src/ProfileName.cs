@@ -28,13 +28,13 @@ namespace GARTEZO
             int i;
             bool NewName = false;
 
-            FileInfo programname = new FileInfo("C:/Northwind Devices, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsProgram.xml");
-            programname.CopyTo("C:\\Northwind Devices, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsProgram" + ProfName.Text + ".xml");
-            FileInfo schedulename = new FileInfo("C:/Northwind Devices, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule.xml");
-            schedulename.CopyTo("C:/Northwind Devices, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule" + ProfName.Text + ".xml");
+            FileInfo programname = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsProgram.xml");
+            programname.CopyTo("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsProgram" + ProfName.Text + ".xml");
+            FileInfo schedulename = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule.xml");
+            schedulename.CopyTo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule" + ProfName.Text + ".xml");
 
             XmlDocument gpMgmt = new XmlDocument();
-            gpMgmt.Load("C:\\Northwind Devices, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
+            gpMgmt.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
 
             // NewName ends true when an entry's first child node value equals the typed name
             // exactly, case included.
@@ -52,7 +52,7 @@ namespace GARTEZO
                 XmlElement newRoot = gpMgmt.CreateElement("CollarID");
                 newRoot.InnerText = ProfName.Text;
                 gpMgmt.DocumentElement.AppendChild(newRoot);
-                gpMgmt.Save("C:\\Northwind Devices, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
+                gpMgmt.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
             }
 
         }

@@ -8,8 +8,8 @@ namespace GARTEZO {
         /// away from a satellite or fawn model always clears its special visibility.
         /// </summary>
         private void ProductModel_SelectedValueChanged(object sender, EventArgs e) {
-            label1.Visible = false;
-            gpsCollarID.Visible = false;
+            label1.Visible = true;
+            gpsCollarID.Visible = true;
             addPort.Visible = true;
             ProgramGpsCollar.Visible = true;
             DownloadData.Visible = true;
