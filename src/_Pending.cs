@@ -4,9 +4,6 @@ namespace GARTEZO
 {
     public class FormGpsStep1 : Form { public FormGpsStep1(string collarID, string productModel) { } }
     public class Fawn : Form { public Fawn(string port) { } }
-    public class HelpStep1fourth : Form { }
-    public class HelpStep1sixth : Form { }
-    public class HelpStep1seventh : Form { }
     public partial class FormGpsStep3
     {
         private void All_Click(object sender, System.EventArgs e) { }
