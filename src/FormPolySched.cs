@@ -369,13 +369,14 @@ namespace GARTEZO
             this.help1.BackColor = System.Drawing.Color.White;
             this.help1.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.help1.ForeColor = System.Drawing.Color.Black;
-            this.help1.Location = new System.Drawing.Point(496, 432);
+            this.help1.Location = new System.Drawing.Point(352, 266);
             this.help1.Margin = new Padding(4, 3, 4, 3);
             this.help1.Name = "help1";
             this.help1.Size = new System.Drawing.Size(27, 34);
             this.help1.TabIndex = 316;
             this.help1.Text = "?";
             this.help1.UseVisualStyleBackColor = false;
+            this.help1.Click += new System.EventHandler(this.help1_Click);
 
             // groupBox1 for email alerts
             this.groupBox1.Controls.Add(this.label1);
