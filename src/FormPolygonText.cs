@@ -7,6 +7,7 @@ namespace GARTEZO
         private System.ComponentModel.IContainer components;
         private RichTextBox richTextBox1;
         private Label label20;
+        private Button Continue;
 
         public FormPolygonText()
         {
@@ -37,6 +38,7 @@ namespace GARTEZO
         {
             this.richTextBox1 = new RichTextBox();
             this.label20 = new Label();
+            this.Continue = new Button();
             this.SuspendLayout();
             
             this.richTextBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -54,10 +56,22 @@ namespace GARTEZO
             this.label20.Size = new System.Drawing.Size(88, 18);
             this.label20.TabIndex = 49;
             
+            this.Continue.BackColor = System.Drawing.Color.Lime;
+            this.Continue.DialogResult = DialogResult.OK;
+            this.Continue.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.Continue.Location = new System.Drawing.Point(263, 343);
+            this.Continue.Name = "Continue";
+            this.Continue.Size = new System.Drawing.Size(115, 30);
+            this.Continue.TabIndex = 1;
+            this.Continue.Text = "Continue";
+            this.Continue.UseVisualStyleBackColor = false;
+            
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
-            this.ClientSize = new System.Drawing.Size(642, 352);
+            this.ClientSize = new System.Drawing.Size(642, 385);
+            this.ControlBox = false;
+            this.Controls.Add(this.Continue);
             this.Controls.Add(this.label20);
             this.Controls.Add(this.richTextBox1);
             this.Name = "FormPolygonText";

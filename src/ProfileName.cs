@@ -29,7 +29,7 @@ namespace GARTEZO
             bool NewName = false;
 
             FileInfo programname = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsProgram.xml");
-            programname.CopyTo("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsProgram" + ProfName.Text + ".xml");
+            programname.CopyTo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsProgram" + ProfName.Text + ".xml");
             FileInfo schedulename = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule.xml");
             schedulename.CopyTo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule" + ProfName.Text + ".xml");
 

@@ -2,7 +2,6 @@
 using System.Windows.Forms;
 namespace GARTEZO
 {
-    public class FormGpsStep1 : Form { public FormGpsStep1(string collarID, string productModel) { } }
     public class Fawn : Form { public Fawn(string port) { } }
     public partial class FormGpsStep3
     {
