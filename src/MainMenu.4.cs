@@ -293,7 +293,7 @@ namespace GARTEZO
 
 								// 39 + 48 is 'W', so a reply of repeated 'W' is treated as if no
 								// ID came back and reported as a plain completion.
-								if(result1 == 39 && result2 == 39 && result3 == 39 && result4 == 39 && result5 == 39 && result1 == 39)
+								if(result1 == 39 && result2 == 39 && result3 == 39 && result4 == 39 && result5 == 39 && result6 == 39)
 								{
 									throw new TimeoutException ();
 								}

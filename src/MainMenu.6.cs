@@ -454,7 +454,7 @@ namespace GARTEZO
 																		else { FileNameString = "Data Error\r\n"; }
 																	}
 																	DateString = "";
-																	if (!Done)
+																	if (!Done || BytesInReceived == 253)
 																	{
 																		RadiosthDreport.Write(FileNameString);
 																	}
