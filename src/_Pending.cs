@@ -3,7 +3,6 @@ using System.Windows.Forms;
 namespace GARTEZO
 {
     public class FormGpsStep1 : Form { public FormGpsStep1(string collarID, string productModel) { } }
-    public class Fawn : Form { public Fawn(string port) { } }
     public partial class FormGpsStep3
     {
         private void All_Click(object sender, System.EventArgs e) { }
