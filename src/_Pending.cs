@@ -2,7 +2,6 @@
 using System.Windows.Forms;
 namespace GARTEZO
 {
-    public class Fawn : Form { public Fawn(string port) { } }
     public partial class FormGpsStep3
     {
         private void All_Click(object sender, System.EventArgs e) { }
