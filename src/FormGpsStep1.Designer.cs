@@ -221,7 +221,7 @@ namespace GARTEZO
             this.Event.Name = "Event";
             this.Event.Size = new System.Drawing.Size(120, 24);
             this.Event.TabIndex = 21;
-            this.Event.SelectionChangeCommitted += new System.EventHandler(this.Event_SelectionChangeCommitted);
+            this.Event.SelectedIndexChanged += new System.EventHandler(this.Event_SelectedIndexChanged);
             // AlternateFixIntervalMinutes
             this.AlternateFixIntervalMinutes.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.AlternateFixIntervalMinutes.Location = new System.Drawing.Point(300, 414);

@@ -15,6 +15,8 @@ namespace GARTEZO
     {
         // Forward slashes: Mono's File.* take no backslashes, and Windows takes both.
         private const string Programs = "C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/";
+        // True while pickers are set from a file, so Event's change opens no shapefile dialog.
+        private bool showing;
 
         public FormGpsStep1(string collarID, string productModel)
         {
@@ -51,6 +53,7 @@ namespace GARTEZO
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
+            showing = true;
             foreach (XmlNode option in doc.DocumentElement.ChildNodes[0].ChildNodes)
             {
                 ComboBox box = this.Controls[option.Name] as ComboBox;
@@ -62,6 +65,7 @@ namespace GARTEZO
                 if (box == Event)
                     EventLists();
             }
+            showing = false;
         }
 
         private void SaveOptions()
@@ -102,8 +106,10 @@ namespace GARTEZO
             DurationAlternateFixIntervalHours.SelectedIndex = 0;
         }
 
-        private void Event_SelectionChangeCommitted(object sender, EventArgs e)
+        private void Event_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (showing)
+                return;
             EventLists();
             if (Event.Text == "GeoFencing")
                 GeoFencing();
@@ -119,7 +125,6 @@ namespace GARTEZO
             if (openShapefile.ShowDialog() != DialogResult.OK)
             {
                 Event.SelectedItem = "None";
-                EventLists();
                 return;
             }
             shp2kmlUtils shp = new shp2kmlUtils();
