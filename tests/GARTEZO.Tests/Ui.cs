@@ -101,10 +101,13 @@ namespace GARTEZO.Tests
             }
         }
 
-        // Clicks a button of a dialog by its text, as a user would.
+        // Clicks a button of a form by its text, as a user would, or else calls the click handler
+        // of that name (e.g. "ProgramGpsCollar_Click").
         public static void Click(Control form, string text)
         {
-            Find<Button>(form, b => b.Text == text).PerformClick();
+            var button = Find<Button>(form, b => b.Text == text);
+            if (button != null) button.PerformClick();
+            else Call(form, text, form, EventArgs.Empty);
         }
 
         public static T Find<T>(Control root, Func<T, bool> match) where T : Control
@@ -138,7 +141,5 @@ namespace GARTEZO.Tests
             try { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
-
-        public static void Click(object form, string handler) { Call(form, handler, form, EventArgs.Empty); }
     }
 }
