@@ -58,11 +58,9 @@ namespace GARTEZO
 					{
 						Lab1.BackColor = Color.Transparent;
 						Lab1.ForeColor = Color.Yellow;
-						// Removes everything from the first space onward, leaving the leading
-						// word. A marked label's text must contain a space. With no space, IndexOf
-						// returns -1 and Substring throws. The label has already been reset by
-						// then, and the file is not saved.
-						Lab1.Text = Lab1.Text.Substring(0, Lab1.Text.IndexOf(" "));
+						// Removes the fix count after the first space, keeping the day number and
+						// its space as Load and ApplyChanges write it, e.g. "12 (4)" becomes "12 ".
+						Lab1.Text = Lab1.Text.Substring(0, Lab1.Text.IndexOf(" ") + 1);
 						
 						// Days from today to the date this cell shows, because AddDays(1) - FRI
 						// equals 1 - 1 - DayOfWeek. Index 0 is therefore today. Example: the 1st
@@ -103,7 +101,7 @@ namespace GARTEZO
 					{
 						Lab2.BackColor = Color.Transparent;
 						Lab2.ForeColor = Color.Yellow;
-						Lab2.Text = Lab2.Text.Substring(0, Lab2.Text.IndexOf(" "));
+						Lab2.Text = Lab2.Text.Substring(0, Lab2.Text.IndexOf(" ") + 1);
 						
 						start = (fixDate.AddDays(2).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -125,7 +123,7 @@ namespace GARTEZO
 					{
 						Lab3.BackColor = Color.Transparent;
 						Lab3.ForeColor = Color.Yellow;
-						Lab3.Text = Lab3.Text.Substring(0, Lab3.Text.IndexOf(" "));
+						Lab3.Text = Lab3.Text.Substring(0, Lab3.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(3).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -147,7 +145,7 @@ namespace GARTEZO
 					{
 						Lab4.BackColor = Color.Transparent;
 						Lab4.ForeColor = Color.Yellow;
-						Lab4.Text = Lab4.Text.Substring(0, Lab4.Text.IndexOf(" "));
+						Lab4.Text = Lab4.Text.Substring(0, Lab4.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(4).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -169,7 +167,7 @@ namespace GARTEZO
 					{
 						Lab5.BackColor = Color.Transparent;
 						Lab5.ForeColor = Color.Yellow;
-						Lab5.Text = Lab5.Text.Substring(0, Lab5.Text.IndexOf(" "));
+						Lab5.Text = Lab5.Text.Substring(0, Lab5.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(5).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -191,7 +189,7 @@ namespace GARTEZO
 					{
 						Lab6.BackColor = Color.Transparent;
 						Lab6.ForeColor = Color.Yellow;
-						Lab6.Text = Lab6.Text.Substring(0, Lab6.Text.IndexOf(" "));
+						Lab6.Text = Lab6.Text.Substring(0, Lab6.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(6).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -213,7 +211,7 @@ namespace GARTEZO
 					{
 						Lab7.BackColor = Color.Transparent;
 						Lab7.ForeColor = Color.Yellow;
-						Lab7.Text = Lab7.Text.Substring(0, Lab7.Text.IndexOf(" "));
+						Lab7.Text = Lab7.Text.Substring(0, Lab7.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(7).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -235,7 +233,7 @@ namespace GARTEZO
 					{
 						Lab8.BackColor = Color.Transparent;
 						Lab8.ForeColor = Color.Yellow;
-						Lab8.Text = Lab8.Text.Substring(0, Lab8.Text.IndexOf(" "));
+						Lab8.Text = Lab8.Text.Substring(0, Lab8.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(8).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -257,7 +255,7 @@ namespace GARTEZO
 					{
 						Lab9.BackColor = Color.Transparent;
 						Lab9.ForeColor = Color.Yellow;
-						Lab9.Text = Lab9.Text.Substring(0, Lab9.Text.IndexOf(" "));
+						Lab9.Text = Lab9.Text.Substring(0, Lab9.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(9).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -279,7 +277,7 @@ namespace GARTEZO
 					{
 						Lab10.BackColor = Color.Transparent;
 						Lab10.ForeColor = Color.Yellow;
-						Lab10.Text = Lab10.Text.Substring(0, Lab10.Text.IndexOf(" "));
+						Lab10.Text = Lab10.Text.Substring(0, Lab10.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(10).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -301,7 +299,7 @@ namespace GARTEZO
 					{
 						Lab11.BackColor = Color.Transparent;
 						Lab11.ForeColor = Color.Yellow;
-						Lab11.Text = Lab11.Text.Substring(0, Lab11.Text.IndexOf(" "));
+						Lab11.Text = Lab11.Text.Substring(0, Lab11.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(11).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -323,7 +321,7 @@ namespace GARTEZO
 					{
 						Lab12.BackColor = Color.Transparent;
 						Lab12.ForeColor = Color.Yellow;
-						Lab12.Text = Lab12.Text.Substring(0, Lab12.Text.IndexOf(" "));
+						Lab12.Text = Lab12.Text.Substring(0, Lab12.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(12).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -345,7 +343,7 @@ namespace GARTEZO
 					{
 						Lab13.BackColor = Color.Transparent;
 						Lab13.ForeColor = Color.Yellow;
-						Lab13.Text = Lab13.Text.Substring(0, Lab13.Text.IndexOf(" "));
+						Lab13.Text = Lab13.Text.Substring(0, Lab13.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(13).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -367,7 +365,7 @@ namespace GARTEZO
 					{
 						Lab14.BackColor = Color.Transparent;
 						Lab14.ForeColor = Color.Yellow;
-						Lab14.Text = Lab14.Text.Substring(0, Lab14.Text.IndexOf(" "));
+						Lab14.Text = Lab14.Text.Substring(0, Lab14.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(14).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -389,7 +387,7 @@ namespace GARTEZO
 					{
 						Lab15.BackColor = Color.Transparent;
 						Lab15.ForeColor = Color.Yellow;
-						Lab15.Text = Lab15.Text.Substring(0, Lab15.Text.IndexOf(" "));
+						Lab15.Text = Lab15.Text.Substring(0, Lab15.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(15).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -411,7 +409,7 @@ namespace GARTEZO
 					{
 						Lab16.BackColor = Color.Transparent;
 						Lab16.ForeColor = Color.Yellow;
-						Lab16.Text = Lab16.Text.Substring(0, Lab16.Text.IndexOf(" "));
+						Lab16.Text = Lab16.Text.Substring(0, Lab16.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(16).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -433,7 +431,7 @@ namespace GARTEZO
 					{
 						Lab17.BackColor = Color.Transparent;
 						Lab17.ForeColor = Color.Yellow;
-						Lab17.Text = Lab17.Text.Substring(0, Lab17.Text.IndexOf(" "));
+						Lab17.Text = Lab17.Text.Substring(0, Lab17.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(17).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -455,7 +453,7 @@ namespace GARTEZO
 					{
 						Lab18.BackColor = Color.Transparent;
 						Lab18.ForeColor = Color.Yellow;
-						Lab18.Text = Lab18.Text.Substring(0, Lab18.Text.IndexOf(" "));
+						Lab18.Text = Lab18.Text.Substring(0, Lab18.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(18).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -477,7 +475,7 @@ namespace GARTEZO
 					{
 						Lab19.BackColor = Color.Transparent;
 						Lab19.ForeColor = Color.Yellow;
-						Lab19.Text = Lab19.Text.Substring(0, Lab19.Text.IndexOf(" "));
+						Lab19.Text = Lab19.Text.Substring(0, Lab19.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(19).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -499,7 +497,7 @@ namespace GARTEZO
 					{
 						Lab20.BackColor = Color.Transparent;
 						Lab20.ForeColor = Color.Yellow;
-						Lab20.Text = Lab20.Text.Substring(0, Lab20.Text.IndexOf(" "));
+						Lab20.Text = Lab20.Text.Substring(0, Lab20.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(20).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -521,7 +519,7 @@ namespace GARTEZO
 					{
 						Lab21.BackColor = Color.Transparent;
 						Lab21.ForeColor = Color.Yellow;
-						Lab21.Text = Lab21.Text.Substring(0, Lab21.Text.IndexOf(" "));
+						Lab21.Text = Lab21.Text.Substring(0, Lab21.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(21).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -543,7 +541,7 @@ namespace GARTEZO
 					{
 						Lab22.BackColor = Color.Transparent;
 						Lab22.ForeColor = Color.Yellow;
-						Lab22.Text = Lab22.Text.Substring(0, Lab22.Text.IndexOf(" "));
+						Lab22.Text = Lab22.Text.Substring(0, Lab22.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(22).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -565,7 +563,7 @@ namespace GARTEZO
 					{
 						Lab23.BackColor = Color.Transparent;
 						Lab23.ForeColor = Color.Yellow;
-						Lab23.Text = Lab23.Text.Substring(0, Lab23.Text.IndexOf(" "));
+						Lab23.Text = Lab23.Text.Substring(0, Lab23.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(23).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -587,7 +585,7 @@ namespace GARTEZO
 					{
 						Lab24.BackColor = Color.Transparent;
 						Lab24.ForeColor = Color.Yellow;
-						Lab24.Text = Lab24.Text.Substring(0, Lab24.Text.IndexOf(" "));
+						Lab24.Text = Lab24.Text.Substring(0, Lab24.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(24).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -609,7 +607,7 @@ namespace GARTEZO
 					{
 						Lab25.BackColor = Color.Transparent;
 						Lab25.ForeColor = Color.Yellow;
-						Lab25.Text = Lab25.Text.Substring(0, Lab25.Text.IndexOf(" "));
+						Lab25.Text = Lab25.Text.Substring(0, Lab25.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(25).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -631,7 +629,7 @@ namespace GARTEZO
 					{
 						Lab26.BackColor = Color.Transparent;
 						Lab26.ForeColor = Color.Yellow;
-						Lab26.Text = Lab26.Text.Substring(0, Lab26.Text.IndexOf(" "));
+						Lab26.Text = Lab26.Text.Substring(0, Lab26.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(26).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -653,7 +651,7 @@ namespace GARTEZO
 					{
 						Lab27.BackColor = Color.Transparent;
 						Lab27.ForeColor = Color.Yellow;
-						Lab27.Text = Lab27.Text.Substring(0, Lab27.Text.IndexOf(" "));
+						Lab27.Text = Lab27.Text.Substring(0, Lab27.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(27).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -675,7 +673,7 @@ namespace GARTEZO
 					{
 						Lab28.BackColor = Color.Transparent;
 						Lab28.ForeColor = Color.Yellow;
-						Lab28.Text = Lab28.Text.Substring(0, Lab28.Text.IndexOf(" "));
+						Lab28.Text = Lab28.Text.Substring(0, Lab28.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(28).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -697,7 +695,7 @@ namespace GARTEZO
 					{
 						Lab29.BackColor = Color.Transparent;
 						Lab29.ForeColor = Color.Yellow;
-						Lab29.Text = Lab29.Text.Substring(0, Lab29.Text.IndexOf(" "));
+						Lab29.Text = Lab29.Text.Substring(0, Lab29.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(29).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -719,7 +717,7 @@ namespace GARTEZO
 					{
 						Lab30.BackColor = Color.Transparent;
 						Lab30.ForeColor = Color.Yellow;
-						Lab30.Text = Lab30.Text.Substring(0, Lab30.Text.IndexOf(" "));
+						Lab30.Text = Lab30.Text.Substring(0, Lab30.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(30).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -741,7 +739,7 @@ namespace GARTEZO
 					{
 						Lab31.BackColor = Color.Transparent;
 						Lab31.ForeColor = Color.Yellow;
-						Lab31.Text = Lab31.Text.Substring(0, Lab31.Text.IndexOf(" "));
+						Lab31.Text = Lab31.Text.Substring(0, Lab31.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(31).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -763,7 +761,7 @@ namespace GARTEZO
 					{
 						Lab32.BackColor = Color.Transparent;
 						Lab32.ForeColor = Color.Yellow;
-						Lab32.Text = Lab32.Text.Substring(0, Lab32.Text.IndexOf(" "));
+						Lab32.Text = Lab32.Text.Substring(0, Lab32.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(32).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -785,7 +783,7 @@ namespace GARTEZO
 					{
 						Lab33.BackColor = Color.Transparent;
 						Lab33.ForeColor = Color.Yellow;
-						Lab33.Text = Lab33.Text.Substring(0, Lab33.Text.IndexOf(" "));
+						Lab33.Text = Lab33.Text.Substring(0, Lab33.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(33).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -807,7 +805,7 @@ namespace GARTEZO
 					{
 						Lab34.BackColor = Color.Transparent;
 						Lab34.ForeColor = Color.Yellow;
-						Lab34.Text = Lab34.Text.Substring(0, Lab34.Text.IndexOf(" "));
+						Lab34.Text = Lab34.Text.Substring(0, Lab34.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(34).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -829,7 +827,7 @@ namespace GARTEZO
 					{
 						Lab35.BackColor = Color.Transparent;
 						Lab35.ForeColor = Color.Yellow;
-						Lab35.Text = Lab35.Text.Substring(0, Lab35.Text.IndexOf(" "));
+						Lab35.Text = Lab35.Text.Substring(0, Lab35.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(35).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -851,7 +849,7 @@ namespace GARTEZO
 					{
 						Lab36.BackColor = Color.Transparent;
 						Lab36.ForeColor = Color.Yellow;
-						Lab36.Text = Lab36.Text.Substring(0, Lab36.Text.IndexOf(" "));
+						Lab36.Text = Lab36.Text.Substring(0, Lab36.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(36).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -873,7 +871,7 @@ namespace GARTEZO
 					{
 						Lab37.BackColor = Color.Transparent;
 						Lab37.ForeColor = Color.Yellow;
-						Lab37.Text = Lab37.Text.Substring(0, Lab37.Text.IndexOf(" "));
+						Lab37.Text = Lab37.Text.Substring(0, Lab37.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(37).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -895,7 +893,7 @@ namespace GARTEZO
 					{
 						Lab38.BackColor = Color.Transparent;
 						Lab38.ForeColor = Color.Yellow;
-						Lab38.Text = Lab38.Text.Substring(0, Lab38.Text.IndexOf(" "));
+						Lab38.Text = Lab38.Text.Substring(0, Lab38.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(38).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -917,7 +915,7 @@ namespace GARTEZO
 					{
 						Lab39.BackColor = Color.Transparent;
 						Lab39.ForeColor = Color.Yellow;
-						Lab39.Text = Lab39.Text.Substring(0, Lab39.Text.IndexOf(" "));
+						Lab39.Text = Lab39.Text.Substring(0, Lab39.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(39).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -939,7 +937,7 @@ namespace GARTEZO
 					{
 						Lab40.BackColor = Color.Transparent;
 						Lab40.ForeColor = Color.Yellow;
-						Lab40.Text = Lab40.Text.Substring(0, Lab40.Text.IndexOf(" "));
+						Lab40.Text = Lab40.Text.Substring(0, Lab40.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(40).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -961,7 +959,7 @@ namespace GARTEZO
 					{
 						Lab41.BackColor = Color.Transparent;
 						Lab41.ForeColor = Color.Yellow;
-						Lab41.Text = Lab41.Text.Substring(0, Lab41.Text.IndexOf(" "));
+						Lab41.Text = Lab41.Text.Substring(0, Lab41.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(41).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
@@ -986,7 +984,7 @@ namespace GARTEZO
 					{
 						Lab42.BackColor = Color.Transparent;
 						Lab42.ForeColor = Color.Yellow;
-						Lab42.Text = Lab42.Text.Substring(0, Lab42.Text.IndexOf(" "));
+						Lab42.Text = Lab42.Text.Substring(0, Lab42.Text.IndexOf(" ") + 1);
 
 						start = (fixDate.AddDays(42).Subtract(DateTime.Today).Days) - FRI;
 						if (start < 0)
