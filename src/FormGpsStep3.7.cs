@@ -1984,5 +1984,71 @@ namespace GARTEZO
             // Save the XML.
             xmlFixDoc.Save(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
         }
+
+        /// <summary>
+        /// Checking "Use these fixes for ALL days" writes the checked fix times to every day of the
+        /// schedule file, as ApplyChanges does for red cells, and shows them on every day cell of
+        /// the month on show. Clearing the box changes nothing.
+        /// </summary>
+        private void All_Click(object sender, EventArgs e)
+        {
+            int i = 0;
+            string[] timeofday = new string[96];
+            XmlDocument xmlFixDoc = new XmlDocument();
+
+            IsDrag = false;
+            if (All.Checked == false)
+            {
+                return;
+            }
+            // The boxes are named d + hour for whole hours and d + hour + minute for the quarters,
+            // so this takes them from 00:00 to 23:45 in the order ApplyChanges does.
+            for (int hour = 0; hour < 24; hour++)
+            {
+                for (int minute = 0; minute < 60; minute += 15)
+                {
+                    CheckBox box = (CheckBox)Controls["d" + hour.ToString("00") + (minute == 0 ? "" : minute.ToString("00"))];
+                    if (box.Checked == true)
+                    {
+                        timeofday[i] = hour.ToString("00") + ":" + minute.ToString("00");
+                        i++;
+                    }
+                }
+            }
+            if (i == 0)
+            {
+                MessageBox.Show("Enter at least one fix before Applying Fixes", "No Fixes Chosen");
+                All.Checked = false;
+                return;
+            }
+
+            xmlFixDoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
+            foreach (XmlNode day in xmlFixDoc.DocumentElement.ChildNodes)
+            {
+                for (int depth = day.ChildNodes.Count - 1; depth > 0; depth--)
+                {
+                    day.RemoveChild(day.ChildNodes[depth]);
+                }
+                for (int depth = 0; depth < i; depth++)
+                {
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    day.AppendChild(tod);
+                }
+            }
+            xmlFixDoc.Save(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
+
+            // The cells are named Lab1 to Lab42; a blank one shows no day.
+            for (int n = 1; n <= 42; n++)
+            {
+                Label cell = (Label)Controls["Lab" + n];
+                if (cell.Text != "")
+                {
+                    cell.BackColor = Color.Gray;
+                    cell.ForeColor = Color.Black;
+                    cell.Text = cell.Text.Substring(0, cell.Text.IndexOf(" ")) + " (" + Convert.ToString(i) + ")";
+                }
+            }
+        }
     }
 }

@@ -1008,6 +1008,36 @@ namespace GARTEZO
 					// this call.
 					xmlDoc3.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");		
 				}
+
+				/// <summary>
+				/// Erases the fixes of every day in the schedule file, keeping each day's first child, and
+				/// clears every day cell of the month on show as WipeFixes does for red cells.
+				/// </summary>
+				private void EraseAll_Click(object sender, EventArgs e)
+				{
+					XmlDocument xmlDoc3 = new XmlDocument();
+					xmlDoc3.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
+					foreach (XmlNode day in xmlDoc3.DocumentElement.ChildNodes)
+					{
+						for (int m = day.ChildNodes.Count - 1; m > 0; m--)
+						{
+							day.RemoveChild(day.ChildNodes[m]);
+						}
+					}
+					xmlDoc3.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
+
+					// The cells are named Lab1 to Lab42; a blank one shows no day.
+					for (int n = 1; n <= 42; n++)
+					{
+						Label cell = (Label)Controls["Lab" + n];
+						if (cell.Text != "")
+						{
+							cell.BackColor = Color.Transparent;
+							cell.ForeColor = Color.Yellow;
+							cell.Text = cell.Text.Substring(0, cell.Text.IndexOf(" ") + 1);
+						}
+					}
+				}
 		
 	}
 }
