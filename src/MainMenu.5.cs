@@ -213,10 +213,10 @@ namespace GARTEZO
                     fileLocked = true;
                 }
 
-                // The output name is "O", then characters 1-6 of the input name, then the day of
-                // year, "-", hour and minute, without zero padding (9:05 gives "95"). The input
-                // name must therefore be at least seven characters long.
-                StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\O" + fileName.Substring(1, 6) + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".kml", false, Encoding.ASCII);
+                // The output name is "O", then up to six characters of the input name from
+                // character 1, then the day of year, "-", hour and minute, without zero padding
+                // (9:05 gives "95").
+                StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\O" + fileName.Substring(1, Math.Min(6, fileName.Length - 1)) + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".kml", false, Encoding.ASCII);
 
                 //write these lines to the file stream
                 holdit = "";
@@ -518,7 +518,7 @@ namespace GARTEZO
                     fileLocked = true;
                 }
 
-                StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\O" + fileName.Substring(1, 6) + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".kml", false, Encoding.ASCII);
+                StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\O" + fileName.Substring(1, Math.Min(6, fileName.Length - 1)) + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".kml", false, Encoding.ASCII);
 
                 //write these lines to the file stream
                 holdit = "";
@@ -785,7 +785,7 @@ namespace GARTEZO
                     fileLocked = true;
                 }
 
-                StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\O" + fileName.Substring(1, 6) + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".kml", false, Encoding.ASCII);
+                StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\O" + fileName.Substring(1, Math.Min(6, fileName.Length - 1)) + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".kml", false, Encoding.ASCII);
                 //write these lines to the file stream
                 holdit = "";
                 // Conversion 4 writes one LineString track through every type-2 point, instead of
@@ -809,7 +809,7 @@ namespace GARTEZO
                     lastLine = "";
                     // mons keeps the previous iteration's holdit. After the first point is
                     // written, holdit is never empty again, so every later point is preceded by a
-                    // comma.
+                    // space.
                     mons = holdit;
                     lastLine = sr.ReadLine();
 
@@ -847,10 +847,10 @@ namespace GARTEZO
                         //if lat is S or N and long is E or W, we need to treat it as a degrees minutes type convertion; show as degrees
                         if ((lastLine.Substring(38, 1) == "S" || (lastLine.Substring(38, 1) == "N")))
                         {
-                            //put a comma here if not first run
+                            //put a space here if not first run
                             if (mons != "")
                             {
-                                holdit = holdit + ",";
+                                holdit = holdit + " ";
                             }
                             double horizontal;
                             int isDecimal = lastLine.Substring(40, 10).IndexOf(".");
@@ -904,10 +904,10 @@ namespace GARTEZO
                         }
                         else //lat is not S or N
                         {
-                            //put a comma here if not first run
+                            //put a space here if not first run
                             if (mons != "")
                             {
-                                holdit = holdit + ",";
+                                holdit = holdit + " ";
                             }
                             if ((lastLine.Substring(39, 1) == "-"))
                             {
@@ -973,6 +973,7 @@ namespace GARTEZO
                         // use these methods:
                         meDate = currCalendar.AddDays(meDate, Convert.ToInt16(lastLine.Substring(3, 3)) - 1);
                         meDate = currCalendar.AddHours(meDate, Convert.ToInt16(lastLine.Substring(7, 2)));
+                        meDate = currCalendar.AddMinutes(meDate, Convert.ToInt16(lastLine.Substring(10, 2)));
 
                         // Records on or before the start date give 0 or less and are copied
                         // unchanged.
@@ -1012,15 +1013,14 @@ namespace GARTEZO
 
 
                             lastLine = "";
-                            // The corrected time is written as yy,ddd,HH,mm. It is followed by 49
-                            // characters of the source starting at column 13, so each record needs
-                            // at least 62 characters.
+                            // The corrected time is written as yy,ddd,HH,mm. It is followed by the
+                            // rest of the source line from column 13.
                             lastLine = lastLine + jd.Substring(0, 2) + ",";
                             lastLine = lastLine + jd.Substring(2, 3) + ",";
                             lastLine = lastLine + jd.Substring(5, 2) + ",";
                             lastLine = lastLine + jd.Substring(7, 2) + ",";
                             sw.Write(lastLine);
-                            sw.Write(holdit.Substring(13, 49));
+                            sw.Write(holdit.Substring(13));
                             sw.Write("\r\n");
                         }
                         else
@@ -1550,7 +1550,7 @@ namespace GARTEZO
                         string[] resultDate = new string[4];//temp arr for date formatting(one array element per segment)
                         try
                         {
-                            while (r < 32)
+                            while (breakout == false)
                             {
                                 try
                                 {
@@ -1947,8 +1947,8 @@ namespace GARTEZO
                                 }
                                 j += 1;
                                 // When j wraps to 0, the next row of values is loaded. When there
-                                // is no next row, the whole conversion ends, even if a record is
-                                // only partly read.
+                                // is no next row, the conversion ends after this field: a complete
+                                // record is still written, a record only partly read is not.
                                 j = j % 32; 
                                 if (j == 0)
                                 {
@@ -1956,12 +1956,8 @@ namespace GARTEZO
                                     if(i1 == all.Count)//end reading
                                     {
                                         breakout = true;
-                                        // r is set to 32 so the inner while loop condition also
-                                        // fails after the break.
-                                        r = 32;
-                                        break;
                                     }
-                                    TheNum = (int[])all[i1];
+                                    else TheNum = (int[])all[i1];
                                 }
                                 r += 1;
                                 r %= 32;
@@ -2038,7 +2034,7 @@ namespace GARTEZO
                                                 line = line + jd.Substring(42, 2) + ',';
                                                 //write fix time field
                                                 line = line + jd.Substring(44, 3) + ',';
-                                                line = line + jd.Substring(47, 1);
+                                                line = line + jd.Substring(47, 1) + "\r\n";
                                             }
                                             else
                                             {
