@@ -14,6 +14,10 @@ namespace GARTEZO.Tests
     {
         static void Pick(Form f, string option, string value) { Ui.Get<ComboBox>(f, option).SelectedItem = value; }
 
+        // A click that opens further dialogs runs after the harness's timer tick returns, which
+        // Mono's timer needs before it ticks again.
+        static void Later(Form f, string button) { f.BeginInvoke((Action)(() => Ui.Click(f, button))); }
+
         static string Option(string file, string option)
         {
             var doc = new XmlDocument();
@@ -52,7 +56,7 @@ namespace GARTEZO.Tests
                             Pick(f, "Event", "Vit");
                             Pick(f, "AlternateFixIntervalMinutes", "030");
                             Pick(f, "DurationAlternateFixIntervalHours", "24");
-                            Ui.Click(f, "Program Collar");
+                            Later(f, "Program Collar");
                         }
                         else if (f is ProfileName)
                         {
@@ -91,7 +95,7 @@ namespace GARTEZO.Tests
                 bool tryAgain = false;
                 Ui.Run(() => Program(collar.Port, f =>
                 {
-                    if (f is FormGpsStep1) Ui.Click(f, "Program Collar");
+                    if (f is FormGpsStep1) Later(f, "Program Collar");
                     else if (f is ProfileName) Ui.Click(f, "Don't Save this Program");
                     else if (f is FrmTryAgain) { tryAgain = true; f.DialogResult = DialogResult.No; }
                     else return false;
@@ -110,19 +114,19 @@ namespace GARTEZO.Tests
         {
             foreach (string file in Directory.GetFiles(Data(), "polygons.*"))
                 File.Copy(file, Path.GetFileName(file), true);
-            Form screen = null;
             return f =>
             {
                 if (f is FormGpsStep1)
-                {
-                    screen = f;
-                    Pick(f, "Event", "GeoFencing");
-                    Ui.Click(f, button);
-                }
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        Pick(f, "Event", "GeoFencing");
+                        Ui.Click(f, button);
+                    }));
                 else if (f.GetType().Name == "DialogForm")
                 {
-                    Ui.Get<OpenFileDialog>(screen, "openShapefile").FileName = Path.GetFullPath("polygons.shp");
-                    f.DialogResult = DialogResult.OK;
+                    // The file dialog: type the name and click Open.
+                    Ui.Find<ComboBox>(f, c => c.Text == "").Text = Path.GetFullPath("polygons.shp");
+                    Ui.Click(f, "Open");
                 }
                 else if (f is FormPolygonText)
                 {
