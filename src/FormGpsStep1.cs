@@ -13,7 +13,7 @@ namespace GARTEZO
     /// </summary>
     public partial class FormGpsStep1 : Form
     {
-        // Forward slashes: Mono's File.* take no backslashes, and Windows takes both.
+        // Forward slashes: Mono's File.Exists takes no backslashes, and Windows takes both.
         private const string Programs = "C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/";
         // True while pickers are set from a file, so Event's change opens no shapefile dialog.
         private bool showing;
