@@ -841,13 +841,13 @@ namespace GARTEZO
 																												else
 																												{
 																													// The text is split at the first '.', and the
-																													// fraction is applied with the sign of the whole
-																													// part. "-12.5" gives -12, then -12 - 5/10 = -12.5.
+																													// fraction is applied with the sign of the text
+																													// ("-0.5" too). "-12.5" gives -12, then -12 - 5/10 = -12.5.
 																													// "45.25" gives 45 + 25/100 = 45.25. A value with no
 																													// '.' throws, which is not caught here.
 																													latitude = System.Convert.ToSingle(polyCoordinates.Substring(0, polyCoordinates.IndexOf(".")));
 																													polyCoordinates = polyCoordinates.Substring(polyCoordinates.IndexOf(".") + 1, polyCoordinates.Length - polyCoordinates.IndexOf(".") - 1);
-																													if (latitude < 0)
+																													if (xmlPolyourineDoc.DocumentElement.ChildNodes[polygon].ChildNodes[point].ChildNodes[0].Value.StartsWith("-"))
 																													{
 																														latitude = latitude - System.Convert.ToSingle(polyCoordinates) / System.Convert.ToSingle(Math.Pow(10, polyCoordinates.Length));
 																													}

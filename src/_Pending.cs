@@ -1,5 +1,0 @@
-// TEMPORARY: compile-only placeholders, each replaced by its real class.
-using System.Windows.Forms;
-namespace GARTEZO
-{
-}
