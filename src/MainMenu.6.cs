@@ -467,10 +467,6 @@ namespace GARTEZO
 																	}
 																}
 															}
-															if (Done)
-															{
-																RadiosthDreport.Close();
-															}
 														}
 													}
 													catch (TimeoutException)
