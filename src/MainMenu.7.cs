@@ -557,17 +557,17 @@ namespace GARTEZO
 								    if (evttemp == "5")
 								    {
 									    // For geofencing the two hour digits act as two flags,
-									    // leaving then entering. Any other pair leaves alerts
-									    // empty.
+									    // entering then leaving, as programming sends them. Any
+									    // other pair leaves alerts empty.
 									    if (evthours == "00")
 									    {
 										    alerts = "no alerts.";
 									    }
-									    if (evthours == "01")
+									    if (evthours == "10")
 									    {
 										    alerts = "alerts when entering polygon(s).";
 									    }
-									    if (evthours == "10")
+									    if (evthours == "01")
 									    {
 										    alerts = "alerts when leaving polygon(s).";
 									    }
