@@ -1,0 +1,192 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GARTEZO.Tests
+{
+    // The main menu's collar jobs, each from its button, against the stand-in collar (ID 123456).
+    public class CollarJobsTests
+    {
+        // North-west, south-east, and near the equator and the prime meridian.
+        static readonly string[] Fixes = { "2025-11-30T14:30,45.5,-120.25", "2024-01-05T03:07,-33.75,18.5", "2025-07-04T23:59,0.125,-0.5" };
+
+        // Starts the main menu on the stand-in's port with the model given, runs the job and
+        // returns what the stand-in received.
+        static string Run(string model, Action<MainMenu> job, params string[] fixes)
+        {
+            using (var collar = new Collar(new[] { "--id", "123456", "--freq", "150123" }.Concat(fixes.SelectMany(f => new[] { "--fix", f })).ToArray()))
+            {
+                Ui.Run(() =>
+                {
+                    var menu = Ui.StartMainMenu();
+                    Ui.Get<ComboBox>(menu, "ProductModel").Text = model;
+                    Ui.Get<ComboBox>(menu, "SerPort").Text = collar.Port;
+                    job(menu);
+                    menu.Close();
+                });
+                return collar.Log();
+            }
+        }
+
+        // Clicks the button named on a dialog of type T.
+        static Func<Form, bool> Answer<T>(string button)
+        {
+            return f => { if (!(f is T)) return false; Ui.Click(f, button); return true; };
+        }
+
+        // Downloads with the Download dialog's schedule and format given; returns the file's lines.
+        static string[] Download(MainMenu menu, string schedule, string format)
+        {
+            Ui.OnForm = f =>
+            {
+                if (!(f is Download)) return false;
+                Ui.Get<RadioButton>(f, schedule).Checked = true;
+                Ui.Get<RadioButton>(f, format).Checked = true;
+                Ui.Click(f, "Download");
+                return true;
+            };
+            Ui.Click(menu, "Download Data");
+            string file = Directory.GetFiles(Path.GetDirectoryName(Ui.Data("x")), "D123456_*.txt").Single();
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            return lines;
+        }
+
+        [Fact]
+        public void DownloadVariableScheduleInBothFormats()
+        {
+            Run("Iridium G2110E2", menu =>
+            {
+                Ui.OnForm = Answer<Download>("Cancel");
+                Ui.Click(menu, "Download Data");
+                Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(Ui.Data("x")), "D*"));
+                Assert.Equal(new[] {
+                    "25,334,14,30,2,00,+20,00001,4530.0002,N,12015.0000,W,01.2,08,030,3",
+                    "24,005,03,07,2,00,+20,00001,3345.0000,S,01830.0001,E,01.2,08,030,3",
+                    "25,185,23,59,2,00,+20,00001,0007.5000,N,00030.0000,W,01.2,08,030,3" }, Download(menu, "variableSchedule", "degreesMinutes"));
+                Assert.Equal(new[] {
+                    "25,334,14,30,2,00,+20,00001,+45.50000,-120.25000,01.2,08,030,3",
+                    "24,005,03,07,2,00,+20,00001,-33.75000,+018.50000,01.2,08,030,3",
+                    "25,185,23,59,2,00,+20,00001,+00.12500,-000.50000,01.2,08,030,3" }, Download(menu, "variableSchedule", "decimalDegrees"));
+                Assert.Contains("GPS Download: GPS Collar 123456, Download Complete", Ui.Messages);
+            }, Fixes);
+        }
+
+        // The collar's last answer came before its one frame was written, which then wrote only
+        // the frame's first record.
+        [Fact]
+        public void DownloadFixedScheduleOfOneFrame()
+        {
+            Run("Iridium G5-2D", menu =>
+            {
+                Assert.Equal(new[] {
+                    "253,34,14,30,192,020,00,01,63,7575,49,192,06,8215,25,08,30,300,00,",
+                    "240,5,03,07,192,020,00,01,191,22203,50,62,165,8178,25,08,30,300,00,",
+                    "251,85,23,59,192,020,00,01,59,14250,37,188,14,25053,25,08,30,300,00," }, Download(menu, "fixedSchedule", "degreesMinutes"));
+                Assert.Contains(Ui.Messages, m => m.StartsWith("GPS Download: GPS Collar 123456, Download Complete."));
+                Assert.DoesNotContain(Ui.Messages, m => m.Contains("Error"));
+            }, Fixes);
+        }
+
+        // The service values shown by double-clicking the GALVEFEN label go out with the erase.
+        [Fact]
+        public void EraseLeavesNoData()
+        {
+            string log = Run("Iridium G5M-2D", menu =>
+            {
+                Ui.OnForm = Answer<Confirmation>("No, Don't Erase");
+                Ui.Click(menu, "Erase Data/Program");
+                Ui.Call(menu, "label4_DoubleClick", menu, EventArgs.Empty);
+                Ui.Get<TextBox>(menu, "serNum").Text = "012345";
+                Ui.Get<TextBox>(menu, "Frequency").Text = "150123";
+                Ui.Get<TextBox>(menu, "axSemXFr").Text = "100000";
+                Ui.Get<ComboBox>(menu, "axSemVhfP").SelectedIndex = 2;
+                Ui.OnForm = Answer<Confirmation>("Yes, Erase");
+                Ui.Click(menu, "Erase Data/Program");
+                Assert.Contains("Note: Please touch the magnet to the gps Collar to begin the erase.", Ui.Messages);
+                Assert.Contains("Complete: GPS Collar 123456, Erase Complete", Ui.Messages);
+                Ui.OnForm = Answer<Download>("Download");
+                Ui.Click(menu, "Download Data");
+                Assert.Contains("Download Error: No Variable Schedule Data Stored in GPS Collar ", Ui.Messages);
+            }, Fixes[0]);
+            // 150.123 / 100.000 MHz * 2^24 = 0x0180509C, then the crystal value and power level 3.
+            Assert.Single(log.Split('\n'), l => l.StartsWith("ERASE"));
+            Assert.Contains("ERASE XXX012345E2A0180509C1000003", log);
+        }
+
+        // The program screen (FormGpsStep1) is not on main yet, so this reads an erased collar.
+        [Fact]
+        public void DiagnosticsReadTheCollar()
+        {
+            Run("Iridium G2110E2", menu =>
+            {
+                Ui.OnForm = Answer<DiagConfirmation>("Yes, Read Collar");
+                Ui.Click(menu, "Diagnostics");
+                Assert.Contains(Ui.Messages, m => m.StartsWith("Diagnostics: Program in Collar---------\r\nCollar: 123456 Frequency: 150.123\r\n"
+                    + "This collar is NOT programmed.\r\n\r\nCollar Tests---------\r\n"));
+            });
+        }
+
+        // The release dialog's own message boxes are answered only outside the harness's timer tick.
+        static void ReleaseLock(MainMenu menu, string serial)
+        {
+            Ui.OnForm = f => f is ReleaseLock && f.BeginInvoke((Action)(() =>
+            {
+                Ui.Get<TextBox>(f, "txtSerial").Text = serial;
+                Ui.Click(f, "Release");
+                f.Close();
+            })) != null;
+            Ui.Click(menu, "Release/Lock Collar");
+        }
+
+        [Fact]
+        public void ReleaseTheCollar()
+        {
+            string log = Run("Iridium G5M-D", menu =>
+            {
+                ReleaseLock(menu, "123456");
+                Assert.Contains(": Releasing was successful. Release process took 8 seconds.", Ui.Messages);
+            });
+            Assert.Contains("RELEASE 123456\n", log);
+        }
+
+        // A serial number may begin with 0, 1 or 2; another collar's does not answer.
+        [Fact]
+        public void WrongSerialNumber()
+        {
+            string log = Run("Iridium G5M-2A", menu =>
+            {
+                ReleaseLock(menu, "312345");
+                Assert.Contains("Error: Serial numbers can only begin with a 0.", Ui.Messages);
+                ReleaseLock(menu, "212345");
+                Assert.Contains("Timeout Error: Error issuing released command. Please verify unit is able to receive commands.", Ui.Messages);
+            });
+            Assert.DoesNotContain("312345", log);
+            Assert.Contains("RELEASE 212345 ignored: not this collar", log);
+        }
+
+        [Fact]
+        public void ResetFromTheHiddenButton()
+        {
+            string log = Run("Iridium G2110E2", menu =>
+            {
+                Ui.Call(menu, "logo_DoubleClick", menu, EventArgs.Empty);
+                Ui.Click(menu, "Reset");
+                Assert.Contains("Communication Acknowledged: Collar will reset now. Reset recovery can take some minutes.", Ui.Messages);
+            });
+            Assert.Contains("RESET X", log);
+        }
+
+        [Fact]
+        public void TestPort()
+        {
+            Run("Iridium G2110E2", menu =>
+            {
+                Ui.Click(menu, "Test Port");
+                Assert.Contains("Success: Communication was successful with the wildlink (version 100)", Ui.Messages);
+            });
+        }
+    }
+}
