@@ -65,7 +65,15 @@ namespace GARTEZO.Tests
                     action();
                 }
                 catch (Exception e) { error = e; }
-                finally { OnForm = null; done.Set(); }
+                finally
+                {
+                    // Dialogs the program never disposes would otherwise be finalized at exit,
+                    // which Mono's Windows Forms does not survive.
+                    foreach (Form f in seen) f.Dispose();
+                    seen.Clear();
+                    OnForm = null;
+                    done.Set();
+                }
             }));
             Assert.True(done.WaitOne(seconds * 1000), "UI work timed out; open forms: " +
                 string.Join(", ", OpenForms().Select(f => f.GetType().Name + " '" + f.Text + "'")));
