@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace GARTEZO.Tests
@@ -116,29 +117,56 @@ namespace GARTEZO.Tests
             Assert.Contains("ERASE XXX012345E2A0180509C1000003", log);
         }
 
-        // The program screen (FormGpsStep1) is not on main yet, so this reads an erased collar.
+        // Programs the stand-in through ProgramGpsCollar_Click, answering the program screen with a
+        // GeoFencing program as that screen saves it, and reads it back. The diagnostics showed the
+        // alert flags the other way round from what programming sends.
         [Fact]
-        public void DiagnosticsReadTheCollar()
+        public void DiagnosticsReadBackAProgrammedCollar()
         {
             Run("Iridium G2110E2", menu =>
             {
+                Ui.OnForm = f =>
+                {
+                    if (f is FormGpsStep1)
+                    {
+                        var program = new XmlDocument();
+                        program.Load(Ui.Programs("GpsProgram.xml"));
+                        program.DocumentElement.FirstChild["Event"].InnerText = "GeoFencing";
+                        program.DocumentElement.FirstChild["AlternateFixIntervalMinutes"].InnerText = "030";
+                        program.DocumentElement.FirstChild["DurationAlternateFixIntervalHours"].InnerText = "AlertsEnteringPolygons";
+                        program.Save(Ui.Programs("GpsProgram.xml"));
+                        string polygon = "<Polygon>" + string.Concat(Enumerable.Repeat("<V>None</V>", 42)) + "</Polygon>";
+                        File.WriteAllText(Ui.Programs("GpsPolygons.xml"), "<Polygons>" + string.Concat(Enumerable.Repeat(polygon, 10)) + "</Polygons>");
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                    else if (f is frmMoreCollars) f.DialogResult = DialogResult.No;
+                    else return false;
+                    return true;
+                };
+                Ui.Click(menu, "ProgramGpsCollar_Click");
                 Ui.OnForm = Answer<DiagConfirmation>("Yes, Read Collar");
                 Ui.Click(menu, "Diagnostics");
-                Assert.Contains(Ui.Messages, m => m.StartsWith("Diagnostics: Program in Collar---------\r\nCollar: 123456 Frequency: 150.123\r\n"
-                    + "This collar is NOT programmed.\r\n\r\nCollar Tests---------\r\n"));
+                Assert.Contains(Ui.Messages, m => m.StartsWith("Diagnostics: Program in Collar---------\r\nCollar: 123456 Frequency: 150.123\r\n")
+                    && m.Contains("Number of daily schedules: 1 GPS fix time limit: 120 seconds\r\n"
+                        + "Schedule 1 (julian day when this schedule begins / start time - interval - end time): 001 / 00 hrs - 01 hrs - 23 hrs\r\n"
+                        + "Event: Geofencing every 030 minutes, alerts when entering polygon(s).\r\n"));
             });
         }
 
         // The release dialog's own message boxes are answered only outside the harness's timer tick.
+        // Disposing it frees the message boxes it owns, which Mono would otherwise finalize at exit
+        // against its freed fonts, failing the test run.
         static void ReleaseLock(MainMenu menu, string serial)
         {
-            Ui.OnForm = f => f is ReleaseLock && f.BeginInvoke((Action)(() =>
+            Form dialog = null;
+            Ui.OnForm = f => f is ReleaseLock && (dialog = f).BeginInvoke((Action)(() =>
             {
                 Ui.Get<TextBox>(f, "txtSerial").Text = serial;
                 Ui.Click(f, "Release");
                 f.Close();
             })) != null;
             Ui.Click(menu, "Release/Lock Collar");
+            dialog.Dispose();
         }
 
         [Fact]
