@@ -44,9 +44,8 @@ namespace GARTEZO.Tests
             ready.WaitOne();
         }
 
-        // Runs on the UI thread and waits for it; a fresh data folder (working directory) each time
-        // fresh is true.
-        public static void Run(Action action, bool fresh = true, int seconds = 180)
+        // Runs on the UI thread and waits for it, in a fresh working directory (so a fresh data folder).
+        public static void Run(Action action)
         {
             Start();
             Exception error = null;
@@ -55,12 +54,9 @@ namespace GARTEZO.Tests
             {
                 try
                 {
-                    if (fresh)
-                    {
-                        string dir = Path.Combine(Path.GetTempPath(), "gartezo-test-" + Guid.NewGuid().ToString("N"));
-                        Directory.CreateDirectory(dir);
-                        Directory.SetCurrentDirectory(dir);
-                    }
+                    string dir = Path.Combine(Path.GetTempPath(), "gartezo-test-" + Guid.NewGuid().ToString("N"));
+                    Directory.CreateDirectory(dir);
+                    Directory.SetCurrentDirectory(dir);
                     Messages.Clear();
                     action();
                 }
@@ -75,7 +71,7 @@ namespace GARTEZO.Tests
                     done.Set();
                 }
             }));
-            Assert.True(done.WaitOne(seconds * 1000), "UI work timed out; open forms: " +
+            Assert.True(done.WaitOne(180 * 1000), "UI work timed out; open forms: " +
                 string.Join(", ", OpenForms().Select(f => f.GetType().Name + " '" + f.Text + "'")));
             if (error != null) throw new Exception("UI work failed", error);
         }
