@@ -202,11 +202,10 @@ namespace GARTEZO
             if (fileLocked == false && Conversion == 6)
             {
                 StreamReader sr = new StreamReader(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
-                //skip past first two lines of gps txt since they are the headings
+                //skip past the first line of gps txt since it is the headings
                 lastLine = "";
-                // The first two lines are headers. If the file has fewer than two lines, the
-                // record loop below does not run.
-                lastLine = sr.ReadLine();
+                // The first line is the header. If the file is empty, the record loop below
+                // does not run.
                 lastLine = sr.ReadLine();
                 if (lastLine == null)
                 {
@@ -509,9 +508,8 @@ namespace GARTEZO
                 // This block is the same as conversion 6, except that the description shows the
                 // raw year and day of year ("jd:") instead of month and day.
                 StreamReader sr = new StreamReader(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
-                //skip past first two lines of gps txt since they are the headings
+                //skip past the first line of gps txt since it is the headings
                 lastLine = "";
-                lastLine = sr.ReadLine();
                 lastLine = sr.ReadLine();
                 if (lastLine == null)
                 {
@@ -776,9 +774,8 @@ namespace GARTEZO
             if (fileLocked == false && Conversion == 4)
             {
                 StreamReader sr = new StreamReader(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
-                //skip past first two lines of gps txt since they are the headings
+                //skip past the first line of gps txt since it is the headings
                 lastLine = "";
-                lastLine = sr.ReadLine();
                 lastLine = sr.ReadLine();
                 if (lastLine == null)
                 {

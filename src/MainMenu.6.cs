@@ -639,6 +639,7 @@ namespace GARTEZO
 								// The VS file name uses "_VS_" in place of "_FS_". Otherwise it
 								// follows the same folder and timestamp rules as the FS file.
 								StreamWriter RadiosthDreport = new StreamWriter("C:\\GarvaRio, Inc.\\GPS\\D" + ColarIDString + "_VS_" + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
+								RadiosthDreport.Write("Year,JulianDay,Hour,Minute,Status,Activity,Temperature,BlockNumber,Latitude,Longitude,HDOP,NumSats,FixTime,2D/3D\r\n");
 								while (!Done)
 								{
 									labelProgress.Text = "Downloading Blocks from GPS Collar " + ColarIDString;

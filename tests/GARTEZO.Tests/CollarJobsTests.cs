@@ -55,6 +55,8 @@ namespace GARTEZO.Tests
             return lines;
         }
 
+        const string Heading = "Year,JulianDay,Hour,Minute,Status,Activity,Temperature,BlockNumber,Latitude,Longitude,HDOP,NumSats,FixTime,2D/3D";
+
         [Fact]
         public void DownloadVariableScheduleInBothFormats()
         {
@@ -63,15 +65,32 @@ namespace GARTEZO.Tests
                 Ui.OnForm = Answer<Download>("Cancel");
                 Ui.Click(menu, "Download Data");
                 Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(Ui.Data("x")), "D*"));
-                Assert.Equal(new[] {
+                Assert.Equal(new[] { Heading,
                     "25,334,14,30,2,00,+20,00001,4530.0002,N,12015.0000,W,01.2,08,030,3",
                     "24,005,03,07,2,00,+20,00001,3345.0000,S,01830.0001,E,01.2,08,030,3",
                     "25,185,23,59,2,00,+20,00001,0007.5000,N,00030.0000,W,01.2,08,030,3" }, Download(menu, "variableSchedule", "degreesMinutes"));
-                Assert.Equal(new[] {
+                Assert.Equal(new[] { Heading,
                     "25,334,14,30,2,00,+20,00001,+45.50000,-120.25000,01.2,08,030,3",
                     "24,005,03,07,2,00,+20,00001,-33.75000,+018.50000,01.2,08,030,3",
                     "25,185,23,59,2,00,+20,00001,+00.12500,-000.50000,01.2,08,030,3" }, Download(menu, "variableSchedule", "decimalDegrees"));
                 Assert.Contains("GPS Download: GPS Collar 123456, Download Complete", Ui.Messages);
+            }, Fixes);
+        }
+
+        // A user downloads, then converts that very file to month and day.
+        [Fact]
+        public void DownloadedFileConvertsToMonthAndDay()
+        {
+            Run("Iridium G2110E2", menu =>
+            {
+                Ui.OnForm = Answer<Download>("Download");
+                Ui.Click(menu, "Download Data");
+                string file = Directory.GetFiles(Path.GetDirectoryName(Ui.Data("x")), "D123456_VS_*.txt").Single();
+                Assert.Equal("Year,Month,Day,Hour,Minute,Status,Activity,Temperature,BlockNumber,Latitude,Longitude,HDOP,NumSats,FixTime,2D/3D\r\n" +
+                    "25,11,30,14,30,2,00,+20,00001,4530.0002,N,12015.0000,W,01.2,08,030,3\r\n" +
+                    "24,01,05,03,07,2,00,+20,00001,3345.0000,S,01830.0001,E,01.2,08,030,3\r\n" +
+                    "25,07,04,23,59,2,00,+20,00001,0007.5000,N,00030.0000,W,01.2,08,030,3\r\n",
+                    ConversionTests.Convert(menu, Path.GetFileNameWithoutExtension(file), "toMonthDay"));
             }, Fixes);
         }
 
