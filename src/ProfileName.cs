@@ -20,8 +20,8 @@ namespace GARTEZO
         }
 
         /// <summary>
-        /// Both copies run before the list is read. CopyTo without overwrite throws if the named
-        /// copy already exists, so reusing a name stops here and the list is never touched.
+        /// Both copies run before the list is read. They replace a copy saved earlier under the same
+        /// name, so reusing a name stores the current program and the list keeps the name once.
         /// </summary>
         private void SaveProfile_Click(object sender, EventArgs e)
         {
@@ -29,9 +29,9 @@ namespace GARTEZO
             bool NewName = false;
 
             FileInfo programname = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsProgram.xml");
-            programname.CopyTo("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsProgram" + ProfName.Text + ".xml");
+            programname.CopyTo("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsProgram" + ProfName.Text + ".xml", true);
             FileInfo schedulename = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule.xml");
-            schedulename.CopyTo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule" + ProfName.Text + ".xml");
+            schedulename.CopyTo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule" + ProfName.Text + ".xml", true);
             // A GeoFencing program keeps its polygons; the program screen copies them back when it is picked.
             if (File.Exists("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons.xml"))
                 File.Copy("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons.xml", "C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons" + ProfName.Text + ".xml", true);

@@ -35,6 +35,21 @@ namespace GARTEZO.Tests
             menu.Close();
         }
 
+        // Saves the program under the name and programs no more collars.
+        static bool SaveAs(Form f, string name)
+        {
+            if (f is ProfileName)
+            {
+                Ui.Get<TextBox>(f, "ProfName").Text = name;
+                Ui.Click(f, "Save this Program");
+            }
+            else if (f is frmMoreCollars)
+                f.DialogResult = DialogResult.No;
+            else
+                return false;
+            return true;
+        }
+
         [Fact]
         public void ProgramsTheChosenOptionsAndSavesTheProgram()
         {
@@ -57,17 +72,9 @@ namespace GARTEZO.Tests
                             Pick(f, "AlternateFixIntervalMinutes", "030");
                             Pick(f, "DurationAlternateFixIntervalHours", "24");
                             Later(f, "Program Collar");
+                            return true;
                         }
-                        else if (f is ProfileName)
-                        {
-                            Ui.Get<TextBox>(f, "ProfName").Text = "ForestVit";
-                            Ui.Click(f, "Save this Program");
-                        }
-                        else if (f is frmMoreCollars)
-                            f.DialogResult = DialogResult.No;
-                        else
-                            return false;
-                        return true;
+                        return SaveAs(f, "ForestVit");
                     });
                     Assert.Contains(Ui.Messages, m => m.StartsWith("Upload Successful: GPS Collar 123456 Programming Complete!"));
                     Assert.Contains("RECORD A061878000010000200010001230150060218000000000010324", collar.Log());
@@ -82,6 +89,30 @@ namespace GARTEZO.Tests
                     var again = new FormGpsStep1("ForestVit", "Iridium G2110E2");
                     Assert.Equal("18:00", Ui.Get<ComboBox>(again, "VhfTimeOff").Text);
                     Assert.Equal("24", Ui.Get<ComboBox>(again, "DurationAlternateFixIntervalHours").Text);
+                });
+        }
+
+        [Fact]
+        public void SavingUnderAUsedNameReplacesTheSavedProgram()
+        {
+            using (var collar = new Collar("--id", "123456", "--freq", "150123"))
+                Ui.Run(() =>
+                {
+                    foreach (string terrain in new[] { "Forest", "HeavyCanopy" })
+                        Program(collar.Port, f =>
+                        {
+                            if (f is FormGpsStep1)
+                            {
+                                Pick(f, "Terrain", terrain);
+                                Later(f, "Program Collar");
+                                return true;
+                            }
+                            return SaveAs(f, "Elk");
+                        });
+                    Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("Upload Successful: GPS Collar 123456 Programming Complete!")));
+                    Assert.Equal("HeavyCanopy", Option("GpsProgramElk.xml", "Terrain"));
+                    Assert.Single(new XmlDocument { InnerXml = File.ReadAllText(Ui.Programs("GpsCollarList.xml")) }
+                        .DocumentElement.ChildNodes.Cast<XmlNode>(), n => n.InnerText == "Elk");
                 });
         }
 
