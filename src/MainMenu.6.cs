@@ -93,6 +93,11 @@ namespace GARTEZO
 							{
 								MessageBox.Show("Error Programming Radio.", "Radio Error");
 							}
+							catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+							{
+								MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
+								return;
+							}
 						}
 						#region OneWay GPS Collar Download
 						if (BlockCount == 1)
@@ -261,7 +266,7 @@ namespace GARTEZO
 											// back to 1, so the next byte overwrites Data[1].
 											if (Trunk > 2 && Trunk < 255 && Data[Trunk - 2] == 254 && Data[Trunk - 1] == 254 && Data[Trunk] == 254)
 											{ Trunk = 0; Serial.Write("#"); }
-											if (Trunk == 255 && Data[255] != 254 && Data[254] != 254)
+											if (Trunk == 255 && (Data[255] != 254 || Data[254] != 254))
 											{ Trunk = 0; Serial.Write("#"); }
 											// A frame ending in two 254 bytes is complete. "B"
 											// requests the next frame, and the single byte read
@@ -630,6 +635,7 @@ namespace GARTEZO
 							if (SubState == 932) { MessageBox.Show("This software version (BelleVio) is not compatible with your gps equipment. Please use BelleVio for Collars. Contact GALVEFEN if you need further assistance.", "Software Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 							if (SubState == 933) { MessageBox.Show("This software version (BelleVio) is not compatible with your gps equipment. Please use BelleVio. Contact GALVEFEN if you need further assistance.", "Software Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 							if (SubState == 930) { MessageBox.Show("Communication Attempt Ended", "Aborting Attempt"); Serial.Close(); }
+							if (SubState == 929) { Serial.Close(); }
 							if (SubState == 928) { MessageBox.Show("Error in Collar ID!", "Communication Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 							if (SubState == 927) { MessageBox.Show("No Variable Schedule Data Stored in GPS Collar " + ColarIDString, "Download Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 							if (SubState == 926)
@@ -661,7 +667,7 @@ namespace GARTEZO
 											// all 254. Any other ending, or a 254,254,254 run
 											// earlier in the frame, causes a "#" and a re-read
 											// from index 1.
-											if (ByteIndex == 255 && Data[255] != 254 && Data[254] != 254 && Data[253] != 254)
+											if (ByteIndex == 255 && (Data[255] != 254 || Data[254] != 254 || Data[253] != 254))
 											{ ByteIndex = 0; Serial.Write("#"); }
 											if (ByteIndex == 255 && Data[255] == 254 && Data[254] == 254 && Data[253] == 254)
 											{
@@ -693,11 +699,11 @@ namespace GARTEZO
 														FileNameString = "";
 														SubState = 0;
 
-														// VS records are 23 bytes, and records 0..11 are
-														// scanned. Record 11 would start at byte 254, past
-														// the data, so the loop relies on SubState being
-														// forced to 11 by an end marker.
-														for (SubState = 0; SubState < 12; SubState++)
+														// VS records are 23 bytes, and records 0..10 are
+														// scanned: bytes 1..253, the last record's unused
+														// last byte shared with the end marker. The lines
+														// built are written once the scan ends.
+														for (SubState = 0; SubState < 11; SubState++)
 														{
 															TimeDiff = 0;
 															int BRK = 23;
@@ -710,12 +716,10 @@ namespace GARTEZO
 																if (TimeDiff == 1)
 																{
 																	// A byte of 255 in the first position marks an empty
-																	// record. It flushes what has been built and stops
-																	// the frame.
+																	// record. It stops the frame.
 																	Storageo = Convert.ToByte(Data[1 + (BRK * SubState)]);
 																	if (Storageo == 255)
 																	{
-																		RadiosthDreport.Write(FileNameString);
 																		TimeDiff = BRK; SubState = 11;
 																	}
 																	else
@@ -744,14 +748,11 @@ namespace GARTEZO
 																	DateString = DateString + Convert.ToString(Data[3 + (BRK * SubState)]);
 																	// Positions 5..6 hold the hour after year (2 chars)
 																	// and day (3 chars). An hour above 23 discards the
-																	// record, restarts the frame scan, and sends "#".
+																	// record, and the scan goes on with the next one.
 																	if (Convert.ToInt16(DateString.Substring(5, 2)) > 23)
 																	{
 																		DateString = "";
-																		FileNameString = "";
-																		TimeDiff = 0;
-																		SubState = 0;
-																		Serial.Write("#");
+																		TimeDiff = BRK;
 																	}
 																}
 																if (TimeDiff == 4)
@@ -763,23 +764,19 @@ namespace GARTEZO
 																	if (Convert.ToInt16(DateString.Substring(7, 2)) > 59)
 																	{
 																		DateString = "";
-																		FileNameString = "";
-																		TimeDiff = 0;
-																		SubState = 0;
-																		Serial.Write("#");
+																		TimeDiff = BRK;
 																	}
 																}
 																if (TimeDiff == 5)
 																{
 																	// The fix-quality byte maps to a one-digit code
 																	// written to the output. A value of 255 marks the
-																	// last record and ends the frame by forcing SubState
-																	// to 11.
+																	// last record, and the frame ends after it.
 																	if (Data[5 + (BRK * SubState)] == 192) { Satterllites = "2"; DateString = DateString + "2"; }
 																	if (Data[5 + (BRK * SubState)] == 208) { Satterllites = "1"; DateString = DateString + "1"; }
 																	if (Data[5 + (BRK * SubState)] == 224) { Satterllites = "0"; DateString = DateString + "0"; }
 																	if (Data[5 + (BRK * SubState)] == 240) { Satterllites = "4"; DateString = DateString + "4"; }
-																	if (Data[5 + (BRK * SubState)] == 255) { Satterllites = "3"; DateString = DateString + "3"; SubState = 11; }
+																	if (Data[5 + (BRK * SubState)] == 255) { Satterllites = "3"; DateString = DateString + "3"; }
 																}
 																if (TimeDiff == 6)
 																{
@@ -1074,14 +1071,13 @@ namespace GARTEZO
 																		}
 																	}
 																	DateString = "";
-																	// Lines accumulate in FileNameString and are written
-																	// only when the frame's last record is reached
-																	// (SubState 11). A frame without an end marker
-																	// therefore writes nothing.
-																	if (SubState == 11) { RadiosthDreport.Write(FileNameString); }
+																	// Lines accumulate in FileNameString. A record whose
+																	// fix byte is 255 ends the frame.
+																	if (Data[5 + (BRK * SubState)] == 255) { SubState = 11; }
 																}
 															}
 														}
+														RadiosthDreport.Write(FileNameString);
 													}
 													catch (TimeoutException)
 													{
@@ -1199,7 +1195,13 @@ namespace GARTEZO
 					status.Visible = true;
 					progressBar.Value = 0;
 					BytesInReceived = 0;
-					Serial.Open();
+					try { Serial.Open(); }
+					catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+					{
+						MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
+						status.Visible = false;
+						return;
+					}
 					// The modal prompt blocks until the user confirms. The collar is expected to
 					// be woken by the magnet before polling starts.
 					MessageBox.Show("Please touch the magnet to the gps Collar to begin the download.", "Note");
@@ -1316,6 +1318,7 @@ namespace GARTEZO
 					if (SubState == 32) { MessageBox.Show("This software version (BelleVio for Collars) is not compatible with your gps equipment. Please use BelleVio for Satellite Collars. Contact GALVEFEN if you need further assistance.", "Software Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 					if (SubState == 33) { MessageBox.Show("This software version (BelleVio for Collars) is not compatible with your gps equipment. Please use BelleVio. Contact GALVEFEN if you need further assistance.", "Software Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 					if (SubState == 30) { MessageBox.Show("Communication Attempt Ended", "Aborting Attempt"); Serial.Close(); }
+					if (SubState == 29) { Serial.Close(); }
 					if (SubState == 28) { MessageBox.Show("Error in Collar ID!", "Communication Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 					if (SubState == 27) { MessageBox.Show("No Data Stored in GPS Collar " + ColarIDString, "Download Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 					if (SubState == 26)
@@ -1488,15 +1491,15 @@ namespace GARTEZO
 													else { FileNameString = "Data Error\r\n"; }
 												}
 												DateString = "";
-												// Both records of a frame are written while the
-												// download runs. After completion, only record 0 can
-												// be written, and only when Satterllites is "3".
-												if (Record == 0 && !Done) { RadiosthDreport.Write(FileNameString); }
-												if (Record == 1 && !Done) { RadiosthDreport.Write(FileNameString); }
+												// Both records of a frame are written, those of the
+												// final frame too. Satterllites is never assigned on
+												// this path, so the third line writes nothing.
+												if (Record == 0) { RadiosthDreport.Write(FileNameString); }
+												if (Record == 1) { RadiosthDreport.Write(FileNameString); }
 												if (Done && Record == 0 && Satterllites == "3") { RadiosthDreport.Write(FileNameString); }
 											}
 										}
-										if (Done)
+										if (Done && Record > 0)
 										{
 											RadiosthDreport.Close();
 										}

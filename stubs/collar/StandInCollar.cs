@@ -30,6 +30,12 @@ namespace StandInCollar
 		static DateTime clock;
 		// Stored fixes, each a 23-byte download record (layout in MainMenu.6.cs).
 		static List<byte[]> fixes = new List<byte[]>();
+		// --per-frame: fixes a download frame holds (at most 11); --bad-end: how many frames go
+		// out with a wrong last byte (the resend after '#' is right); --lite 1: the Lite model's
+		// download.
+		static int perFrame = 10;
+		static int badEnds = 0;
+		static bool lite = false;
 
 		static void Main(string[] args)
 		{
@@ -41,6 +47,11 @@ namespace StandInCollar
 				if (args[i] == "--freq") freq = args[i + 1];
 				if (args[i] == "--fix") fixes.Add(Fix(args[i + 1], fixes.Count));
 				if (args[i] == "--log") log = new StreamWriter(args[i + 1], true) { AutoFlush = true };
+				// --byte k,v sets byte k of the record of the --fix before it, e.g. "4,255".
+				if (args[i] == "--byte") fixes[fixes.Count - 1][int.Parse(args[i + 1].Split(',')[0])] = byte.Parse(args[i + 1].Split(',')[1]);
+				if (args[i] == "--per-frame") perFrame = int.Parse(args[i + 1]);
+				if (args[i] == "--bad-end") badEnds = int.Parse(args[i + 1]);
+				if (args[i] == "--lite") lite = args[i + 1] == "1";
 			}
 			if (portName == "" || id.Length != 6 || freq.Length != 6)
 			{
@@ -225,6 +236,11 @@ namespace StandInCollar
 		// and 0xFD ends.
 		static void Download(string cmd, bool fixedSchedule)
 		{
+			if (lite)
+			{
+				Lite(cmd);
+				return;
+			}
 			Log("DOWNLOAD " + cmd + ", " + fixes.Count + " fixes");
 			if (fixes.Count == 0)
 			{
@@ -243,7 +259,7 @@ namespace StandInCollar
 			{
 				b = port.ReadByte();
 				Log("DOWNLOAD " + (char)b);
-				if (b == 'B' && frame * 10 >= fixes.Count)
+				if (b == 'B' && frame * perFrame >= fixes.Count)
 				{
 					port.Write(new byte[] { 0xFD }, 0, 1);
 					return;
@@ -260,7 +276,7 @@ namespace StandInCollar
 			}
 		}
 
-		// A frame is 11 slots of 23 bytes and two more: at most 10 fixes, the slots after them
+		// A frame is 11 slots of 23 bytes and two more: --per-frame (10) fixes, the slots after them
 		// empty (0xFF for the variable-schedule decoder, which needs one to end the frame; 254,254
 		// for the fixed-schedule one), then bytes 253-255 = 254.
 		static byte[] Frame(int frame, bool fixedSchedule)
@@ -268,8 +284,8 @@ namespace StandInCollar
 			byte[] f = new byte[255];
 			for (int slot = 0; slot < 11; slot++)
 			{
-				int n = frame * 10 + slot;
-				if (slot < 10 && n < fixes.Count)
+				int n = frame * perFrame + slot;
+				if (slot < perFrame && n < fixes.Count)
 				{
 					fixes[n].CopyTo(f, slot * 23);
 				}
@@ -286,7 +302,35 @@ namespace StandInCollar
 			f[252] = 0xFE;
 			f[253] = 0xFE;
 			f[254] = 0xFE;
+			if (badEnds > 0)
+			{
+				badEnds--;
+				f[254] = 0;
+			}
 			return f;
+		}
+
+		// The Lite model's download ('B' polls): 'R', two digits, ID, 'M'; after "00001B" 64-byte
+		// frames of two 30-byte slots (a fix's 23-byte record, or 254,254 when empty), each
+		// acknowledged with "00", the last one with 254 at bytes 58-60.
+		static void Lite(string cmd)
+		{
+			Log("LITE DOWNLOAD " + cmd + ", " + fixes.Count + " fixes");
+			port.Write("R00" + id + "M");
+			port.ReadTimeout = 10000;
+			Log("LITE " + Encoding.ASCII.GetString(Read(6)));
+			for (int n = 0; n == 0 || n < fixes.Count; n = n + 2)
+			{
+				byte[] f = new byte[64];
+				for (int slot = 0; slot < 2; slot++)
+				{
+					if (n + slot < fixes.Count) fixes[n + slot].CopyTo(f, slot * 30);
+					else f[slot * 30] = f[slot * 30 + 1] = 0xFE;
+				}
+				if (n + 2 >= fixes.Count) f[57] = f[58] = f[59] = 0xFE;
+				port.Write(f, 0, 64);
+				Log("LITE ACK " + Encoding.ASCII.GetString(Read(2)));
+			}
 		}
 
 		// "yyyy-MM-ddTHH:mm,lat,lon" as a download record: yy*10+day/100, day%100, hour, minute,

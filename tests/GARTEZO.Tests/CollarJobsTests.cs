@@ -14,10 +14,10 @@ namespace GARTEZO.Tests
         static readonly string[] Fixes = { "2025-11-30T14:30,45.5,-120.25", "2024-01-05T03:07,-33.75,18.5", "2025-07-04T23:59,0.125,-0.5" };
 
         // Starts the main menu on the stand-in's port with the model given, runs the job and
-        // returns what the stand-in received.
+        // returns what the stand-in received. A fix given as "--option value" is a stand-in option.
         static string Run(string model, Action<MainMenu> job, params string[] fixes)
         {
-            using (var collar = new Collar(new[] { "--id", "123456", "--freq", "150123" }.Concat(fixes.SelectMany(f => new[] { "--fix", f })).ToArray()))
+            using (var collar = new Collar(new[] { "--id", "123456", "--freq", "150123" }.Concat(fixes.SelectMany(f => f.StartsWith("--") ? f.Split(' ') : new[] { "--fix", f })).ToArray()))
             {
                 Ui.Run(() =>
                 {
@@ -108,6 +108,68 @@ namespace GARTEZO.Tests
                 Assert.Contains(Ui.Messages, m => m.StartsWith("GPS Download: GPS Collar 123456, Download Complete."));
                 Assert.DoesNotContain(Ui.Messages, m => m.Contains("Error"));
             }, Fixes);
+        }
+
+        // A full frame of eleven fixes, then a fix at hour 24 and one whose fix byte is the 255 end
+        // marker: the decoder read past its buffer on the first and the last, and scanned the frame
+        // again and again on the second.
+        [Fact]
+        public void DownloadVariableScheduleOfAFullFrameAndBadRecords()
+        {
+            Run("Iridium G2110E2", menu =>
+            {
+                string[] lines = Download(menu, "variableSchedule", "decimalDegrees");
+                Assert.Equal(13, lines.Length);
+                Assert.Equal("25,334,14,30,2,00,+20,00002,+45.50000,-120.25000,01.2,08,030,3", lines[11]);
+                Assert.Equal("25,185,23,59,3,00,+20,00002,+00.12500,-000.50000,01.2,08,030,3", lines[12]);
+                Assert.Contains("GPS Download: GPS Collar 123456, Download Complete", Ui.Messages);
+            }, Enumerable.Repeat(Fixes[0], 11).Concat(new[] { "--per-frame 11", Fixes[1], "--byte 2,24", Fixes[2], "--byte 4,255" }).ToArray());
+        }
+
+        // A frame with a wrong last byte is asked for again ('#'); the download had waited for
+        // bytes that never came and timed out.
+        [Fact]
+        public void FrameWithAWrongEndIsAskedForAgain()
+        {
+            foreach (string schedule in new[] { "variableSchedule", "fixedSchedule" })
+            {
+                string log = Run("Iridium G2110E2", menu =>
+                {
+                    Assert.NotEmpty(Download(menu, schedule, "degreesMinutes"));
+                    Assert.DoesNotContain(Ui.Messages, m => m.Contains("Error"));
+                }, "--bad-end 1", Fixes[0]);
+                Assert.Contains("DOWNLOAD #", log);
+            }
+        }
+
+        // The Lite model's final frame was decoded but not written.
+        [Fact]
+        public void DownloadLite()
+        {
+            Run("Iridium LITE G2110L", menu =>
+            {
+                Assert.Equal(3, Download(menu, "fixedSchedule", "degreesMinutes").Length);
+                Assert.Contains("GPS Download: GPS Collar 123456, Download Complete", Ui.Messages);
+            }, "--lite 1", Fixes[0], Fixes[1], Fixes[2]);
+        }
+
+        // A missing (or busy) serial port is reported; the click had thrown.
+        [Fact]
+        public void DownloadFromAMissingPort()
+        {
+            Ui.Run(() =>
+            {
+                var menu = Ui.StartMainMenu();
+                Ui.Get<ComboBox>(menu, "SerPort").Text = "/nonexistent/tty";
+                foreach (string model in new[] { "Iridium G2110E2", "Iridium LITE G2110L" })
+                {
+                    Ui.Get<ComboBox>(menu, "ProductModel").Text = model;
+                    Ui.OnForm = Answer<Download>("Download");
+                    Ui.Click(menu, "Download Data");
+                }
+                Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("Port Error: Unable to open /nonexistent/tty")));
+                menu.Close();
+            });
         }
 
         // The service values shown by double-clicking the GALVEFEN label go out with the erase.
