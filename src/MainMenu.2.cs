@@ -130,9 +130,9 @@ namespace GARTEZO
 
 					// Show FrmData as a modal dialog and determine its DialogResult.
 					FrmData.ShowDialog();
-					// OK and No both just show this form again. Only Yes goes on to talk to a
-					// collar.
-					if (FrmData.DialogResult == DialogResult.OK)
+					// OK, No and Cancel (the window's close button) just show this form again.
+					// Only Yes goes on to talk to a collar.
+					if (FrmData.DialogResult == DialogResult.OK || FrmData.DialogResult == DialogResult.Cancel)
 					{
 						this.Visible = true;
 					}
@@ -172,8 +172,8 @@ namespace GARTEZO
 								{
 									Application.DoEvents();
 									// Hiding the status panel by closing it is how the user
-									// aborts. 14 leaves the loop without matching any result
-									// branch.
+									// aborts. 14 leaves the loop, and its result branch only
+									// closes the port.
 									if (!this.status.Visible)
 									{
 										returner = 14;
@@ -187,8 +187,8 @@ namespace GARTEZO
 
 									// 70 is 'F', which this code treats as a wrong port. 83 is
 									// 'S', which leads on to the ID reads. 65 is 'A', which means
-									// the collar already holds data. 14 ends the loop without
-									// matching any of the result branches below.
+									// the collar already holds data. 14 ends the loop, and its
+									// result branch below only closes the port.
 									if (collarInt == 70)
 									{
 										//wrong serial port chosen
@@ -335,6 +335,11 @@ namespace GARTEZO
 								{
 									idcheck = true;
 								}
+								collar.Close();
+							}
+
+							if (returner == 14) // wrong serial port, or aborted with another reply
+							{
 								collar.Close();
 							}
 
@@ -587,9 +592,8 @@ namespace GARTEZO
 
 											// The resend repeats the record without the leading
 											// "A". The mapping blocks are re-run, but by then the
-											// values are already codes. textAutoPos is forced to
-											// "0" at this point, because "1" no longer equals the
-											// label it tests for.
+											// values are already codes, so auto-position and
+											// text-mail test their codes here.
 											if (returner == 77) // programming error fixed by resending
 											{
 												collar.Write(siteIndexCurrentByte);
@@ -601,7 +605,7 @@ namespace GARTEZO
 												}
 												collar.Write(System.Convert.ToString(siteIndexCurrent));
 
-												if (textAutoPos == "15 minutes prior to fix")
+												if (textAutoPos == "1")
 												{
 													textAutoPos = "1";
 												}
@@ -630,7 +634,7 @@ namespace GARTEZO
 												collar.Write(phoneMailSchedOn);
 
 
-												if (textMailSchedYes == "No")
+												if (textMailSchedYes == "0")
 												{
 													textMailSchedYes = "0";
 												}
@@ -925,12 +929,12 @@ namespace GARTEZO
 																									int readAttempts = 0;
 																									returner = 0;
 
-																									// At most two reads are made, 10 s each. Any nonzero
+																									// At most two reads are made, 10 s each, and none
+																									// after a timed-out upload closed the port. Any nonzero
 																									// byte ends the wait. 53 ('5') means the polygons
-																									// were accepted, and 50 ('2') means they were
-																									// rejected. Any other value leaves ack false and
-																									// shows no message.
-																									while (readAttempts < 2) // there is no response from the gps sat - data on sat, do not write
+																									// were accepted; 50 ('2'), any other byte or no reply
+																									// means they were not.
+																									while (readAttempts < 2 && collar.IsOpen) // there is no response from the gps sat - data on sat, do not write
 																									{
 																										try
 																										{
@@ -950,7 +954,7 @@ namespace GARTEZO
 																										ack = true;
 																									}
 
-																									if (returner == 50)// there is a response
+																									if (returner != 53 && collar.IsOpen)// error on the polygons or no response
 																									{
 																										this.labelProgress.Text = "";
 																										this.status.Visible = false;

@@ -137,6 +137,12 @@ namespace GARTEZO
 				MessageBox.Show("Choose a Serial Port to use!","Choose Port");
 				return;
 			}
+			// Every model here but the G2110E2 sends the frequency and offset boxes as numbers.
+			if (ProductModel.Text != "Iridium G2110E2" && !(double.TryParse(Frequency.Text, out _) && double.TryParse(axSemXFr.Text, out _)))
+			{
+				MessageBox.Show("Enter the frequency and offset as numbers!","Frequency");
+				return;
+			}
 			Confirmation pformconfirm = new Confirmation();
 			pformconfirm.ShowDialog();
 			if(pformconfirm.DialogResult != DialogResult.Yes) 
@@ -157,8 +163,8 @@ namespace GARTEZO
 			status.Visible  = true;
 			progressBar.Value = 0;
 			// tryNo doubles as the outcome. 10 means no answer, 11 means the handshake succeeded,
-			// and 15 means the user ended the attempt. The checks after the loop rely on these
-			// exact values.
+			// and 14 or 15 means the user ended the attempt. The checks after the loop rely on
+			// these exact values.
 			while(tryNo < 10)
 			{
 				try{
@@ -170,7 +176,7 @@ namespace GARTEZO
 					if(progressBar.Value >= 100) progressBar.Value = 0;
 					// DoEvents lets a click that hides the status panel get through during the
 					// loop. Hiding the panel sets 14, which ends the loop, and a timeout on this
-					// same pass raises it to 15, the value the abort branch checks.
+					// same pass raises it to 15; the abort branch checks both.
 					Application.DoEvents();
 					if(status.Visible == false) tryNo = 14;
 
@@ -256,7 +262,7 @@ namespace GARTEZO
 				labelProgress.Text = "";
 				status.Visible = false;
 			}
-			if(tryNo == 15)
+			if(tryNo == 14 || tryNo == 15)
 			{
 				MessageBox.Show("Communication Attempt Ended","Aborting Attempt");
 				gComPort.Close();
@@ -403,7 +409,7 @@ namespace GARTEZO
                 labelProgress.Text = "";
                 status.Visible = false;
             }
-            if (tryNo == 15)
+            if (tryNo == 14 || tryNo == 15)
             {
                 MessageBox.Show("Communication Attempt Ended", "Aborting Attempt");
                 gComPort.Close();
@@ -655,7 +661,7 @@ namespace GARTEZO
 				try{
 					Application.DoEvents();
 					// Hiding the status panel sets 904, and a timeout on the same pass raises it
-					// to 905, the value the abort branch checks. 901 marks a successful
+					// to 905; the abort branch checks both. 901 marks a successful
 					// acknowledgement.
 					if(status.Visible == false) tryNo = 904;
 
@@ -690,7 +696,7 @@ namespace GARTEZO
 				MessageBox.Show("No Response from GPS Collar!","Communication Error");
 				gComPort.Close();
 			}
-			if(tryNo == 905)
+			if(tryNo == 904 || tryNo == 905)
 			{
 				MessageBox.Show("Communication Attempt Ended","Aborting Attempt");
 				gComPort.Close();

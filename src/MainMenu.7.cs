@@ -30,6 +30,11 @@ namespace GARTEZO
 			int counter = 0;
 			int data;
 			string version = "";
+			if (SerPort.Text == "")
+			{
+				MessageBox.Show("Choose a Serial Port to use!","Choose Port");
+				return;
+			}
 			// The link check uses short timeouts: up to 10 attempts, each a write of "III"
 			// followed by a read waiting 100 ms.
 			gpsCom = new System.IO.Ports.SerialPort(SerPort.Text, 57600);
@@ -125,7 +130,7 @@ namespace GARTEZO
 				{
 					dialogdiagon = true;
 				}
-				
+				cfrm.Dispose();
 			}
 			if(dialogdiagon)
 			{
@@ -146,7 +151,7 @@ namespace GARTEZO
 					status.Visible = true;
 					progressBar.Value = 0;
 					// Counter codes: timeouts count up to 2 (no response), 3 means 'L' was
-					// received, and 15 means aborted. With a 15 s read timeout, two silent
+					// received, and 14 or 15 means aborted. With a 15 s read timeout, two silent
 					// attempts take about 30 s.
 					while(counter < 2)
 					{
@@ -166,8 +171,8 @@ namespace GARTEZO
                                 progressBar.Value = 0;
                             }
 							// DoEvents lets other handlers run. If status was hidden meanwhile,
-							// counter jumps to 14 so the next timeout makes it 15 and ends as an
-							// abort. A reply 'L' still wins and sets 3.
+							// counter jumps to 14 and ends as an abort, as 15 after a timeout.
+							// A reply 'L' still wins and sets 3.
 							Application.DoEvents();
 							if(!status.Visible)
 							{
@@ -758,12 +763,12 @@ namespace GARTEZO
                                 labelProgress.Text = "";
                                 status.Visible = false;
                                 // The memory warning comes only after the results are shown and
-                                // the port is closed. Returning here skips the reset of
-                                // dialogdiagon at the end, so the next run skips the confirmation
-                                // dialog.
+                                // the port is closed. Returning here resets dialogdiagon first, as
+                                // the end does, so the next run asks again.
                                 if (collarid.Length > 6)
                                 {
                                     MessageBox.Show("Warning! A device memory error has been encountered with the collar.\r\nCLOSE BelleVio and contact GALVEFEN for further instructions.");
+                                    dialogdiagon = false;
                                     return;
                                 }
                             }
@@ -788,7 +793,7 @@ namespace GARTEZO
                         status.Visible = false;
 				           
                     }
-                    if (counter == 15)
+                    if (counter == 14 || counter == 15)
                     {
                         ModifyProgressBarColor.SetState(progressBar.ProgressBar, 2);
                         MessageBox.Show("Communication Attempt Ended", "Aborting Attempt");

@@ -79,8 +79,6 @@ namespace GARTEZO
             DirectoryInfo dirInfo = new DirectoryInfo("C:/GarvaRio, Inc./GPS");
             if (!dirInfo.Exists)
             {
-                // The list file is written only when the folder is new; an existing folder with a
-                // deleted GpsCollarList.xml is not repaired, and the Load below then throws.
                 dirInfo.Create();
                 DirectoryInfo dirInfo2 = new DirectoryInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS");
                 dirInfo2.Create();
@@ -101,10 +99,10 @@ namespace GARTEZO
             }
             else
             {
-                // The parent folder can exist without the programs subfolder; this branch covers
-                // that case so the list file is still created.
+                // The parent folder can exist without the programs subfolder or its list file; this
+                // branch covers both cases so the list file is still created.
                 DirectoryInfo dirInfo2 = new DirectoryInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS");
-                if (!dirInfo2.Exists)
+                if (!dirInfo2.Exists || !File.Exists("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsCollarList.xml"))
                 {
                     dirInfo2.Create();
                     xtw = new XmlTextWriter(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsCollarList.xml", null);

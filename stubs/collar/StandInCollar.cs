@@ -8,6 +8,7 @@
 // is written as one line to the --log file (or to the console).
 //   mono StandInCollar.exe --port <pty> --id 123456 --freq 150123
 //        [--fix "2025-11-30T14:30,45.5,-120.25"]... [--log <file>]
+//        [--resend 1] [--polygon-reply 2] [--diagnostics-reply Z]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -30,6 +31,12 @@ namespace StandInCollar
 		static DateTime clock;
 		// Stored fixes, each a 23-byte download record (layout in MainMenu.6.cs).
 		static List<byte[]> fixes = new List<byte[]>();
+		// --resend 1: asks once ('M') for the program record to be sent again.
+		static bool resend;
+		// --polygon-reply: the answer to the polygons ('5' accepted, '2' rejected, or another byte).
+		static string polygonReply = "5";
+		// --diagnostics-reply: one byte that answers every "LLL" instead of 'L' and the diagnostics.
+		static string diagnosticsReply = "";
 
 		static void Main(string[] args)
 		{
@@ -41,6 +48,9 @@ namespace StandInCollar
 				if (args[i] == "--freq") freq = args[i + 1];
 				if (args[i] == "--fix") fixes.Add(Fix(args[i + 1], fixes.Count));
 				if (args[i] == "--log") log = new StreamWriter(args[i + 1], true) { AutoFlush = true };
+				if (args[i] == "--resend") resend = args[i + 1] == "1";
+				if (args[i] == "--polygon-reply") polygonReply = args[i + 1];
+				if (args[i] == "--diagnostics-reply") diagnosticsReply = args[i + 1];
 			}
 			if (portName == "" || id.Length != 6 || freq.Length != 6)
 			{
@@ -118,13 +128,20 @@ namespace StandInCollar
 				return;
 			}
 			record = Read(51);
+			if (resend)
+			{
+				resend = false;
+				Log("RESEND asked after A" + Encoding.ASCII.GetString(record));
+				port.Write("M");
+				record = Read(51);
+			}
 			Log("RECORD A" + Encoding.ASCII.GetString(record));
 			port.Write(record, 0, 15);
 			if (record[46] == '5')
 			{
 				polygons = Read(1680);
 				Log("POLYGONS " + polygons.Length + " bytes " + Hex(polygons));
-				port.Write("5");
+				port.Write(polygonReply);
 			}
 			byte[] utc = Read(5);
 			clock = new DateTime(2000 + utc[0], 1, 1).AddDays(utc[1] * 256 + utc[2] - 1).AddHours(utc[3]).AddMinutes(utc[4]);
@@ -157,6 +174,11 @@ namespace StandInCollar
 		static void Diagnostics(string cmd)
 		{
 			Log("DIAGNOSTICS " + cmd);
+			if (diagnosticsReply != "")
+			{
+				port.Write(diagnosticsReply);
+				return;
+			}
 			byte[] r = record;
 			if (r == null)
 			{

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -124,6 +125,10 @@ namespace GARTEZO.Tests
                 Ui.Get<TextBox>(menu, "axSemXFr").Text = "100000";
                 Ui.Get<ComboBox>(menu, "axSemVhfP").SelectedIndex = 2;
                 Ui.OnForm = Answer<Confirmation>("Yes, Erase");
+                Ui.Get<TextBox>(menu, "Frequency").Text = "";
+                Ui.Click(menu, "Erase Data/Program");
+                Assert.Contains("Frequency: Enter the frequency and offset as numbers!", Ui.Messages);
+                Ui.Get<TextBox>(menu, "Frequency").Text = "150123";
                 Ui.Click(menu, "Erase Data/Program");
                 Assert.Contains("Note: Please touch the magnet to the gps Collar to begin the erase.", Ui.Messages);
                 Assert.Contains("Complete: GPS Collar 123456, Erase Complete", Ui.Messages);
@@ -170,6 +175,25 @@ namespace GARTEZO.Tests
                         + "Schedule 1 (julian day when this schedule begins / start time - interval - end time): 001 / 00 hrs - 01 hrs - 23 hrs\r\n"
                         + "Event: Geofencing every 030 minutes, alerts when entering polygon(s).\r\n"));
             });
+        }
+
+        // The user closes the status panel while the collar answers "LLL" with another byte.
+        [Fact]
+        public void DiagnosticsEndWhenTheStatusIsClosed()
+        {
+            using (var collar = new Collar("--id", "123456", "--freq", "150123", "--diagnostics-reply", "Z"))
+                Ui.Run(() =>
+                {
+                    var menu = Ui.StartMainMenu();
+                    Ui.Get<ComboBox>(menu, "SerPort").Text = collar.Port;
+                    // A second in, after the collar's first 'Z' and during a wait for its next answer.
+                    Ui.OnForm = f => f is DiagConfirmation && ThreadPool.QueueUserWorkItem(_ =>
+                        { Thread.Sleep(1000); menu.BeginInvoke((Action)(() => Ui.Get<StatusStrip>(menu, "status").Visible = false)); })
+                        && Answer<DiagConfirmation>("Yes, Read Collar")(f);
+                    Ui.Click(menu, "Diagnostics");
+                    Assert.Contains("Aborting Attempt: Communication Attempt Ended", Ui.Messages);
+                    menu.Close();
+                });
         }
 
         // The release dialog's own message boxes are answered only outside the harness's timer tick.
@@ -231,6 +255,12 @@ namespace GARTEZO.Tests
         {
             Run("Iridium G2110E2", menu =>
             {
+                var port = Ui.Get<ComboBox>(menu, "SerPort");
+                string name = port.Text;
+                port.Text = "";
+                Ui.Click(menu, "Test Port");
+                Assert.Contains("Choose Port: Choose a Serial Port to use!", Ui.Messages);
+                port.Text = name;
                 Ui.Click(menu, "Test Port");
                 Assert.Contains("Success: Communication was successful with the wildlink (version 100)", Ui.Messages);
             });

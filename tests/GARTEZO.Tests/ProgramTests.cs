@@ -92,6 +92,43 @@ namespace GARTEZO.Tests
                 });
         }
 
+        // A collar that asks for the record again gets the same options.
+        [Fact]
+        public void AResentRecordKeepsItsOptions()
+        {
+            using (var collar = new Collar("--id", "123456", "--freq", "150123", "--resend", "1"))
+                Ui.Run(() =>
+                {
+                    Program(collar.Port, f =>
+                    {
+                        if (!(f is FormGpsStep1)) return SaveAs(f, "Resent");
+                        Pick(f, "Activity", "15 minutes prior to fix");
+                        Pick(f, "BreakOffCollarAutomaticallyOnLowBattery", "No");
+                        Later(f, "Program Collar");
+                        return true;
+                    });
+                    Assert.Contains(Ui.Messages, m => m.StartsWith("Upload Successful: GPS Collar 123456 Programming Complete!"));
+                    string first = collar.Log().Split('\n').Single(l => l.StartsWith("RESEND asked after A")).Substring(20);
+                    Assert.StartsWith("00007800100", first);
+                    Assert.Contains("RECORD A" + first, collar.Log());
+                });
+        }
+
+        // The program screen's window close button gives Cancel.
+        [Fact]
+        public void ClosingTheProgramScreenShowsTheMainMenuAgain()
+        {
+            Ui.Run(() =>
+            {
+                var menu = Ui.StartMainMenu();
+                Ui.Get<ComboBox>(menu, "SerPort").Text = "none";
+                Ui.OnForm = f => f is FormGpsStep1 && (f.DialogResult = DialogResult.Cancel) == DialogResult.Cancel;
+                Ui.Click(menu, "ProgramGpsCollar_Click");
+                Assert.True(menu.Visible);
+                menu.Close();
+            });
+        }
+
         [Fact]
         public void SavingUnderAUsedNameReplacesTheSavedProgram()
         {
@@ -217,6 +254,27 @@ namespace GARTEZO.Tests
                     Assert.Contains("POLYGONS 1680 bytes 4216CCCDC2F5000042173333", collar.Log());
                     Assert.Contains(new string('F', 8 * 32) + "42166666C2F4999A", collar.Log());
                     Assert.True(File.Exists(Ui.Programs("GpsPolygons123456.xml")));
+                });
+        }
+
+        // A collar that answers the polygons with neither '5' nor '2'.
+        [Fact]
+        public void UnacceptedPolygonsOfferToTryAgain()
+        {
+            using (var collar = new Collar("--id", "123456", "--freq", "150123", "--polygon-reply", "X"))
+                Ui.Run(() =>
+                {
+                    bool tryAgain = false;
+                    var answer = GeoFencing("Program Collar", new List<string>());
+                    Program(collar.Port, f =>
+                    {
+                        if (!(f is FrmTryAgain)) return answer(f);
+                        tryAgain = true;
+                        f.DialogResult = DialogResult.No;
+                        return true;
+                    });
+                    Assert.Contains("Error: Error in programming gps collar, error on Polygons", Ui.Messages);
+                    Assert.True(tryAgain);
                 });
         }
     }

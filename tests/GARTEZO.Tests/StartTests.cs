@@ -28,5 +28,17 @@ namespace GARTEZO.Tests
                 menu.Close();
             });
         }
+
+        [Fact]
+        public void MainMenuWritesAMissingCollarList()
+        {
+            Ui.Run(() =>
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Ui.Programs("x")));
+                var menu = Ui.StartMainMenu();
+                Assert.Contains("<CollarID>New Collar Program</CollarID>", File.ReadAllText(Ui.Programs("GpsCollarList.xml")));
+                menu.Close();
+            });
+        }
     }
 }
