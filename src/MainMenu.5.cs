@@ -118,14 +118,14 @@ namespace GARTEZO
                                     if (col != latIdx && col != lonIdx)
                                     {
                                         // Both coordinate columns are dropped here, and the three
-                                        // UTM columns are then inserted at the index the latitude
-                                        // column had.
+                                        // UTM columns are then inserted where the latitude column
+                                        // stands among the columns left.
                                         newHeaderCols.Add(headers[col].Trim());
                                     }
                                 }
 
                                 // Insert UTM X, UTM Y, UTM Zone at the Latitude position
-                                newHeaderCols.InsertRange(latIdx, new string[] { "UTM X", "UTM Y", "UTM Zone" });
+                                newHeaderCols.InsertRange(lonIdx < latIdx ? latIdx - 1 : latIdx, new string[] { "UTM X", "UTM Y", "UTM Zone" });
                                 sw.WriteLine(string.Join(",", newHeaderCols));
 
                                 // Step 3: Process lines
@@ -167,7 +167,7 @@ namespace GARTEZO
                                                             newRowCols.Add(parts[col].Trim());
                                                         }
                                                     }
-                                                    newRowCols.InsertRange(latIdx, Results); // Insert UTM X, Y, Zone at Lat index
+                                                    newRowCols.InsertRange(lonIdx < latIdx ? latIdx - 1 : latIdx, Results); // Insert UTM X, Y, Zone at Lat index
 
                                                     sw.WriteLine(string.Join(",", newRowCols));
                                                 }
@@ -1036,11 +1036,11 @@ namespace GARTEZO
                 StreamReader sr = new StreamReader(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
                 lastLine = "";
                 holdit = "";
-                lastLine = sr.ReadLine();
+                lastLine = sr.ReadLine() ?? "";
 
                 // A file whose header contains "CollarSerialNumber" is copied line by line without
                 // filtering. A header containing "Year" keeps only type-'2' lines. Any other
-                // header produces no output.
+                // header, or an empty file, produces no output and an error message.
                 if (lastLine.Contains("CollarSerialNumber"))
                 {
                     StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\OUTPUT" + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".txt", false, Encoding.ASCII);
@@ -1092,6 +1092,11 @@ namespace GARTEZO
 					}
 
                 }
+                else
+                {
+                    sr.Close();
+                    MessageBox.Show("File Conversion Error: the first line holds neither CollarSerialNumber nor Year.", "Error");
+                }
 
 			}
 
@@ -1102,7 +1107,7 @@ namespace GARTEZO
                 lastLine = "";
                 string collarID = "";
                 holdit = "";
-                lastLine = sr.ReadLine();
+                lastLine = sr.ReadLine() ?? "";
 
                 if (lastLine.Contains("CollarSerialNumber"))
                 {
@@ -1117,6 +1122,7 @@ namespace GARTEZO
                     if (lastLine == null)
                     {
                         fileLocked = true;
+                        sr.Close();
                         sw.Close();
                         MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
                     }
@@ -1299,6 +1305,7 @@ namespace GARTEZO
                     if (lastLine == null)
                     {
                         fileLocked = true;
+                        sr.Close();
                         sw.Close();
                         MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
                     }
@@ -1463,6 +1470,11 @@ namespace GARTEZO
                             MessageBox.Show("File Conversion Finished. Resulting file has a filename beginning with the word OUTPUT.", "Done");
                         }
                     }
+                }
+                else
+                {
+                    sr.Close();
+                    MessageBox.Show("File Conversion Error: the first line holds neither CollarSerialNumber nor Year.", "Error");
                 }
 
             }
@@ -2046,9 +2058,10 @@ namespace GARTEZO
                         }
                         catch (Exception)
                         {
-                            // Any exception outside a single field, such as a bad date in jd, ends
-                            // the whole loop, and the finished message is still shown.
-                            breakout = true;
+                            // Any exception outside a single field, such as a bad date in jd, is
+                            // written as "Data Error" for that record, and the loop goes on with
+                            // the next one.
+                            streamWriter.Write("Data Error\r\n");
                         }
                     }
                 }

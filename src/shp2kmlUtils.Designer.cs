@@ -71,7 +71,7 @@ namespace GARTEZO
                 //getting geometry of the original feature and applying the coordinate transformation
                 Geometry geomRef = originalFeature.GetGeometryRef();
 
-                geomRef.Transform(transformationRef);
+                geomRef?.Transform(transformationRef);
 
                 //create feature and set his attributes
                 Feature resultFeature = new Feature(resultLayerDef);
@@ -80,7 +80,7 @@ namespace GARTEZO
                 //adding the properties
                 for (int i = 0; i < resultLayerDef.GetFieldCount(); i++)
                 {
-                    resultFeature.SetField(resultLayerDef.GetFieldDefn(i).GetNameRef(), originalFeature.GetFieldAsDouble(i));
+                    resultFeature.SetField(resultLayerDef.GetFieldDefn(i).GetNameRef(), originalFeature.GetFieldAsString(i));
                 }
                 //adding feature to resultlayer
                 resultLayer.CreateFeature(resultFeature);
@@ -120,16 +120,23 @@ namespace GARTEZO
             // reprojected data source is created in 4326
             if (fuente.GetLayerByIndex(0).GetSpatialRef() != spatialKML)
             {
+                DataSource opened = fuente;
                 fuente = reprojectLayer(fuente);
+                opened.Dispose();
                 reproy = true;
             }
 
             mylayer = fuente.GetLayerByIndex(0);
             mylayer.ResetReading();
+            this.polygons = 0;
 
             while ((feature = mylayer.GetNextFeature()) != null)
             {
                 this.polygons = this.polygons + 1;
+                if (this.polygons > allpol.Length)
+                {
+                    System.Array.Resize(ref allpol, this.polygons);
+                }
                 Geometry geomRef = feature.GetGeometryRef();
                 if (geomRef != null)
                 {

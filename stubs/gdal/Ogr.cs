@@ -35,6 +35,8 @@ namespace OSGeo.OGR
         [DllImport(Lib)] internal static extern int OGR_F_GetFieldIndex(IntPtr feature, string name);
         [DllImport(Lib)] internal static extern void OGR_F_SetFieldDouble(IntPtr feature, int index, double value);
         [DllImport(Lib)] internal static extern double OGR_F_GetFieldAsDouble(IntPtr feature, int index);
+        [DllImport(Lib)] internal static extern void OGR_F_SetFieldString(IntPtr feature, int index, string value);
+        [DllImport(Lib)] internal static extern IntPtr OGR_F_GetFieldAsString(IntPtr feature, int index);
         [DllImport(Lib)] internal static extern int OGR_G_Transform(IntPtr geometry, IntPtr transformation);
         [DllImport(Lib)] internal static extern IntPtr OGR_G_GetSpatialReference(IntPtr geometry);
         [DllImport(Lib)] internal static extern void OGR_G_SetCoordinateDimension(IntPtr geometry, int dimension);
@@ -149,9 +151,11 @@ namespace OSGeo.OGR
             return g == IntPtr.Zero ? null : new Geometry(g);
         }
 
-        public int SetGeometry(Geometry geometry) { return Native.OGR_F_SetGeometry(Handle, geometry.Handle); }
+        public int SetGeometry(Geometry geometry) { return Native.OGR_F_SetGeometry(Handle, geometry == null ? IntPtr.Zero : geometry.Handle); }
         public void SetField(string name, double value) { Native.OGR_F_SetFieldDouble(Handle, Native.OGR_F_GetFieldIndex(Handle, name), value); }
         public double GetFieldAsDouble(int index) { return Native.OGR_F_GetFieldAsDouble(Handle, index); }
+        public void SetField(string name, string value) { Native.OGR_F_SetFieldString(Handle, Native.OGR_F_GetFieldIndex(Handle, name), value); }
+        public string GetFieldAsString(int index) { return Marshal.PtrToStringAnsi(Native.OGR_F_GetFieldAsString(Handle, index)); }
     }
 
     public class Geometry

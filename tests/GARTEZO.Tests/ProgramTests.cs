@@ -139,11 +139,11 @@ namespace GARTEZO.Tests
 
         static string Data([CallerFilePath] string me = "") { return Path.Combine(Path.GetDirectoryName(me), "data"); }
 
-        // Answers the program screen: Event GeoFencing with the test shapefile (two polygons in UTM
-        // zone 10), every 30 minutes and alerts for both, then the button named.
-        static Func<Form, bool> GeoFencing(string button, List<string> texts)
+        // Answers the program screen: Event GeoFencing with the test shapefile (polygons: two
+        // polygons in UTM zone 10; many: 26), every 30 minutes and alerts for both, then the button named.
+        static Func<Form, bool> GeoFencing(string button, List<string> texts, string shapefile = "polygons")
         {
-            foreach (string file in Directory.GetFiles(Data(), "polygons.*"))
+            foreach (string file in Directory.GetFiles(Data(), shapefile + ".*"))
                 File.Copy(file, Path.GetFileName(file), true);
             return f =>
             {
@@ -156,7 +156,7 @@ namespace GARTEZO.Tests
                 else if (f.GetType().Name == "DialogForm")
                 {
                     // The file dialog: type the name and click Open.
-                    Ui.Find<ComboBox>(f, c => c.Text == "").Text = Path.GetFullPath("polygons.shp");
+                    Ui.Find<ComboBox>(f, c => c.Text == "").Text = Path.GetFullPath(shapefile + ".shp");
                     Ui.Click(f, "Open");
                 }
                 else if (f is FormPolygonText)
@@ -202,6 +202,15 @@ namespace GARTEZO.Tests
                 Assert.Equal("030", Option("GpsProgram.xml", "AlternateFixIntervalMinutes"));
                 Assert.Equal("AlertsForBoth", Option("GpsProgram.xml", "DurationAlternateFixIntervalHours"));
             });
+        }
+
+        [Fact]
+        public void GeoFencingTakesTheFirstTenOfManyPolygons()
+        {
+            var texts = new List<string>();
+            Ui.Run(() => Program("none", GeoFencing("Main Menu", texts, "many")));
+            Assert.Equal(10, texts.Count);
+            Assert.StartsWith("37.1, -122.5\n", texts[0]);
         }
 
         [Fact]
