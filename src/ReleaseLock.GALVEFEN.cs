@@ -92,7 +92,7 @@ namespace GARTEZO
                 MessageBox.Show("Serial number must be 6 digits, beginning with a 0.", "Error");
                 result = false;
             }
-            else if (Convert.ToInt16(collar.Substring(0, 1)) > 2)
+            else if (collar[0] < '0' || collar[0] > '2')
             {
                 MessageBox.Show("Serial numbers can only begin with a 0.", "Error");
                 result = false;
@@ -188,8 +188,8 @@ namespace GARTEZO
                                 */
                                 chr = serial.ReadChar();
                                 // 0x74 is ASCII 't'. The next character's code is the duration in
-                                // seconds, not a digit.
-                                if (chr == 0x74)
+                                // seconds, not a digit. Success is shown only for a matching echo.
+                                if (chr == 0x74 && rsp == collar)
                                 {
                                     seconds = serial.ReadChar();
                                     lblReLock.Text = "Success! " + text[0] + " process took " + seconds.ToString() + " seconds.";
@@ -239,6 +239,11 @@ namespace GARTEZO
                                 result = false;
                             }
                         }
+                        else
+                        {
+                            // Any other reply counts as a failed try, like a timeout.
+                            throw new TimeoutException();
+                        }
                     }
                     catch (TimeoutException)
                     {
@@ -259,6 +264,12 @@ namespace GARTEZO
                                 , "Timeout Error");
                             result = false;
                         }
+                    }
+                    catch (Exception)
+                    {
+                        // Any other error still frees the port for the next command.
+                        serial.Close();
+                        throw;
                     }
                     /*
                     * We're done!  Close the port up and leave!

@@ -30,6 +30,10 @@ namespace StandInCollar
 		static DateTime clock;
 		// Stored fixes, each a 23-byte download record (layout in MainMenu.6.cs).
 		static List<byte[]> fixes = new List<byte[]>();
+		// --release-reply: the one character a release or lock is answered with instead.
+		static string releaseReply;
+		// --release-echo: the serial number a release or lock echoes instead of the ID.
+		static string releaseEcho;
 
 		static void Main(string[] args)
 		{
@@ -41,6 +45,8 @@ namespace StandInCollar
 				if (args[i] == "--freq") freq = args[i + 1];
 				if (args[i] == "--fix") fixes.Add(Fix(args[i + 1], fixes.Count));
 				if (args[i] == "--log") log = new StreamWriter(args[i + 1], true) { AutoFlush = true };
+				if (args[i] == "--release-reply") releaseReply = args[i + 1];
+				if (args[i] == "--release-echo") releaseEcho = args[i + 1];
 			}
 			if (portName == "" || id.Length != 6 || freq.Length != 6)
 			{
@@ -195,13 +201,30 @@ namespace StandInCollar
 				return;
 			}
 			Log(name + " " + serial);
+			if (releaseReply != null)
+			{
+				// Each repeat of the command gets the same reply, until none comes for a second.
+				port.ReadTimeout = 1000;
+				try
+				{
+					while (true)
+					{
+						port.Write(releaseReply);
+						for (int n = 0; n < cmd.Length; n++) port.ReadByte();
+					}
+				}
+				catch (TimeoutException)
+				{
+				}
+				return;
+			}
 			DateTime start = DateTime.Now;
 			for (int s = 0; s < 8; s++)
 			{
 				port.Write(command.ToString());
 				Thread.Sleep(1000);
 			}
-			port.Write(id + "t" + (char)(int)(DateTime.Now - start).TotalSeconds);
+			port.Write((releaseEcho ?? id) + "t" + (char)(int)(DateTime.Now - start).TotalSeconds);
 		}
 
 		// "OOO": 'M', then ten 64-byte blocks of GPS sentences, each acknowledged by its number

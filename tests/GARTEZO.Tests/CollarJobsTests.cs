@@ -14,10 +14,10 @@ namespace GARTEZO.Tests
         static readonly string[] Fixes = { "2025-11-30T14:30,45.5,-120.25", "2024-01-05T03:07,-33.75,18.5", "2025-07-04T23:59,0.125,-0.5" };
 
         // Starts the main menu on the stand-in's port with the model given, runs the job and
-        // returns what the stand-in received.
+        // returns what the stand-in received. A "--option=value" is passed to the stand-in as it is.
         static string Run(string model, Action<MainMenu> job, params string[] fixes)
         {
-            using (var collar = new Collar(new[] { "--id", "123456", "--freq", "150123" }.Concat(fixes.SelectMany(f => new[] { "--fix", f })).ToArray()))
+            using (var collar = new Collar(new[] { "--id", "123456", "--freq", "150123" }.Concat(fixes.SelectMany(f => f.StartsWith("--") ? f.Split('=') : new[] { "--fix", f })).ToArray()))
             {
                 Ui.Run(() =>
                 {
@@ -199,19 +199,39 @@ namespace GARTEZO.Tests
             Assert.Contains("RELEASE 123456\n", log);
         }
 
-        // A serial number may begin with 0, 1 or 2; another collar's does not answer.
+        // A serial number may begin with 0, 1 or 2 (a letter there threw); another collar's does
+        // not answer.
         [Fact]
         public void WrongSerialNumber()
         {
             string log = Run("Iridium G5M-2A", menu =>
             {
+                ReleaseLock(menu, "A12345");
                 ReleaseLock(menu, "312345");
-                Assert.Contains("Error: Serial numbers can only begin with a 0.", Ui.Messages);
+                Assert.Equal(2, Ui.Messages.Count(m => m == "Error: Serial numbers can only begin with a 0."));
                 ReleaseLock(menu, "212345");
                 Assert.Contains("Timeout Error: Error issuing released command. Please verify unit is able to receive commands.", Ui.Messages);
             });
             Assert.DoesNotContain("312345", log);
             Assert.Contains("RELEASE 212345 ignored: not this collar", log);
+        }
+
+        // An echo of another serial number was first reported as success; a stray reply had the
+        // command written again forever.
+        [Fact]
+        public void ReleaseNeedsTheEchoAndTheCommandByte()
+        {
+            Run("Iridium G5M-D", menu =>
+            {
+                ReleaseLock(menu, "123456");
+                Assert.Contains("Echo Error: Error during released process. Failed to receive confirmation for intended process.", Ui.Messages);
+                Assert.DoesNotContain(Ui.Messages, m => m.Contains("successful"));
+            }, "--release-echo=123457");
+            Run("Iridium G5M-D", menu =>
+            {
+                ReleaseLock(menu, "123456");
+                Assert.Contains("Timeout Error: Error issuing released command. Please verify unit is able to receive commands.", Ui.Messages);
+            }, "--release-reply=?");
         }
 
         [Fact]
