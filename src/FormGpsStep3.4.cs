@@ -127,15 +127,20 @@ namespace GARTEZO
         // AddMonths also rolls the year back, so January steps to December of the previous year.
         this.year = newDate.AddMonths(-1).Year;
         this.month = newDate.AddMonths(-1).Month;
-        // numDaysInYear becomes 366 only for January and February of a leap year. Feb 1 is day 32
+        // numDaysInYear becomes 366 for January and February of a leap year. Feb 1 is day 32
         // and March 1 is day 61, so the < 61 test keeps March to December at 365 even in a leap
-        // year.
+        // year. It is also 366 from March of the year before a leap year, whose window from today
+        // holds the next 29 February.
         if (DateTime.IsLeapYear(this.year))
         {
           if (newDate.AddMonths(-1).DayOfYear < 61)
           {
             numDaysInYear = 366;
           }
+        }
+        else if (DateTime.IsLeapYear(DateTime.Today.Year + 1) && DateTime.Today.Month > 2)
+        {
+          numDaysInYear = 366;
         }
 
         // noDays must equal the real month length, because every day from 1 to noDays is placed in

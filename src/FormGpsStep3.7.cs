@@ -532,15 +532,20 @@ namespace GARTEZO
             // Length of the rolling year the file is indexed over; also the bound for the wrapping
             // and clamping below.
             doy = 365;
-            // 366 only when the displayed year is a leap year and today's day of the year is at
-            // most 60. In a leap year, day 60 is 29 February (31 + 29), and day 61 is 1 March.
-            // DayOfYear comes from today's date, not from the displayed year.
-            if (DateTime.IsLeapYear(year) == true)
+            // 366 when the window from today holds a 29 February: today's year is a leap year and
+            // today's day of the year is at most 60, or from March of the year before a leap year.
+            // In a leap year, day 60 is 29 February (31 + 29), and day 61 is 1 March. Both come
+            // from today's date, not from the displayed year.
+            if (DateTime.IsLeapYear(DateTime.Today.Year) == true)
             {
                 if (DateTime.Today.DayOfYear < 61)
                 {
                     doy = 366;
                 }
+            }
+            else if (DateTime.IsLeapYear(DateTime.Today.Year + 1) && DateTime.Today.Month > 2)
+            {
+                doy = 366;
             }
 
             // Fixed absolute path; the method saves to the same path after the last cell. Load

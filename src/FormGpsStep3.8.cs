@@ -36,15 +36,20 @@ namespace GARTEZO
 					// the Sundays.
 					FRI = Convert.ToInt16(fixDate.DayOfWeek) + 1;
 					
-					// The range grows to 366 only when the displayed year is a leap year and
-					// today's day of year is 60 or less. The two tests look at different dates:
-					// the form's year and today's date.
-					if (DateTime.IsLeapYear(year))
+					// The range grows to 366 when the window from today holds a 29 February:
+					// today's year is a leap year and today's day of year is 60 or less, or from
+					// March of the year before a leap year. Both tests look at today's date, not
+					// at the form's year.
+					if (DateTime.IsLeapYear(DateTime.Today.Year))
 					{
 						if (DateTime.Today.DayOfYear < 61)
 						{
 							numDays = 366;
 						}
+					}
+					else if (DateTime.IsLeapYear(DateTime.Today.Year + 1) && DateTime.Today.Month > 2)
+					{
+						numDays = 366;
 					}
 					
 					XmlDocument xmlDoc3 = new XmlDocument();

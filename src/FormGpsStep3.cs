@@ -19,9 +19,10 @@ namespace GARTEZO
             // switch.
             int daysinmonth = 0;
             // j is the length of the one-year window the schedule file covers from today. It is
-            // 366 only in a leap year while today is on or before 29 February (day of year 60 or
-            // less), because only then does the window contain that day. For example, 10 February
-            // of a leap year is day 41, so j = 366; 1 March is day 61, so j = 365.
+            // 366 only while the window contains a 29 February: in a leap year while today is on
+            // or before that day (day of year 60 or less), or from March of the year before. For
+            // example, 10 February of a leap year is day 41, so j = 366; 1 March is day 61, so j =
+            // 365; 1 March of the year before a leap year gives 366.
             int j = 365;
             year = DateTime.Today.Year;
             month = DateTime.Today.Month;
@@ -31,6 +32,10 @@ namespace GARTEZO
                 {
                     j = 366;
                 }
+            }
+            else if (DateTime.IsLeapYear(year + 1) && month > 2)
+            {
+                j = 366;
             }
             switch (month)
             {

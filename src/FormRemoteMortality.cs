@@ -65,6 +65,7 @@ namespace GARTEZO
             
             Form frm = new HelpStep1fourth();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -325,6 +325,7 @@ namespace GARTEZO
         {
             Form frm = new HelpStep1seventh();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void Previous_Click(object sender, EventArgs e)
