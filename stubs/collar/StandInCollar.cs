@@ -43,6 +43,10 @@ namespace StandInCollar
 		static string polygonReply = "5";
 		// --diagnostics-reply: one byte that answers every "LLL" instead of 'L' and the diagnostics.
 		static string diagnosticsReply = "";
+		// --release-reply: the one character a release or lock is answered with instead.
+		static string releaseReply;
+		// --release-echo: the serial number a release or lock echoes instead of the ID.
+		static string releaseEcho;
 
 		static void Main(string[] args)
 		{
@@ -62,6 +66,8 @@ namespace StandInCollar
 				if (args[i] == "--resend") resend = args[i + 1] == "1";
 				if (args[i] == "--polygon-reply") polygonReply = args[i + 1];
 				if (args[i] == "--diagnostics-reply") diagnosticsReply = args[i + 1];
+				if (args[i] == "--release-reply") releaseReply = args[i + 1];
+				if (args[i] == "--release-echo") releaseEcho = args[i + 1];
 			}
 			if (portName == "" || id.Length != 6 || freq.Length != 6)
 			{
@@ -228,13 +234,30 @@ namespace StandInCollar
 				return;
 			}
 			Log(name + " " + serial);
+			if (releaseReply != null)
+			{
+				// Each repeat of the command gets the same reply, until none comes for a second.
+				port.ReadTimeout = 1000;
+				try
+				{
+					while (true)
+					{
+						port.Write(releaseReply);
+						for (int n = 0; n < cmd.Length; n++) port.ReadByte();
+					}
+				}
+				catch (TimeoutException)
+				{
+				}
+				return;
+			}
 			DateTime start = DateTime.Now;
 			for (int s = 0; s < 8; s++)
 			{
 				port.Write(command.ToString());
 				Thread.Sleep(1000);
 			}
-			port.Write(id + "t" + (char)(int)(DateTime.Now - start).TotalSeconds);
+			port.Write((releaseEcho ?? id) + "t" + (char)(int)(DateTime.Now - start).TotalSeconds);
 		}
 
 		// "OOO": 'M', then ten 64-byte blocks of GPS sentences, each acknowledged by its number

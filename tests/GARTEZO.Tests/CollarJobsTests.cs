@@ -285,19 +285,39 @@ namespace GARTEZO.Tests
             Assert.Contains("RELEASE 123456\n", log);
         }
 
-        // A serial number may begin with 0, 1 or 2; another collar's does not answer.
+        // A serial number may begin with 0, 1 or 2 (a letter there threw); another collar's does
+        // not answer.
         [Fact]
         public void WrongSerialNumber()
         {
             string log = Run("Iridium G5M-2A", menu =>
             {
+                ReleaseLock(menu, "A12345");
                 ReleaseLock(menu, "312345");
-                Assert.Contains("Error: Serial numbers can only begin with a 0.", Ui.Messages);
+                Assert.Equal(2, Ui.Messages.Count(m => m == "Error: Serial numbers can only begin with a 0."));
                 ReleaseLock(menu, "212345");
                 Assert.Contains("Timeout Error: Error issuing released command. Please verify unit is able to receive commands.", Ui.Messages);
             });
             Assert.DoesNotContain("312345", log);
             Assert.Contains("RELEASE 212345 ignored: not this collar", log);
+        }
+
+        // An echo of another serial number was first reported as success; a stray reply had the
+        // command written again forever.
+        [Fact]
+        public void ReleaseNeedsTheEchoAndTheCommandByte()
+        {
+            Run("Iridium G5M-D", menu =>
+            {
+                ReleaseLock(menu, "123456");
+                Assert.Contains("Echo Error: Error during released process. Failed to receive confirmation for intended process.", Ui.Messages);
+                Assert.DoesNotContain(Ui.Messages, m => m.Contains("successful"));
+            }, "--release-echo 123457");
+            Run("Iridium G5M-D", menu =>
+            {
+                ReleaseLock(menu, "123456");
+                Assert.Contains("Timeout Error: Error issuing released command. Please verify unit is able to receive commands.", Ui.Messages);
+            }, "--release-reply ?");
         }
 
         [Fact]
