@@ -1512,7 +1512,8 @@ namespace GARTEZO
                 i1 = 0;
                 j = 0;
                 r = 0;
-                breakout = false;
+                // A file with no records writes the legend alone.
+                breakout = all.Count == 0;
                 // The file is opened in append mode, so a second run in the same minute adds
                 // another legend line and its rows to the same file. "hh" is the 12-hour clock, so
                 // runs twelve hours apart on the same day also share a name.
