@@ -220,7 +220,7 @@ namespace GARTEZO
 							}
 							// Exactly one of these result messages is shown, because SubState
 							// holds a single code after the loop. A code of 929 (user cancel)
-							// shows nothing and leaves the port open.
+							// shows nothing and only closes the port.
 							if (SubState == 925)
 							{
 								MessageBox.Show("No Response from GPS Collar!", "Communication Error");
@@ -232,6 +232,7 @@ namespace GARTEZO
 							if (SubState == 932) { MessageBox.Show("This software version (BelleVio) is not compatible with your gps equipment. Please use BelleVio for Collars. Contact GALVEFEN if you need further assistance.", "Software Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 							if (SubState == 933) { MessageBox.Show("This software version (BelleVio) is not compatible with your gps equipment. Please use BelleVio. Contact GALVEFEN if you need further assistance.", "Software Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 							if (SubState == 930) { MessageBox.Show("Communication Attempt Ended", "Aborting Attempt"); Serial.Close(); }
+							if (SubState == 929) { Serial.Close(); }
 							if (SubState == 928) { MessageBox.Show("Error in Collar ID!", "Communication Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 							if (SubState == 927) { MessageBox.Show("No Fixed Schedule Data Stored in GPS Collar " + ColarIDString, "Download Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 							if (SubState == 926)

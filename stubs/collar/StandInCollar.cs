@@ -8,7 +8,8 @@
 // is written as one line to the --log file (or to the console).
 //   mono StandInCollar.exe --port <pty> --id 123456 --freq 150123
 //        [--fix "2025-11-30T14:30,45.5,-120.25"]... [--log <file>]
-//        [--resend 1] [--polygon-reply 2] [--diagnostics-reply Z]
+//        [--byte k,v] [--per-frame 11] [--bad-end 1] [--lite 1] [--resend 1] [--polygon-reply 2]
+//        [--diagnostics-reply Z] [--release-reply ?] [--release-echo 123457]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
