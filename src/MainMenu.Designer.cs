@@ -56,17 +56,17 @@ namespace GARTEZO
 			this.progressBar = new System.Windows.Forms.ToolStripProgressBar();
 			this.EraseData = new System.Windows.Forms.Button();
 			this.gpsCollarID = new System.Windows.Forms.ComboBox();
-			this.label1 = new System.Windows.Forms.Label();
-			this.label2 = new System.Windows.Forms.Label();
+			this.collarProgramsLabel = new System.Windows.Forms.Label();
+			this.serialPortLabel = new System.Windows.Forms.Label();
 			this.SerPort = new System.Windows.Forms.ComboBox();
-			this.timer1 = new System.Windows.Forms.Timer(this.components);
+			this.portScanTimer = new System.Windows.Forms.Timer(this.components);
 			this.RemoteReset = new System.Windows.Forms.Button();
 			this.Help = new System.Windows.Forms.Button();
 			this.convertData = new System.Windows.Forms.Button();
-			this.label3 = new System.Windows.Forms.Label();
+			this.productModelLabel = new System.Windows.Forms.Label();
 			this.ProductModel = new System.Windows.Forms.ComboBox();
 			this.SS = new System.Windows.Forms.Button();
-			this.addPort = new System.Windows.Forms.Button();
+			this.testPort = new System.Windows.Forms.Button();
 			this.Diagnostics = new System.Windows.Forms.Button();
 			this.sn = new System.Windows.Forms.Label();
 			this.serNum = new System.Windows.Forms.TextBox();
@@ -78,7 +78,7 @@ namespace GARTEZO
 			this.fr = new System.Windows.Forms.Label();
 			this.vhfp = new System.Windows.Forms.Label();
 			this.axSemVhfP = new System.Windows.Forms.ComboBox();
-			this.label4 = new System.Windows.Forms.Label();
+			this.makerLabel = new System.Windows.Forms.Label();
 			this.releaselock = new System.Windows.Forms.Button();
 			((System.ComponentModel.ISupportInitialize)(this.logo)).BeginInit();
 			this.status.SuspendLayout();
@@ -202,29 +202,29 @@ namespace GARTEZO
 			this.gpsCollarID.Size = new System.Drawing.Size(318, 27);
 			this.gpsCollarID.TabIndex = 7;
 			// 
-			// label1
+			// collarProgramsLabel
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-			this.label1.ForeColor = System.Drawing.Color.Yellow;
-			this.label1.Location = new System.Drawing.Point(149, 36);
-			this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(171, 19);
-			this.label1.TabIndex = 10;
-			this.label1.Text = "GPS Collar Programs";
+			this.collarProgramsLabel.AutoSize = true;
+			this.collarProgramsLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+			this.collarProgramsLabel.ForeColor = System.Drawing.Color.Yellow;
+			this.collarProgramsLabel.Location = new System.Drawing.Point(149, 36);
+			this.collarProgramsLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+			this.collarProgramsLabel.Name = "collarProgramsLabel";
+			this.collarProgramsLabel.Size = new System.Drawing.Size(171, 19);
+			this.collarProgramsLabel.TabIndex = 10;
+			this.collarProgramsLabel.Text = "GPS Collar Programs";
 			// 
-			// label2
+			// serialPortLabel
 			// 
-			this.label2.AutoSize = true;
-			this.label2.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-			this.label2.ForeColor = System.Drawing.Color.Yellow;
-			this.label2.Location = new System.Drawing.Point(68, 327);
-			this.label2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(94, 19);
-			this.label2.TabIndex = 12;
-			this.label2.Text = "Serial Port:";
+			this.serialPortLabel.AutoSize = true;
+			this.serialPortLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+			this.serialPortLabel.ForeColor = System.Drawing.Color.Yellow;
+			this.serialPortLabel.Location = new System.Drawing.Point(68, 327);
+			this.serialPortLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+			this.serialPortLabel.Name = "serialPortLabel";
+			this.serialPortLabel.Size = new System.Drawing.Size(94, 19);
+			this.serialPortLabel.TabIndex = 12;
+			this.serialPortLabel.Text = "Serial Port:";
 			// 
 			// SerPort
 			// 
@@ -238,11 +238,11 @@ namespace GARTEZO
 			this.SerPort.Size = new System.Drawing.Size(114, 27);
 			this.SerPort.TabIndex = 11;
 			// 
-			// timer1
+			// portScanTimer
 			// 
-			this.timer1.Enabled = true;
-			this.timer1.Interval = 1000;
-			this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+			this.portScanTimer.Enabled = true;
+			this.portScanTimer.Interval = 1000;
+			this.portScanTimer.Tick += new System.EventHandler(this.portScanTimer_Tick);
 			// 
 			// RemoteReset
 			// 
@@ -284,17 +284,17 @@ namespace GARTEZO
 			this.convertData.UseVisualStyleBackColor = false;
 			this.convertData.Click += new System.EventHandler(this.convertData_Click);
 			// 
-			// label3
+			// productModelLabel
 			// 
-			this.label3.AutoSize = true;
-			this.label3.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-			this.label3.ForeColor = System.Drawing.Color.Yellow;
-			this.label3.Location = new System.Drawing.Point(36, 284);
-			this.label3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(126, 19);
-			this.label3.TabIndex = 24;
-			this.label3.Text = "Product Model:";
+			this.productModelLabel.AutoSize = true;
+			this.productModelLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+			this.productModelLabel.ForeColor = System.Drawing.Color.Yellow;
+			this.productModelLabel.Location = new System.Drawing.Point(36, 284);
+			this.productModelLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+			this.productModelLabel.Name = "productModelLabel";
+			this.productModelLabel.Size = new System.Drawing.Size(126, 19);
+			this.productModelLabel.TabIndex = 24;
+			this.productModelLabel.Text = "Product Model:";
 			// 
 			// ProductModel
 			// 
@@ -338,19 +338,19 @@ namespace GARTEZO
 			this.SS.Visible = false;
 			this.SS.Click += new System.EventHandler(this.SS_Click);
 			// 
-			// addPort
+			// testPort
 			// 
-			this.addPort.BackColor = System.Drawing.Color.Yellow;
-			this.addPort.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-			this.addPort.Location = new System.Drawing.Point(341, 324);
-			this.addPort.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-			this.addPort.Name = "addPort";
-			this.addPort.Size = new System.Drawing.Size(97, 27);
-			this.addPort.TabIndex = 26;
-			this.addPort.Text = "Test Port";
-			this.addPort.UseVisualStyleBackColor = false;
-			this.addPort.Visible = false;
-			this.addPort.Click += new System.EventHandler(this.addPort_Click);
+			this.testPort.BackColor = System.Drawing.Color.Yellow;
+			this.testPort.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+			this.testPort.Location = new System.Drawing.Point(341, 324);
+			this.testPort.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+			this.testPort.Name = "testPort";
+			this.testPort.Size = new System.Drawing.Size(97, 27);
+			this.testPort.TabIndex = 26;
+			this.testPort.Text = "Test Port";
+			this.testPort.UseVisualStyleBackColor = false;
+			this.testPort.Visible = false;
+			this.testPort.Click += new System.EventHandler(this.testPort_Click);
 			// 
 			// Diagnostics
 			// 
@@ -507,15 +507,15 @@ namespace GARTEZO
 			this.axSemVhfP.TabIndex = 380;
 			this.axSemVhfP.Visible = false;
 			// 
-			// label4
+			// makerLabel
 			// 
-			this.label4.AutoSize = true;
-			this.label4.Location = new System.Drawing.Point(10, 349);
-			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(32, 16);
-			this.label4.TabIndex = 381;
-			this.label4.Text = "GALVEFEN";
-			this.label4.DoubleClick += new System.EventHandler(this.label4_DoubleClick);
+			this.makerLabel.AutoSize = true;
+			this.makerLabel.Location = new System.Drawing.Point(10, 349);
+			this.makerLabel.Name = "makerLabel";
+			this.makerLabel.Size = new System.Drawing.Size(32, 16);
+			this.makerLabel.TabIndex = 381;
+			this.makerLabel.Text = "GALVEFEN";
+			this.makerLabel.DoubleClick += new System.EventHandler(this.makerLabel_DoubleClick);
 			// 
 			// releaselock
 			// 
@@ -537,7 +537,7 @@ namespace GARTEZO
 			this.BackColor = System.Drawing.Color.Black;
 			this.ClientSize = new System.Drawing.Size(703, 443);
 			this.Controls.Add(this.releaselock);
-			this.Controls.Add(this.label4);
+			this.Controls.Add(this.makerLabel);
 			this.Controls.Add(this.axSemVhfP);
 			this.Controls.Add(this.vhfp);
 			this.Controls.Add(this.axSemXFr);
@@ -549,16 +549,16 @@ namespace GARTEZO
 			this.Controls.Add(this.serNum);
 			this.Controls.Add(this.sn);
 			this.Controls.Add(this.Diagnostics);
-			this.Controls.Add(this.addPort);
+			this.Controls.Add(this.testPort);
 			this.Controls.Add(this.SS);
-			this.Controls.Add(this.label3);
+			this.Controls.Add(this.productModelLabel);
 			this.Controls.Add(this.ProductModel);
 			this.Controls.Add(this.convertData);
 			this.Controls.Add(this.Help);
 			this.Controls.Add(this.RemoteReset);
-			this.Controls.Add(this.label2);
+			this.Controls.Add(this.serialPortLabel);
 			this.Controls.Add(this.SerPort);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.collarProgramsLabel);
 			this.Controls.Add(this.gpsCollarID);
 			this.Controls.Add(this.EraseData);
 			this.Controls.Add(this.status);

@@ -24,7 +24,7 @@ namespace GARTEZO
 			base.Dispose( disposing );
 		}
 
-		private void addPort_Click(object sender, System.EventArgs e)
+		private void testPort_Click(object sender, System.EventArgs e)
 		{
 			SerialPort gpsCom;
 			int counter = 0;

@@ -459,7 +459,7 @@ namespace GARTEZO
 		/// The first tick scans the ports once. Scan_Ports stops the timer, but this guard keeps
 		/// the scan from repeating if another tick is already queued.
 		/// </summary>
-		private void timer1_Tick(object sender, System.EventArgs e)
+		private void portScanTimer_Tick(object sender, System.EventArgs e)
 		{
 			m_intTicks++;
 			if (m_intTicks == 1)
@@ -615,8 +615,8 @@ namespace GARTEZO
             }
 
             // Stop the timer from ticking
-            timer1.Enabled = false;
-            timer1.Stop();
+            portScanTimer.Enabled = false;
+            portScanTimer.Stop();
             Invalidate();
         }
 

@@ -8,9 +8,9 @@ namespace GARTEZO {
         /// away from a satellite or fawn model always clears its special visibility.
         /// </summary>
         private void ProductModel_SelectedValueChanged(object sender, EventArgs e) {
-            label1.Visible = true;
+            collarProgramsLabel.Visible = true;
             gpsCollarID.Visible = true;
-            addPort.Visible = true;
+            testPort.Visible = true;
             ProgramGpsCollar.Visible = true;
             DownloadData.Visible = true;
             EraseData.Visible = true;

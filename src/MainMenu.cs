@@ -37,17 +37,17 @@ namespace GARTEZO
         private ToolStripProgressBar progressBar;
         private Button EraseData;
         private ComboBox gpsCollarID;
-        private Label label1;
-        private Label label2;
+        private Label collarProgramsLabel;
+        private Label serialPortLabel;
         private ComboBox SerPort;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer portScanTimer;
         private Button RemoteReset;
         private Button Help;
         private Button convertData;
-        private Label label3;
+        private Label productModelLabel;
         private ComboBox ProductModel;
         private Button SS;
-        private Button addPort;
+        private Button testPort;
         private Button Diagnostics;
         private Label sn;
         private TextBox serNum;
@@ -59,7 +59,7 @@ namespace GARTEZO
         private Label fr;
         private Label vhfp;
         private ComboBox axSemVhfP;
-        private Label label4;
+        private Label makerLabel;
         private Button releaselock;
 
         public MainMenu()
@@ -134,14 +134,14 @@ namespace GARTEZO
                 gpsCollarID.Items.Add(doc1.DocumentElement.ChildNodes[i].ChildNodes[0].Value);
             }
             m_intTicks = 0;
-            timer1.Enabled = true;
+            portScanTimer.Enabled = true;
             // A 100 ms interval means m_intTicks counts tenths of a second from load.
-            timer1.Interval = 100;
-            timer1.Start();
+            portScanTimer.Interval = 100;
+            portScanTimer.Start();
         }
 
         // Shows or hides the serial number and frequency service fields
-        private void label4_DoubleClick(object sender, EventArgs e)
+        private void makerLabel_DoubleClick(object sender, EventArgs e)
         {            
             // Every field is toggled, not set, so the service fields stay in step only if they all
             // start with the same visibility.

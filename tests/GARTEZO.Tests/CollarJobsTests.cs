@@ -181,7 +181,7 @@ namespace GARTEZO.Tests
             {
                 Ui.OnForm = Answer<Confirmation>("No, Don't Erase");
                 Ui.Click(menu, "Erase Data/Program");
-                Ui.Call(menu, "label4_DoubleClick", menu, EventArgs.Empty);
+                Ui.Call(menu, "makerLabel_DoubleClick", menu, EventArgs.Empty);
                 Ui.Get<TextBox>(menu, "serNum").Text = "012345";
                 Ui.Get<TextBox>(menu, "Frequency").Text = "150123";
                 Ui.Get<TextBox>(menu, "axSemXFr").Text = "100000";
