@@ -30,10 +30,10 @@ namespace GARTEZO
 
         #region Windows Form Designer generated code
 
-        private Button NoSaveProfile;
-        private Button SaveProfile;
-        private Label lblTimeOn;
-        private Label label1;
+        private Button NoButton;
+        private Button YesButton;
+        private Label questionLabel;
+        private Label noteLabel;
 
         /// 
         /// Required method for Designer support - do not modify
@@ -41,55 +41,55 @@ namespace GARTEZO
         /// 
         private void InitializeComponent()
         {
-                this.NoSaveProfile = new System.Windows.Forms.Button();
-                this.SaveProfile = new System.Windows.Forms.Button();
-                this.lblTimeOn = new System.Windows.Forms.Label();
-                this.label1 = new System.Windows.Forms.Label();
+                this.NoButton = new System.Windows.Forms.Button();
+                this.YesButton = new System.Windows.Forms.Button();
+                this.questionLabel = new System.Windows.Forms.Label();
+                this.noteLabel = new System.Windows.Forms.Label();
                 this.SuspendLayout();
                 // 
-                // NoSaveProfile
+                // NoButton
                 // 
-                this.NoSaveProfile.BackColor = System.Drawing.Color.Red;
-                this.NoSaveProfile.DialogResult = System.Windows.Forms.DialogResult.No;
-                this.NoSaveProfile.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-                this.NoSaveProfile.Location = new System.Drawing.Point(24, 227);
-                this.NoSaveProfile.Name = "NoSaveProfile";
-                this.NoSaveProfile.Size = new System.Drawing.Size(160, 26);
-                this.NoSaveProfile.TabIndex = 65;
-                this.NoSaveProfile.Text = "No, Don\'t Erase";
-                this.NoSaveProfile.UseVisualStyleBackColor = false;
+                this.NoButton.BackColor = System.Drawing.Color.Red;
+                this.NoButton.DialogResult = System.Windows.Forms.DialogResult.No;
+                this.NoButton.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+                this.NoButton.Location = new System.Drawing.Point(24, 227);
+                this.NoButton.Name = "NoButton";
+                this.NoButton.Size = new System.Drawing.Size(160, 26);
+                this.NoButton.TabIndex = 65;
+                this.NoButton.Text = "No, Don\'t Erase";
+                this.NoButton.UseVisualStyleBackColor = false;
                 // 
-                // SaveProfile
+                // YesButton
                 // 
-                this.SaveProfile.BackColor = System.Drawing.Color.Lime;
-                this.SaveProfile.DialogResult = System.Windows.Forms.DialogResult.Yes;
-                this.SaveProfile.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-                this.SaveProfile.Location = new System.Drawing.Point(290, 227);
-                this.SaveProfile.Name = "SaveProfile";
-                this.SaveProfile.Size = new System.Drawing.Size(126, 26);
-                this.SaveProfile.TabIndex = 64;
-                this.SaveProfile.Text = "Yes, Erase";
-                this.SaveProfile.UseVisualStyleBackColor = false;
+                this.YesButton.BackColor = System.Drawing.Color.Lime;
+                this.YesButton.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                this.YesButton.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+                this.YesButton.Location = new System.Drawing.Point(290, 227);
+                this.YesButton.Name = "YesButton";
+                this.YesButton.Size = new System.Drawing.Size(126, 26);
+                this.YesButton.TabIndex = 64;
+                this.YesButton.Text = "Yes, Erase";
+                this.YesButton.UseVisualStyleBackColor = false;
                 // 
-                // lblTimeOn
+                // questionLabel
                 // 
-                this.lblTimeOn.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-                this.lblTimeOn.ForeColor = System.Drawing.Color.Yellow;
-                this.lblTimeOn.Location = new System.Drawing.Point(58, 139);
-                this.lblTimeOn.Name = "lblTimeOn";
-                this.lblTimeOn.Size = new System.Drawing.Size(344, 49);
-                this.lblTimeOn.TabIndex = 62;
-                this.lblTimeOn.Text = "Are you sure you want to erase the programming and data from this collar?";
+                this.questionLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+                this.questionLabel.ForeColor = System.Drawing.Color.Yellow;
+                this.questionLabel.Location = new System.Drawing.Point(58, 139);
+                this.questionLabel.Name = "questionLabel";
+                this.questionLabel.Size = new System.Drawing.Size(344, 49);
+                this.questionLabel.TabIndex = 62;
+                this.questionLabel.Text = "Are you sure you want to erase the programming and data from this collar?";
                 // 
-                // label1
+                // noteLabel
                 // 
-                this.label1.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-                this.label1.ForeColor = System.Drawing.Color.Yellow;
-                this.label1.Location = new System.Drawing.Point(58, 18);
-                this.label1.Name = "label1";
-                this.label1.Size = new System.Drawing.Size(344, 110);
-                this.label1.TabIndex = 66;
-                this.label1.Text = "Make sure the serial cable is connected to the collar that you wish to erase. Both" +
+                this.noteLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+                this.noteLabel.ForeColor = System.Drawing.Color.Yellow;
+                this.noteLabel.Location = new System.Drawing.Point(58, 18);
+                this.noteLabel.Name = "noteLabel";
+                this.noteLabel.Size = new System.Drawing.Size(344, 110);
+                this.noteLabel.TabIndex = 66;
+                this.noteLabel.Text = "Make sure the serial cable is connected to the collar that you wish to erase. Both" +
     " the programming and Data will be erased from the collar.";
                 // 
                 // Confirmation
@@ -98,10 +98,10 @@ namespace GARTEZO
                 this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
                 this.BackColor = System.Drawing.Color.Black;
                 this.ClientSize = new System.Drawing.Size(443, 274);
-                this.Controls.Add(this.label1);
-                this.Controls.Add(this.NoSaveProfile);
-                this.Controls.Add(this.SaveProfile);
-                this.Controls.Add(this.lblTimeOn);
+                this.Controls.Add(this.noteLabel);
+                this.Controls.Add(this.NoButton);
+                this.Controls.Add(this.YesButton);
+                this.Controls.Add(this.questionLabel);
                 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
                 this.Name = "Confirmation";
                 this.ShowIcon = false;

@@ -11,7 +11,7 @@ namespace GARTEZO
         {
             InitializeComponent();
             this.Text = title;
-            this.label1.Text = text;
+            this.messageLabel.Text = text;
             this.YesButton.Text = yes;
             this.NoButton.Text = no;
         }
@@ -20,13 +20,13 @@ namespace GARTEZO
 
         private Button NoButton;
         private Button YesButton;
-        private Label label1;
+        private Label messageLabel;
 
         private void InitializeComponent()
         {
                 this.NoButton = new System.Windows.Forms.Button();
                 this.YesButton = new System.Windows.Forms.Button();
-                this.label1 = new System.Windows.Forms.Label();
+                this.messageLabel = new System.Windows.Forms.Label();
                 this.SuspendLayout();
                 // 
                 // NoButton
@@ -51,14 +51,14 @@ namespace GARTEZO
                 this.YesButton.TabIndex = 0;
                 this.YesButton.UseVisualStyleBackColor = false;
                 // 
-                // label1
+                // messageLabel
                 // 
-                this.label1.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-                this.label1.ForeColor = System.Drawing.Color.Yellow;
-                this.label1.Location = new System.Drawing.Point(40, 24);
-                this.label1.Name = "label1";
-                this.label1.Size = new System.Drawing.Size(360, 110);
-                this.label1.TabIndex = 2;
+                this.messageLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+                this.messageLabel.ForeColor = System.Drawing.Color.Yellow;
+                this.messageLabel.Location = new System.Drawing.Point(40, 24);
+                this.messageLabel.Name = "messageLabel";
+                this.messageLabel.Size = new System.Drawing.Size(360, 110);
+                this.messageLabel.TabIndex = 2;
                 // 
                 // YesNoForm
                 // 
@@ -68,7 +68,7 @@ namespace GARTEZO
                 this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
                 this.BackColor = System.Drawing.Color.Black;
                 this.ClientSize = new System.Drawing.Size(443, 210);
-                this.Controls.Add(this.label1);
+                this.Controls.Add(this.messageLabel);
                 this.Controls.Add(this.NoButton);
                 this.Controls.Add(this.YesButton);
                 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
