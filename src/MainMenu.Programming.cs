@@ -34,38 +34,38 @@ namespace GARTEZO
 				SerialPort collar;
 				int returner = 0;
 				int collarInt, jdate;
-				string dId;
-				string sId = "";
-				string cId = "";
+				string echo;
+				string collarId = "";
+				string collarFrequency = "";
 				bool ack = false;
-				string galvefenProdType = "";
-				int siteIndexBaseline = 0;
-				int siteIndexCurrent = 0;
-				string siteIndexCurrentByte = "";
-				string dbhCurrent = "";
-				int dbhCurrentInt = 0;
+				string fixTimeLimitCode = "";
+				int vhfOnHour = 0;
+				int gmtOffset = 0;
+				string vhfOnHourText = "";
+				string vhfOffHourText = "";
+				int vhfOffHour = 0;
 				System.DateTime date;
 				byte[] buffer = new byte[64];
 				int returnVal;
-				string phoneSched = "000";
-				string phoneMailSched = "00";
-				string phoneMailSchedOn = "0";
-				string textAutoPos = "1";
-				string textMailSchedYes = "0";
-				string textGpsTestYes = "1";
-				string mortality = "None";
-				string EmailSched1Str = "000";
-				string EmailSched2Str = "000";
-				string EmailSched3Str = "000";
-				string Email1HourStart = "00";
-				string Email1HourStop = "00";
-				string Email1Interval = "00";
-				string Email2HourStart = "00";
-				string Email2HourStop = "00";
-				string Email2Interval = "00";
-				string Email3HourStart = "00";
-				string Email3HourStop = "00";
-				string Email3Interval = "00";
+				string satelliteTransmitInterval = "000";
+				string mortalityTime = "00";
+				string mortalitySetting = "0";
+				string activity = "1";
+				string breakOffOnLowBattery = "0";
+				string fixScheduleCount = "1";
+				string eventType = "None";
+				string sched1StartDay = "000";
+				string sched2StartDay = "000";
+				string sched3StartDay = "000";
+				string sched1FirstFix = "00";
+				string sched1FixInterval = "00";
+				string sched1LastFix = "00";
+				string sched2FirstFix = "00";
+				string sched2FixInterval = "00";
+				string sched2LastFix = "00";
+				string sched3FirstFix = "00";
+				string sched3FixInterval = "00";
+				string sched3LastFix = "00";
 				string alternateFixIntervalMinutes = "000";
 				string durationAlternateFixIntervalHours = "00";
 				bool idcheck = true;
@@ -90,8 +90,8 @@ namespace GARTEZO
 					xtw.WriteElementString("Activity", "Entire time between fixes");
 					xtw.WriteElementString("BreakOffCollarAutomaticallyOnLowBattery", "Yes");
 					xtw.WriteElementString("CollarID", gpsCollarID.Text);
-					xtw.WriteElementString("SatelliteTransmitInterval", "000");				//also known as phoneSched or TS
-					xtw.WriteElementString("MortalityTime", "00");							//also known as phoneMailSched or TM
+					xtw.WriteElementString("SatelliteTransmitInterval", "000");				//also known as TS
+					xtw.WriteElementString("MortalityTime", "00");							//also known as TM
 					xtw.WriteElementString("ProductModel", ProductModel.Text);
 
 					xtw.WriteElementString("FixSchedules", "1");
@@ -220,52 +220,52 @@ namespace GARTEZO
 										// to 27 DurationAlternateFixIntervalHours. Inserting or
 										// reordering an element shifts every index. VhfTimeOn
 										// "06:00" gives an hour of 6 here.
-										siteIndexBaseline = System.Convert.ToInt16(xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[2].ChildNodes[0].Value.Substring(0, 2));
+										vhfOnHour = System.Convert.ToInt16(xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[2].ChildNodes[0].Value.Substring(0, 2));
 										// The VhfTimeOff hour, taken from the first two
 										// characters, so "18:00" gives 18. Together with
-										// siteIndexBaseline it sets the beep window reported at
+										// vhfOnHour it sets the beep window reported at
 										// the end.
-										dbhCurrentInt = System.Convert.ToInt16(xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[3].ChildNodes[0].Value.Substring(0, 2));
-										phoneMailSchedOn = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[4].ChildNodes[0].Value;
-										textAutoPos = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[6].ChildNodes[0].Value;
-										textMailSchedYes = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[7].ChildNodes[0].Value;
-										phoneSched = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[9].ChildNodes[0].Value;
-										phoneMailSched = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[10].ChildNodes[0].Value;
-										textGpsTestYes = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[12].ChildNodes[0].Value;
-										EmailSched1Str = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[13].ChildNodes[0].Value;
-										Email1HourStart = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[14].ChildNodes[0].Value;
-										Email1HourStop = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[15].ChildNodes[0].Value;
-										Email1Interval = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[16].ChildNodes[0].Value;
-										EmailSched2Str = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[17].ChildNodes[0].Value;
-										Email2HourStart = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[18].ChildNodes[0].Value;
-										Email2HourStop = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[19].ChildNodes[0].Value;
-										Email2Interval = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[20].ChildNodes[0].Value;
-										EmailSched3Str = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[21].ChildNodes[0].Value;
-										Email3HourStart = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[22].ChildNodes[0].Value;
-										Email3HourStop = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[23].ChildNodes[0].Value;
-										Email3Interval = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[24].ChildNodes[0].Value;
-										mortality = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[25].ChildNodes[0].Value;
+										vhfOffHour = System.Convert.ToInt16(xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[3].ChildNodes[0].Value.Substring(0, 2));
+										mortalitySetting = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[4].ChildNodes[0].Value;
+										activity = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[6].ChildNodes[0].Value;
+										breakOffOnLowBattery = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[7].ChildNodes[0].Value;
+										satelliteTransmitInterval = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[9].ChildNodes[0].Value;
+										mortalityTime = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[10].ChildNodes[0].Value;
+										fixScheduleCount = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[12].ChildNodes[0].Value;
+										sched1StartDay = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[13].ChildNodes[0].Value;
+										sched1FirstFix = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[14].ChildNodes[0].Value;
+										sched1FixInterval = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[15].ChildNodes[0].Value;
+										sched1LastFix = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[16].ChildNodes[0].Value;
+										sched2StartDay = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[17].ChildNodes[0].Value;
+										sched2FirstFix = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[18].ChildNodes[0].Value;
+										sched2FixInterval = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[19].ChildNodes[0].Value;
+										sched2LastFix = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[20].ChildNodes[0].Value;
+										sched3StartDay = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[21].ChildNodes[0].Value;
+										sched3FirstFix = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[22].ChildNodes[0].Value;
+										sched3FixInterval = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[23].ChildNodes[0].Value;
+										sched3LastFix = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[24].ChildNodes[0].Value;
+										eventType = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[25].ChildNodes[0].Value;
 										alternateFixIntervalMinutes = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value;
 										durationAlternateFixIntervalHours = xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[27].ChildNodes[0].Value;
 
-										galvefenProdType = "78";
+										fixTimeLimitCode = "78";
 										// Terrain picks a two-character code that is sent to the
 										// collar. It stays "78" for any value not listed,
 										// including "None".
 										switch (xmlDoc.DocumentElement.ChildNodes[0].ChildNodes[0].ChildNodes[0].Value)
 										{
 											case "OpenField/LowBrush":
-												galvefenProdType = "3C";
+												fixTimeLimitCode = "3C";
 												break;
 											case "Forest":
-												galvefenProdType = "78";
+												fixTimeLimitCode = "78";
 												break;
 											case "HeavyCanopy":
-												galvefenProdType = "B4";
+												fixTimeLimitCode = "B4";
 												break;
 										}
-										dbhCurrent = dbhCurrentInt.ToString("00");
-										siteIndexCurrentByte = siteIndexBaseline.ToString("00");
+										vhfOffHourText = vhfOffHour.ToString("00");
+										vhfOnHourText = vhfOnHour.ToString("00");
 
 										try
 										{
@@ -273,12 +273,12 @@ namespace GARTEZO
 											// subtracting 48 ('0'). A non-digit character gives a
 											// multi-digit or negative number, so the string can be
 											// longer than six characters.
-											sId = System.Convert.ToString((collar.ReadChar()) - 48);
-											sId = sId + System.Convert.ToString((collar.ReadChar()) - 48);
-											sId = sId + System.Convert.ToString((collar.ReadChar()) - 48);
-											sId = sId + System.Convert.ToString((collar.ReadChar()) - 48);
-											sId = sId + System.Convert.ToString((collar.ReadChar()) - 48);
-											sId = sId + System.Convert.ToString((collar.ReadChar()) - 48);
+											collarId = System.Convert.ToString((collar.ReadChar()) - 48);
+											collarId = collarId + System.Convert.ToString((collar.ReadChar()) - 48);
+											collarId = collarId + System.Convert.ToString((collar.ReadChar()) - 48);
+											collarId = collarId + System.Convert.ToString((collar.ReadChar()) - 48);
+											collarId = collarId + System.Convert.ToString((collar.ReadChar()) - 48);
+											collarId = collarId + System.Convert.ToString((collar.ReadChar()) - 48);
 										}
 										catch (TimeoutException)
 										{
@@ -287,12 +287,12 @@ namespace GARTEZO
 
 										try
 										{
-											cId = System.Convert.ToString((collar.ReadChar()) - 48);
-											cId = cId + System.Convert.ToString((collar.ReadChar()) - 48);
-											cId = cId + System.Convert.ToString((collar.ReadChar()) - 48);
-											cId = cId + System.Convert.ToString((collar.ReadChar()) - 48);
-											cId = cId + System.Convert.ToString((collar.ReadChar()) - 48);
-											cId = cId + System.Convert.ToString((collar.ReadChar()) - 48);
+											collarFrequency = System.Convert.ToString((collar.ReadChar()) - 48);
+											collarFrequency = collarFrequency + System.Convert.ToString((collar.ReadChar()) - 48);
+											collarFrequency = collarFrequency + System.Convert.ToString((collar.ReadChar()) - 48);
+											collarFrequency = collarFrequency + System.Convert.ToString((collar.ReadChar()) - 48);
+											collarFrequency = collarFrequency + System.Convert.ToString((collar.ReadChar()) - 48);
+											collarFrequency = collarFrequency + System.Convert.ToString((collar.ReadChar()) - 48);
 											returner = 11;
 										}
 										catch (TimeoutException)
@@ -387,7 +387,7 @@ namespace GARTEZO
 								XmlDocument xmlSitesDoc = new XmlDocument();
 								xmlSitesDoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
 
-								this.labelProgress.Text = "Preparing Upload to GPS Collar " + sId;
+								this.labelProgress.Text = "Preparing Upload to GPS Collar " + collarId;
 								this.labelProgress.Visible = true;
 								this.progressBar.Visible = true;
 								this.Refresh();
@@ -436,131 +436,131 @@ namespace GARTEZO
 										{
 											// The write order below is the record layout the
 											// collar expects, and it is echoed back field by field
-											// in the same order. The resend block at 528 and the
+											// in the same order. The resend block below and the
 											// echo checks must be kept in step with it.
-											dId = "";
+											echo = "";
 											collar.Write("A");
-											collar.Write(siteIndexCurrentByte);
-											collar.Write(dbhCurrent);
-											collar.Write(galvefenProdType);    // production model
-											// siteIndexCurrent is never changed from 0 here, so
+											collar.Write(vhfOnHourText);
+											collar.Write(vhfOffHourText);
+											collar.Write(fixTimeLimitCode);    // fix time limit
+											// gmtOffset is never changed from 0 here, so
 											// this always sends "0" followed by "0". The echo
 											// check further down reads two digits for the same
 											// reason.
-											if (siteIndexCurrent < 10) // need to place 0 in front for byte conversion after is read
+											if (gmtOffset < 10) // need to place 0 in front for byte conversion after is read
 											{
 												collar.Write("0");
 											}
 
-											collar.Write(System.Convert.ToString(siteIndexCurrent));
+											collar.Write(System.Convert.ToString(gmtOffset));
 
-											if (textAutoPos == "15 minutes prior to fix")
+											if (activity == "15 minutes prior to fix")
 											{
-												textAutoPos = "1";
+												activity = "1";
 											}
 											else
 											{
-												textAutoPos = "0";
+												activity = "0";
 											}
-											collar.Write(textAutoPos); // text of gps good code
+											collar.Write(activity); // activity
 
 											//4 bits on / off when parsed out
 											//Yes fast = 10
 											//Yes slow = 01
 											//No = 00
-											if (phoneMailSchedOn == "No")
+											if (mortalitySetting == "No")
 											{
-												phoneMailSchedOn = "0";
+												mortalitySetting = "0";
 											}
-											if (phoneMailSchedOn == "Yes slow")
+											if (mortalitySetting == "Yes slow")
 											{
-												phoneMailSchedOn = "1";
+												mortalitySetting = "1";
 											}
-											if (phoneMailSchedOn == "Yes fast")
+											if (mortalitySetting == "Yes fast")
 											{
-												phoneMailSchedOn = "2";
+												mortalitySetting = "2";
 											}
 
 
 											//this is the beep
-											collar.Write(phoneMailSchedOn); // beep
+											collar.Write(mortalitySetting); // beep
 
 
-											if (textMailSchedYes == "No")
+											if (breakOffOnLowBattery == "No")
 											{
-												textMailSchedYes = "0";
+												breakOffOnLowBattery = "0";
 											}
 											else
 											{
-												textMailSchedYes = "1";
+												breakOffOnLowBattery = "1";
 											}
-											collar.Write(textMailSchedYes);
+											collar.Write(breakOffOnLowBattery);
 
-											collar.Write(phoneSched); // phone schedule
+											collar.Write(satelliteTransmitInterval); // phone schedule
 											// MortalityTime goes out as one hex digit. "10" is
 											// sent as "A" and "12" as "C". Any other value sends
 											// nothing, which shifts every later field by one
 											// character.
-											if (phoneMailSched == "00")
+											if (mortalityTime == "00")
 											{
 												collar.Write("0");
 											}
-											if (phoneMailSched == "04")
+											if (mortalityTime == "04")
 											{
 												collar.Write("4");
 											}
-											if (phoneMailSched == "06")
+											if (mortalityTime == "06")
 											{
 												collar.Write("6");
 											}
-											if (phoneMailSched == "08")
+											if (mortalityTime == "08")
 											{
 												collar.Write("8");
 											}
-											if (phoneMailSched == "10")
+											if (mortalityTime == "10")
 											{
 												collar.Write("A");
 											}
-											if (phoneMailSched == "12")
+											if (mortalityTime == "12")
 											{
 												collar.Write("C");
 											}
 
-											collar.Write(textGpsTestYes); // text of gps code
+											collar.Write(fixScheduleCount); // number of fix schedules
 
-											// Each email schedule day value is padded with a
+											// Each fix schedule day value is padded with a
 											// leading "0", so "001" goes out as "0001".
-											collar.Write("0" + EmailSched1Str);
-											collar.Write(Email1HourStart);
-											collar.Write(Email1HourStop);
-											collar.Write(Email1Interval);
+											collar.Write("0" + sched1StartDay);
+											collar.Write(sched1FirstFix);
+											collar.Write(sched1FixInterval);
+											collar.Write(sched1LastFix);
 
-											collar.Write("0" + EmailSched2Str);
-											collar.Write(Email2HourStart);
-											collar.Write(Email2HourStop);
-											collar.Write(Email2Interval);
+											collar.Write("0" + sched2StartDay);
+											collar.Write(sched2FirstFix);
+											collar.Write(sched2FixInterval);
+											collar.Write(sched2LastFix);
 
-											collar.Write("0" + EmailSched3Str);
-											collar.Write(Email3HourStart);
-											collar.Write(Email3HourStop);
-											collar.Write(Email3Interval);
+											collar.Write("0" + sched3StartDay);
+											collar.Write(sched3FirstFix);
+											collar.Write(sched3FixInterval);
+											collar.Write(sched3LastFix);
 
 											// The event block is always five characters wide.
 											// "None" sends five zeros. "Vit" and "GeoFencing" send
 											// a type digit, two minute digits and two more
 											// characters. Only the first two characters of the
 											// minutes are sent, so "030" goes out as "03".
-											if (mortality == "None")
+											if (eventType == "None")
 											{
 												collar.Write("00000");
 											}
-											if (mortality == "Vit")
+											if (eventType == "Vit")
 											{
 												collar.Write("1");
 												collar.Write(alternateFixIntervalMinutes.Substring(0, 2));
 												collar.Write(durationAlternateFixIntervalHours);
 											}
-											if (mortality == "GeoFencing")
+											if (eventType == "GeoFencing")
 											{
 												collar.Write("5");
 												collar.Write(alternateFixIntervalMinutes.Substring(0, 2));
@@ -587,7 +587,7 @@ namespace GARTEZO
 
 											// This first byte after the record is either 77, which
 											// asks for a resend, or the first echoed digit of the
-											// site index. It is reused by the check at 654.
+											// VHF on hour. It is reused by the echo check below.
 											returner = collar.ReadByte(); // looking for the ack
 
 											// The resend repeats the record without the leading
@@ -596,107 +596,107 @@ namespace GARTEZO
 											// text-mail test their codes here.
 											if (returner == 77) // programming error fixed by resending
 											{
-												collar.Write(siteIndexCurrentByte);
-												collar.Write(dbhCurrent);
-												collar.Write(galvefenProdType);    // production model
-												if (siteIndexCurrent < 10)
+												collar.Write(vhfOnHourText);
+												collar.Write(vhfOffHourText);
+												collar.Write(fixTimeLimitCode);    // fix time limit
+												if (gmtOffset < 10)
 												{
 													collar.Write("0");
 												}
-												collar.Write(System.Convert.ToString(siteIndexCurrent));
+												collar.Write(System.Convert.ToString(gmtOffset));
 
-												if (textAutoPos == "1")
+												if (activity == "1")
 												{
-													textAutoPos = "1";
+													activity = "1";
 												}
 												else
 												{
-													textAutoPos = "0";
+													activity = "0";
 												}
-												collar.Write(textAutoPos);
+												collar.Write(activity);
 
 												//4 bits on / off when parsed out
 												//Yes fast = 10
 												//Yes slow = 01
 												//No = 00
-												if (phoneMailSchedOn == "No")
+												if (mortalitySetting == "No")
 												{
-													phoneMailSchedOn = "0";
+													mortalitySetting = "0";
 												}
-												if (phoneMailSchedOn == "Yes slow")
+												if (mortalitySetting == "Yes slow")
 												{
-													phoneMailSchedOn = "1";
+													mortalitySetting = "1";
 												}
-												if (phoneMailSchedOn == "Yes fast")
+												if (mortalitySetting == "Yes fast")
 												{
-													phoneMailSchedOn = "2";
+													mortalitySetting = "2";
 												}
-												collar.Write(phoneMailSchedOn);
+												collar.Write(mortalitySetting);
 
 
-												if (textMailSchedYes == "0")
+												if (breakOffOnLowBattery == "0")
 												{
-													textMailSchedYes = "0";
+													breakOffOnLowBattery = "0";
 												}
 												else
 												{
-													textMailSchedYes = "1";
+													breakOffOnLowBattery = "1";
 												}
-												collar.Write(textMailSchedYes);
+												collar.Write(breakOffOnLowBattery);
 
-												collar.Write(phoneSched);
-												if (phoneMailSched == "00")
+												collar.Write(satelliteTransmitInterval);
+												if (mortalityTime == "00")
 												{
 													collar.Write("0");
 												}
-												if (phoneMailSched == "04")
+												if (mortalityTime == "04")
 												{
 													collar.Write("4");
 												}
-												if (phoneMailSched == "06")
+												if (mortalityTime == "06")
 												{
 													collar.Write("6");
 												}
-												if (phoneMailSched == "08")
+												if (mortalityTime == "08")
 												{
 													collar.Write("8");
 												}
-												if (phoneMailSched == "10")
+												if (mortalityTime == "10")
 												{
 													collar.Write("A");
 												}
-												if (phoneMailSched == "12")
+												if (mortalityTime == "12")
 												{
 													collar.Write("C");
 												}
-												collar.Write(textGpsTestYes);
+												collar.Write(fixScheduleCount);
 
-												collar.Write("0" + EmailSched1Str);
-												collar.Write(Email1HourStart);
-												collar.Write(Email1HourStop);
-												collar.Write(Email1Interval);
+												collar.Write("0" + sched1StartDay);
+												collar.Write(sched1FirstFix);
+												collar.Write(sched1FixInterval);
+												collar.Write(sched1LastFix);
 
-												collar.Write("0" + EmailSched2Str);
-												collar.Write(Email2HourStart);
-												collar.Write(Email2HourStop);
-												collar.Write(Email2Interval);
+												collar.Write("0" + sched2StartDay);
+												collar.Write(sched2FirstFix);
+												collar.Write(sched2FixInterval);
+												collar.Write(sched2LastFix);
 
-												collar.Write("0" + EmailSched3Str);
-												collar.Write(Email3HourStart);
-												collar.Write(Email3HourStop);
-												collar.Write(Email3Interval);
+												collar.Write("0" + sched3StartDay);
+												collar.Write(sched3FirstFix);
+												collar.Write(sched3FixInterval);
+												collar.Write(sched3LastFix);
 
-												if (mortality == "None")
+												if (eventType == "None")
 												{
 													collar.Write("00000");
 												}
-												if (mortality == "Vit")
+												if (eventType == "Vit")
 												{
 													collar.Write("1");
 													collar.Write(alternateFixIntervalMinutes.Substring(0, 2));
 													collar.Write(durationAlternateFixIntervalHours);
 												}
-												if (mortality == "GeoFencing")
+												if (eventType == "GeoFencing")
 												{
 													collar.Write("5");
 													collar.Write(alternateFixIntervalMinutes.Substring(0, 2));
@@ -722,92 +722,92 @@ namespace GARTEZO
 
 											// Echo digits are rebuilt the same way as the IDs, as
 											// byte minus 48.
-											dId = dId + System.Convert.ToString((returner - 48));
+											echo = echo + System.Convert.ToString((returner - 48));
 											returner = collar.ReadByte();
-											dId = dId + System.Convert.ToString((returner - 48));
+											echo = echo + System.Convert.ToString((returner - 48));
 
 
-											if (dId == siteIndexCurrentByte) //check for receipt of site index first
+											if (echo == vhfOnHourText) //check for receipt of VHF on hour first
 											{
 												try
 												{
-													dId = "";
+													echo = "";
 													returner = collar.ReadByte();
-													dId = dId + System.Convert.ToString((returner - 48));
+													echo = echo + System.Convert.ToString((returner - 48));
 													returner = collar.ReadByte();
-													dId = dId + System.Convert.ToString((returner - 48));
-													if (dId == dbhCurrent) //check for receipt of DBH
+													echo = echo + System.Convert.ToString((returner - 48));
+													if (echo == vhfOffHourText) //check for receipt of VHF off hour
 													{
 														try
 														{
-															dId = "";
+															echo = "";
 															// The expected echo is rewritten to match the
 															// byte-minus-48 decoding of hex letters. For "3C",
 															// '3' gives 3 and 'C' (67) gives 19, so the expected
 															// echo is "319". For "B4", 'B' (66) gives 18, so it
 															// is "184". "78" decodes unchanged.
-															if (galvefenProdType == "3C")
+															if (fixTimeLimitCode == "3C")
 															{
-																galvefenProdType = "319";
+																fixTimeLimitCode = "319";
 															}
-															if (galvefenProdType == "B4")
+															if (fixTimeLimitCode == "B4")
 															{
-																galvefenProdType = "184";
+																fixTimeLimitCode = "184";
 															}
 															returner = collar.ReadByte();
-															dId = dId + System.Convert.ToString((returner - 48));
+															echo = echo + System.Convert.ToString((returner - 48));
 															returner = collar.ReadByte();
-															dId = dId + System.Convert.ToString((returner - 48));
-															if (dId == galvefenProdType) //check for receipt of prod model
+															echo = echo + System.Convert.ToString((returner - 48));
+															if (echo == fixTimeLimitCode) //check for receipt of fix time limit
 															{
 																try
 																{
-																	dId = "";
+																	echo = "";
 																	returner = collar.ReadByte();
-																	dId = dId + System.Convert.ToString((returner - 48));
+																	echo = echo + System.Convert.ToString((returner - 48));
 																	// A leading "0" is dropped so that the two echoed
-																	// digits compare equal to siteIndexCurrent written
+																	// digits compare equal to gmtOffset written
 																	// without padding. For 0 this means "00" becomes
 																	// "0".
-																	if (dId == "0")
+																	if (echo == "0")
 																	{
-																		dId = "";
+																		echo = "";
 																	}
 																	returner = collar.ReadByte();
-																	dId = dId + System.Convert.ToString((returner - 48));
-																	if (dId == System.Convert.ToString(siteIndexCurrent))
+																	echo = echo + System.Convert.ToString((returner - 48));
+																	if (echo == System.Convert.ToString(gmtOffset))
 																	{
 																		try
 																		{
-																			//check for text gps good code and beep
-																			dId = "";
+																			//check for activity, beep and break-off
+																			echo = "";
 																			returner = collar.ReadChar();
-																			dId = dId + System.Convert.ToString((returner - 48));
+																			echo = echo + System.Convert.ToString((returner - 48));
 																			returner = collar.ReadChar();
-																			dId = dId + System.Convert.ToString((returner - 48));
+																			echo = echo + System.Convert.ToString((returner - 48));
 																			returner = collar.ReadChar();
-																			dId = dId + System.Convert.ToString((returner - 48));
+																			echo = echo + System.Convert.ToString((returner - 48));
 																			// Three single-digit flags are echoed together. For
 																			// example, auto-position "1", beep "2" and text-mail
 																			// "0" must come back as "120".
-																			if (dId == textAutoPos + phoneMailSchedOn + textMailSchedYes)
+																			if (echo == activity + mortalitySetting + breakOffOnLowBattery)
 																			{
 																				try
 																				{
-																					dId = "";
+																					echo = "";
 																					returner = collar.ReadChar();
-																					dId = dId + System.Convert.ToString((returner - 48));
+																					echo = echo + System.Convert.ToString((returner - 48));
 																					returner = collar.ReadChar();
-																					dId = dId + System.Convert.ToString((returner - 48));
+																					echo = echo + System.Convert.ToString((returner - 48));
 																					returner = collar.ReadChar();
-																					dId = dId + System.Convert.ToString((returner - 48));
+																					echo = echo + System.Convert.ToString((returner - 48));
 
-																					if (dId == phoneSched)
+																					if (echo == satelliteTransmitInterval)
 																					{
-																						//check for receipt of phoneSched
+																						//check for receipt of satelliteTransmitInterval
 																						try
 																						{
-																							dId = "";
+																							echo = "";
 																							returner = collar.ReadChar();
 																							//0, 4, 6, 8, 10 or 12
 																							if (returner == 48 || returner == 52 || returner == 54 ||
@@ -815,17 +815,17 @@ namespace GARTEZO
 																							{
 																								ack = true;
 
-																								if (mortality == "GeoFencing")
+																								if (eventType == "GeoFencing")
 																								{
 																									// For a geofence, success waits on the polygon
 																									// upload and its reply. ack is cleared until the
 																									// collar answers 53 ('5').
 																									ack = false;
-																									XmlDocument xmlPolyourineDoc = new XmlDocument();
-																									xmlPolyourineDoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsPolygons.xml");
+																									XmlDocument xmlPolygonsDoc = new XmlDocument();
+																									xmlPolygonsDoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsPolygons.xml");
 																									// A copy of the polygon file is kept under the
-																									// collar's sId before upload.
-																									xmlPolyourineDoc.Save(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsPolygons" + sId + ".xml");
+																									// collar's collarId before upload.
+																									xmlPolygonsDoc.Save(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsPolygons" + collarId + ".xml");
 
 																									// The upload has a fixed size: 10 polygons of 42
 																									// points, 4 bytes each, which is 1680 bytes. Every
@@ -836,11 +836,11 @@ namespace GARTEZO
 																										{
 																											try
 																											{
-																												string polyCoordinates = xmlPolyourineDoc.DocumentElement.ChildNodes[polygon].ChildNodes[point].ChildNodes[0].Value;
-																												Single latitude;
+																												string polyCoordinates = xmlPolygonsDoc.DocumentElement.ChildNodes[polygon].ChildNodes[point].ChildNodes[0].Value;
+																												Single coordinate;
 																												if (polyCoordinates == "None")
 																												{
-																													latitude = 0.0f;
+																													coordinate = 0.0f;
 																												}
 																												else
 																												{
@@ -849,21 +849,21 @@ namespace GARTEZO
 																													// ("-0.5" too). "-12.5" gives -12, then -12 - 5/10 = -12.5.
 																													// "45.25" gives 45 + 25/100 = 45.25. A value with no
 																													// '.' throws, which is not caught here.
-																													latitude = System.Convert.ToSingle(polyCoordinates.Substring(0, polyCoordinates.IndexOf(".")));
+																													coordinate = System.Convert.ToSingle(polyCoordinates.Substring(0, polyCoordinates.IndexOf(".")));
 																													polyCoordinates = polyCoordinates.Substring(polyCoordinates.IndexOf(".") + 1, polyCoordinates.Length - polyCoordinates.IndexOf(".") - 1);
-																													if (xmlPolyourineDoc.DocumentElement.ChildNodes[polygon].ChildNodes[point].ChildNodes[0].Value.StartsWith("-"))
+																													if (xmlPolygonsDoc.DocumentElement.ChildNodes[polygon].ChildNodes[point].ChildNodes[0].Value.StartsWith("-"))
 																													{
-																														latitude = latitude - System.Convert.ToSingle(polyCoordinates) / System.Convert.ToSingle(Math.Pow(10, polyCoordinates.Length));
+																														coordinate = coordinate - System.Convert.ToSingle(polyCoordinates) / System.Convert.ToSingle(Math.Pow(10, polyCoordinates.Length));
 																													}
 																													else
 																													{
-																														latitude = latitude + System.Convert.ToSingle(polyCoordinates) / System.Convert.ToSingle(Math.Pow(10, polyCoordinates.Length));
+																														coordinate = coordinate + System.Convert.ToSingle(polyCoordinates) / System.Convert.ToSingle(Math.Pow(10, polyCoordinates.Length));
 																													}
 																												}
-																												byte[] floatN = BitConverter.GetBytes(latitude);
+																												byte[] floatN = BitConverter.GetBytes(coordinate);
 																												// A value of 0, including "None", is sent as four
 																												// 0xFF bytes instead of float bytes.
-																												if (latitude == 0)
+																												if (coordinate == 0)
 																												{
 																													buffer[0] = 0x00FF;
 																													buffer[1] = 0x00FF;
@@ -1261,7 +1261,7 @@ namespace GARTEZO
 														string collarHours = "";
 														// The window is inclusive at both ends, in UTC
 														// hours. A window of 0 to 0 counts as always on.
-														if (date.Hour >= siteIndexBaseline && date.Hour <= dbhCurrentInt || (siteIndexBaseline == 0 && dbhCurrentInt == 0))
+														if (date.Hour >= vhfOnHour && date.Hour <= vhfOffHour || (vhfOnHour == 0 && vhfOffHour == 0))
 														{
 															collarHours = "Once the Collar is done initializing, the vhf signal will beep at 50ppm.";
 														}
@@ -1269,11 +1269,11 @@ namespace GARTEZO
 														{
 															// The message reports the VHF hours read from the
 															// options file.
-															collarHours = "The vhf signal will not beep this hour. It is scheduled to beep from " + siteIndexBaseline.ToString() + "hours until " + dbhCurrentInt.ToString() + " hours.";
+															collarHours = "The vhf signal will not beep this hour. It is scheduled to beep from " + vhfOnHour.ToString() + "hours until " + vhfOffHour.ToString() + " hours.";
 														}
 
 														//Write a xml file for the collars coodinate settings
-														writeCollarxmlFile(xmlSitesDoc, sId, cId);
+														writeCollarxmlFile(xmlSitesDoc, collarId, collarFrequency);
 
 														// The bar is stepped by 10 until it reaches 100, so
 														// a successful run always shows a full bar.
@@ -1282,7 +1282,7 @@ namespace GARTEZO
 															this.progressBar.Value = this.progressBar.Value + 10;
 														}
 														Console.Beep();
-														MessageBox.Show("GPS Collar " + sId + " Programming Complete! " +
+														MessageBox.Show("GPS Collar " + collarId + " Programming Complete! " +
 															collarHours + Environment.NewLine +
 															"Before deploying, please verify collar schedule options by performing a Diagnostics.", "Upload Successful");
 
