@@ -105,9 +105,9 @@ namespace GARTEZO
 			SerialPort gpsCom;
 			int counter = 0;
 			int data;
-			string vhfontime, vhfofftime, fixlimit, gmtoffset, mort, mortlimit, sattime, evttemp, schedules,
+			string vhfontime, vhfofftime, fixlimit, gmtoffset, mort, mortlimit, sattime, evttype, schedules,
 				julday1, start1, interval1, stop1, julday2, start2, interval2, stop2, julday3, start3, interval3,
-				stop3, recstored, mortal, lowbatt, activity, bod2, evtflag, brdtest, squibtest;
+				stop3, recstored, mortal, lowbatt, activity, breakOff, evtflag, batteryVoltage, squibtest;
 			string evtinterval = "";
 			string evthours = "";
 			string freq = "";
@@ -116,10 +116,10 @@ namespace GARTEZO
 			string freqscale = "";
 			string vhfindex = "";
 			
-			string sciert="";
-			bool exceedsPara = false;
+			string report="";
+			bool extendedLayout = false;
 			ModifyProgressBarColor.SetState(progressBar.ProgressBar, 1);
-			evttemp = "0";//default event number
+			evttype = "0";//default event number
 			// dialogdiagon is set only by Yes on the confirmation dialog and is reset after each
 			// run, so every normal run asks again.
 			if(!dialogdiagon)
@@ -272,8 +272,8 @@ namespace GARTEZO
                                     // length of 7.
                                     collarid = collarid + Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
                                 }
-                                sciert = "Program in Collar---------\r\n";
-                                sciert = sciert + "Collar: " + collarid;
+                                report = "Program in Collar---------\r\n";
+                                report = report + "Collar: " + collarid;
                                 //frequency
                                 freq = Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
                                 // A first frequency byte of 10 gives 10 - 48 = -38. This selects
@@ -281,7 +281,7 @@ namespace GARTEZO
                                 // 6-digit scale, and a VHF index byte at the very end.
                                 if (freq == "-38")
                                 {
-                                    exceedsPara = true;
+                                    extendedLayout = true;
                                     strength = Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
                                     freq = "";
                                     for (int s = 0; s < 4; s = s + 1)
@@ -320,12 +320,12 @@ namespace GARTEZO
                                     {
                                         freqscale = freqscale + Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
                                     }
-									long lval = Convert.ToInt64(freqscale);
+									long scaleValue = Convert.ToInt64(freqscale);
                                     // The 6-digit scale multiplies and /1000 rescales. With
                                     // "150000" the example above becomes about 149.999996, rounds
                                     // to 150 and is padded below to "150.000". ToString uses the
                                     // current culture's decimal separator.
-                                    radFreq = (radFreq * lval) / 1000;
+                                    radFreq = (radFreq * scaleValue) / 1000;
                                     freq = Math.Round(radFreq,3).ToString();
                                     // Only a 3-character whole-number result gets the point added.
                                     // Padding then fills to 7 characters, so "150.5" becomes
@@ -369,7 +369,7 @@ namespace GARTEZO
                                 // Unlike the digit fields, the transmit interval is shown as the
                                 // raw byte value, not offset by 48.
                                 sattime = Convert.ToString((int)((byte)gpsCom.ReadByte()));
-                                evttemp = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                evttype = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
                                 evtinterval = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
                                 // The appended "0" shows the two interval digits in tens of
                                 // minutes: digits '0','3' give "030".
@@ -380,7 +380,7 @@ namespace GARTEZO
                                 {
                                     sn.Visible = true;
                                     serNum.Visible = true;
-                                    if (exceedsPara || ProductModel.Text == "Iridium G2110E2A" || ProductModel.Text == "Iridium G2110E2H"
+                                    if (extendedLayout || ProductModel.Text == "Iridium G2110E2A" || ProductModel.Text == "Iridium G2110E2H"
                                         || ProductModel.Text == "Iridium G5-2DH" || ProductModel.Text == "Iridium G5-2D"
                                         || ProductModel.Text == "Iridium G5-D" || ProductModel.Text == "Iridium G5-2A"
                                         || ProductModel.Text == "Iridium G5-L2A" || ProductModel.Text == "Iridium G5-LD"
@@ -400,7 +400,7 @@ namespace GARTEZO
                                 {
                                     sn.Visible = false;
                                     serNum.Visible = false;
-                                    if (exceedsPara)
+                                    if (extendedLayout)
                                     {
                                         fr.Visible = false;
                                         Frequency.Visible = false;
@@ -410,26 +410,26 @@ namespace GARTEZO
                                         axSemVhfP.Visible = false;
                                     }
                                 }
-                                sciert = sciert + " Frequency: " + freq + "\r\n";
+                                report = report + " Frequency: " + freq + "\r\n";
                                 programmed = true;
-                                if(exceedsPara)
+                                if(extendedLayout)
                                 {
-                                   sciert = sciert + "VHF Power: Level " + strength + ". \r\n";
+                                   report = report + "VHF Power: Level " + strength + ". \r\n";
                                 }
                                 // Two 0xFF bytes give 255 - 48 = 207 each, so "207207" in both
                                 // hour fields is the pattern taken as an unprogrammed collar.
                                 if ((vhfofftime == "207207") && (vhfontime == "207207"))
                                 {
-                                   sciert = sciert + "This collar is NOT programmed.\r\n\r\n";
+                                   report = report + "This collar is NOT programmed.\r\n\r\n";
                                    programmed = false;
                                 }
                                 else if (vhfofftime == vhfontime)
                                 {
-                                   sciert = sciert + "GMT offset: " + gmtoffset + " VHF on 24hrs.\r\n";
+                                   report = report + "GMT offset: " + gmtoffset + " VHF on 24hrs.\r\n";
                                 }
                                 else
                                 {
-                                   sciert = sciert + "GMT offset: " + gmtoffset + " VHF (on hour - off hour): " + vhfontime + "-" + vhfofftime + ". \r\n";
+                                   report = report + "GMT offset: " + gmtoffset + " VHF (on hour - off hour): " + vhfontime + "-" + vhfofftime + ". \r\n";
                                 }
                                 // Two limit codes are remapped before display; all other values
                                 // are shown as read.
@@ -443,41 +443,41 @@ namespace GARTEZO
                                 }
                                 if (programmed)
                                 {
-                                   sciert = sciert + "Activity: Entire time between fixes\r\n";
+                                   report = report + "Activity: Entire time between fixes\r\n";
                                    if (mort == "0")
                                    {
-                                      sciert = sciert + "Mortality (setting): No Mortality\r\n";
+                                      report = report + "Mortality (setting): No Mortality\r\n";
                                    }
                                    if (mort == "1")
                                    {
-                                      sciert = sciert + "Mortality (setting - rate - limit): Mortality Enabled - slow pulse rate - " + mortlimit + " hours\r\n";
+                                      report = report + "Mortality (setting - rate - limit): Mortality Enabled - slow pulse rate - " + mortlimit + " hours\r\n";
                                    }
                                    if (mort == "2")
                                    {
-                                      sciert = sciert + "Mortality (setting - rate - limit): Mortality Enabled - fast pulse rate - " + mortlimit + " hours\r\n";
+                                      report = report + "Mortality (setting - rate - limit): Mortality Enabled - fast pulse rate - " + mortlimit + " hours\r\n";
                                    }
                                 }
                                 if (programmed)
                                 {
-                                   sciert = sciert + "Satellite Transmit Interval: every " + sattime + " hours\r\n";
+                                   report = report + "Satellite Transmit Interval: every " + sattime + " hours\r\n";
                                 }
                                 schedules = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
                                 if (programmed)
                                 {
-                                   sciert = sciert + "Number of daily schedules: " + schedules + " GPS fix time limit: ";
+                                   report = report + "Number of daily schedules: " + schedules + " GPS fix time limit: ";
                                    // Only these three codes are recognised; any other value prints
                                    // nothing after the label.
                                    if (fixlimit == "319")
                                    {
-                                      sciert = sciert + "60 seconds\r\n";
+                                      report = report + "60 seconds\r\n";
                                    }
                                    if (fixlimit == "78")
                                    {
-                                      sciert = sciert + "120 seconds\r\n";
+                                      report = report + "120 seconds\r\n";
                                    }
                                    if (fixlimit == "184")
                                    {
-                                      sciert = sciert + "180 seconds\r\n";
+                                      report = report + "180 seconds\r\n";
                                    }
                                 }
                                 //schedule 1, day of year
@@ -502,11 +502,11 @@ namespace GARTEZO
                                     // stress test instead of a schedule.
                                     if (start1 == "00" && interval1 == "99" && stop1 == "23")
                                     {
-                                        sciert = sciert + "Schedule 1 (julian day when this schedule begins / start time - interval - end time): Strees Test\r\n";
+                                        report = report + "Schedule 1 (julian day when this schedule begins / start time - interval - end time): Strees Test\r\n";
                                     }
                                     else
                                     {
-                                        sciert = sciert + "Schedule 1 (julian day when this schedule begins / start time - interval - end time): " + julday1 + " / " + start1 + " hrs - " + interval1 + " hrs - " + stop1 + " hrs\r\n";
+                                        report = report + "Schedule 1 (julian day when this schedule begins / start time - interval - end time): " + julday1 + " / " + start1 + " hrs - " + interval1 + " hrs - " + stop1 + " hrs\r\n";
                                     }
                                 }
                                 //schedule 2, day of year
@@ -528,7 +528,7 @@ namespace GARTEZO
                                 stop2 = stop2 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
                                 if (programmed && Convert.ToInt16(schedules) > 1)
                                 {
-                                    sciert = sciert + "Schedule 2 (julian day when this schedule begins / start time - interval - end time): " + julday2 + " / " + start2 + " hrs - " + interval2 + " hrs - " + stop2 + " hrs\r\n";
+                                    report = report + "Schedule 2 (julian day when this schedule begins / start time - interval - end time): " + julday2 + " / " + start2 + " hrs - " + interval2 + " hrs - " + stop2 + " hrs\r\n";
                                 }
                                 //schedule 3, day of year
                                 julday3 = Convert.ToString((int)((byte)gpsCom.ReadByte()));
@@ -549,17 +549,17 @@ namespace GARTEZO
                                     String alerts = "";
 								    if (Convert.ToInt16(schedules) > 2)
 								    {
-									    sciert = sciert + "Schedule 3 (julian day when this schedule begins / start time - interval - end time): " + julday3 + " / " + start3 + " hrs - " + interval3 + " hrs - " + stop3 + " hrs\r\n";
+									    report = report + "Schedule 3 (julian day when this schedule begins / start time - interval - end time): " + julday3 + " / " + start3 + " hrs - " + interval3 + " hrs - " + stop3 + " hrs\r\n";
 								    }
-								    if (evttemp == "0")
+								    if (evttype == "0")
 								    {
-									    sciert = sciert + "Event: No Event is Programmed\r\n\r\n";
+									    report = report + "Event: No Event is Programmed\r\n\r\n";
 								    }
-								    if (evttemp == "1")
+								    if (evttype == "1")
 								    {
-									    sciert = sciert + "Event: Birth -- Event Schedule (interval - duration): " + evtinterval + " minutes -" + evthours +  " hours\r\n\r\n";
+									    report = report + "Event: Birth -- Event Schedule (interval - duration): " + evtinterval + " minutes -" + evthours +  " hours\r\n\r\n";
 								    }
-								    if (evttemp == "5")
+								    if (evttype == "5")
 								    {
 									    // For geofencing the two hour digits act as two flags,
 									    // entering then leaving, as programming sends them. Any
@@ -580,10 +580,10 @@ namespace GARTEZO
 									    {
 										    alerts = "alerts when entering and leaving polygon(s).";
 									    }
-									    sciert = sciert + "Event: Geofencing every " + evtinterval + " minutes, " + alerts + "\r\n\r\n";
+									    report = report + "Event: Geofencing every " + evtinterval + " minutes, " + alerts + "\r\n\r\n";
 								    }
 
-								    sciert = sciert + "Collar Statistics---------\r\n";
+								    report = report + "Collar Statistics---------\r\n";
                                 }
 								//blocks of data stored
 								data = (((byte)gpsCom.ReadByte())*256);
@@ -593,7 +593,7 @@ namespace GARTEZO
 								recstored = Convert.ToString(data);
                                 if(programmed)
                                 {
-                                   sciert = sciert + "Blocks of data stored: " + recstored + "\r\n";
+                                   report = report + "Blocks of data stored: " + recstored + "\r\n";
                                 }			
 								//in mortality?
                                 mortal = Convert.ToString((int)gpsCom.ReadByte());
@@ -601,11 +601,11 @@ namespace GARTEZO
                                 {
                                    if (mortal == "0")
                                    {
-                                      sciert = sciert + "In Mortality: No\r\n";
+                                      report = report + "In Mortality: No\r\n";
                                    }
                                    else
                                    {
-                                      sciert = sciert + "In Mortality: Yes\r\n";
+                                      report = report + "In Mortality: Yes\r\n";
                                    }
                                 }
                                 //low battery?
@@ -614,26 +614,26 @@ namespace GARTEZO
                                 {
                                    if (lowbatt == "0")
                                    {
-                                      sciert = sciert + "In Low Battery: No\r\n";
+                                      report = report + "In Low Battery: No\r\n";
                                    }
                                    else
                                    {
-                                      sciert = sciert + "In Low Battery: Yes\r\n";
+                                      report = report + "In Low Battery: Yes\r\n";
                                    }
                                 }
                                 //activity
                                 activity = Convert.ToString((int)((byte)gpsCom.ReadByte()));
                                 //Break off status?
-                                bod2 = Convert.ToString((int)((byte)gpsCom.ReadByte()));
+                                breakOff = Convert.ToString((int)((byte)gpsCom.ReadByte()));
                                 if(programmed)
                                 {
-                                   if (bod2 == "0")
+                                   if (breakOff == "0")
                                    {
-                                      sciert = sciert + "Break Off Status: No\r\n";
+                                      report = report + "Break Off Status: No\r\n";
                                    }
                                    else
                                    {
-                                       sciert = sciert + "Break Off Status: Yes\r\n";
+                                       report = report + "Break Off Status: Yes\r\n";
                                    }
                                 }
                                 evtflag = Convert.ToString((int)((byte)gpsCom.ReadByte()));
@@ -641,37 +641,37 @@ namespace GARTEZO
                                 {
                                    // evtflag 0 with an event programmed, or any value above 5,
                                    // adds only a blank line.
-                                   if ((evtflag == "0")&&(evttemp == "0"))
+                                   if ((evtflag == "0")&&(evttype == "0"))
                                    {
-                                       sciert = sciert + "Event has been triggered: Events are NOT programmed\r\n\r\n";
+                                       report = report + "Event has been triggered: Events are NOT programmed\r\n\r\n";
                                    }
                                    else if (evtflag == "1")
                                    {
-                                       sciert = sciert + "Event has been triggered: No\r\n\r\n";
+                                       report = report + "Event has been triggered: No\r\n\r\n";
                                    }
                                    else if (evtflag == "2")
                                    {
-                                       sciert = sciert + "Event has been triggered: Yes, on absence.\r\n\r\n";
+                                       report = report + "Event has been triggered: Yes, on absence.\r\n\r\n";
                                    }
                                    else if (evtflag == "3")
                                    {
-                                       sciert = sciert + "Event has been triggered: Yes, on temperature.\r\n\r\n";
+                                       report = report + "Event has been triggered: Yes, on temperature.\r\n\r\n";
                                    }
 								   else if (evtflag == "4")
                                    {
-                                       sciert = sciert + "Event has been triggered: Yes, on light.\r\n\r\n";
+                                       report = report + "Event has been triggered: Yes, on light.\r\n\r\n";
                                    }
 								   else if (evtflag == "5")
                                    {
-                                       sciert = sciert + "Event has been triggered: Yes, on both light and temperature.\r\n\r\n";
+                                       report = report + "Event has been triggered: Yes, on both light and temperature.\r\n\r\n";
                                    }
                                    else
                                    {
-                                       sciert = sciert + "\r\n";
+                                       report = report + "\r\n";
                                    }
                                 }
-                                sciert = sciert + "Collar Tests---------\r\n";
-                                sciert = sciert + "Activity Reading: " + activity + "\r\n";
+                                report = report + "Collar Tests---------\r\n";
+                                report = report + "Activity Reading: " + activity + "\r\n";
                                 data = (gpsCom.ReadByte());
                                 data = data * 256;
                                 data = (gpsCom.ReadByte()) + data;
@@ -680,22 +680,22 @@ namespace GARTEZO
                                 // "735". Convert.ToInt16 throws OverflowException once this
                                 // exceeds 32767, i.e. counts above about 45583, and only
                                 // TimeoutException is caught here.
-                                brdtest = Convert.ToString(Convert.ToInt16(Math.Round((((double)7.3537 * data) / 1023),2) * 100));
-                                if (brdtest.Length > 1)
+                                batteryVoltage = Convert.ToString(Convert.ToInt16(Math.Round((((double)7.3537 * data) / 1023),2) * 100));
+                                if (batteryVoltage.Length > 1)
                                 {
                                 	// The last two digits become the decimals: "735" becomes
                                 	// "7.35" and "50" becomes ".50". A single digit is left
                                 	// without a point.
-                                	brdtest = brdtest.Substring(0,(brdtest.Length -2)) + "." + brdtest.Substring((brdtest.Length -2),2);
+                                	batteryVoltage = batteryVoltage.Substring(0,(batteryVoltage.Length -2)) + "." + batteryVoltage.Substring((batteryVoltage.Length -2),2);
                                 }
                                 // 940 counts is about 6.76 V on this scale.
                                 if (data < 940)
                                 {
-                                    sciert = sciert + "Main Battery Voltage: " + brdtest + " This is LOW !!\r\n";
+                                    report = report + "Main Battery Voltage: " + batteryVoltage + " This is LOW !!\r\n";
                                 }
                                 else
                                 {
-                                	sciert = sciert + "Main Battery Voltage: " + brdtest + "\r\n";
+                                	report = report + "Main Battery Voltage: " + batteryVoltage + "\r\n";
                                 }
                                 // This 16-bit value is read and thrown away so the stream lines up
                                 // with the squib reading that follows.
@@ -716,49 +716,49 @@ namespace GARTEZO
                                 // 235 counts is about 2.50 V on this scale.
                                 if (data < 235)
                                 {
-                                    sciert = sciert + "Squib Voltage: " + squibtest + " This is LOW !!\r\n";
+                                    report = report + "Squib Voltage: " + squibtest + " This is LOW !!\r\n";
                                 }
                                 else
                                 {
-                                	sciert = sciert + "Squib Voltage: " + squibtest + "\r\n";
+                                	report = report + "Squib Voltage: " + squibtest + "\r\n";
                                 }
                                 data = (gpsCom.ReadByte());
                                 if (data == 0)
                                 {
-                                    sciert = sciert + "Iridium Signal Level: Modem Error\r\n";
+                                    report = report + "Iridium Signal Level: Modem Error\r\n";
                                 }
                                 else
                                 {
                                     // Any nonzero byte is shown as byte - 48, so '0'..'9' display
                                     // as 0..9.
-                                    sciert = sciert + "Iridium Signal Level: " + Convert.ToString((data - 48)) + "\r\n";
+                                    report = report + "Iridium Signal Level: " + Convert.ToString((data - 48)) + "\r\n";
                                 }
                                 // Only 0, 1 and 2 are recognised; any other value adds no line.
                                 data = (gpsCom.ReadByte());
                                 if (data == 0)
                                 {
-                                    sciert = sciert + "GPS Test: GPS Error.\r\n";
+                                    report = report + "GPS Test: GPS Error.\r\n";
                                 }
                                 if (data == 1)
                                 {
-                                    sciert = sciert + "GPS Test: GPS is communicating correctly but not able to get fix.\r\n";
+                                    report = report + "GPS Test: GPS is communicating correctly but not able to get fix.\r\n";
                                 }
                                 if (data == 2)
                                 {
-                                    sciert = sciert + "GPS Test: GPS is communicating correctly and is getting fixes.\r\n";
+                                    report = report + "GPS Test: GPS is communicating correctly and is getting fixes.\r\n";
 								}
-                                if (exceedsPara)
+                                if (extendedLayout)
                                 {
                                     // The VHF index byte is only present in the longer layout
                                     // selected by the -38 marker.
                                     vhfindex = Convert.ToInt16((int)((byte)gpsCom.ReadByte())).ToString("X2");
-                                    sciert = sciert + "VHF Index: " + vhfindex + "\r\n";
+                                    report = report + "VHF Index: " + vhfindex + "\r\n";
                                 }
                                 while (progressBar.Value < 100)
                                 {
                                     progressBar.Value = (progressBar.Value + 10);
                                 }
-                                MessageBox.Show(sciert,"Diagnostics");
+                                MessageBox.Show(report,"Diagnostics");
                                 gpsCom.Close();
                                 labelProgress.Text = "";
                                 status.Visible = false;
@@ -782,7 +782,7 @@ namespace GARTEZO
 					            status.Visible = false;
                             }
 
-                        }//end Get Sciert output
+                        }//end Get Report output
                     }
                     if (counter == 2)
                     {
@@ -919,8 +919,8 @@ namespace GARTEZO
 					int gpscounter;
 					// The name uses day of year, hour and minute without zero padding: day 45 at
 					// 09:05 gives "G45-95.txt". An existing file of the same name is overwritten.
-					System.IO.StreamWriter reader = new System.IO.StreamWriter( "C:\\GarvaRio, Inc.\\GPS\\G" + gpsoutput + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
-					reader.Write("total # messages, message #, #sv visible, sv#, snr \r\n");
+					System.IO.StreamWriter gpsFile = new System.IO.StreamWriter( "C:\\GarvaRio, Inc.\\GPS\\G" + gpsoutput + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
+					gpsFile.Write("total # messages, message #, #sv visible, sv#, snr \r\n");
 					counter = 0;
 					while(counter < 10)
 					{
@@ -964,7 +964,7 @@ namespace GARTEZO
 								catch (System.TimeoutException)
 								{
 									MessageBox.Show("Error " + gpsoutput,"Timeout Error");
-									reader.Close();
+									gpsFile.Close();
 									labelProgress.Text = "";
 									status.Visible = false;
 									gpsCom.Close();
@@ -983,7 +983,7 @@ namespace GARTEZO
 							// closed it.
 							if(opengpscom)
 							{
-								reader.Write(reading);
+								gpsFile.Write(reading);
 							}
 							reading = "";
 							// The acknowledgement is the block number padded to three digits:
@@ -1006,7 +1006,7 @@ namespace GARTEZO
 						catch (System.TimeoutException)
 						{
 							MessageBox.Show("Error " + gpsoutput,"Timeout Error");
-							reader.Close();
+							gpsFile.Close();
 							labelProgress.Text = "";
 							status.Visible = false;
 							gpsCom.Close();
@@ -1021,7 +1021,7 @@ namespace GARTEZO
 					{
 						MessageBox.Show("GPS Collar " + gpsoutput + ", Done", "GPS Sentences");
 						gpsCom.Close();
-						reader.Close();
+						gpsFile.Close();
 						labelProgress.Text = "";
 						status.Visible = false;
 						opengpscom = false;
