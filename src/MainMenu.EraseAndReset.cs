@@ -786,43 +786,43 @@ namespace GARTEZO
 		/// </summary>
 		private int getDayOfMonthFromJday(int jday,int year)
 		{
-			int mo = 0;
+			int day = 0;
 			bool leapyr = false;
 			// A year divisible by 4 is treated as a leap year.
 			if(year%4==0) leapyr = true;
 
 			if(leapyr)
 			{
-				if (jday > 335) 	{mo = jday - 335;}//december
-				else if (jday > 305) {mo = jday - 305;}//november
-				else if (jday > 274) {mo = jday - 274;}//october
-				else if (jday > 244) {mo = jday - 244;}//september
-				else if (jday > 213) {mo = jday - 213;}//august
-				else if (jday > 182) {mo = jday - 182;}//july
-				else if (jday > 152) {mo = jday - 152;}//june  
-				else if (jday > 121) {mo = jday - 121;}//may
-				else if (jday > 91) {mo = jday - 91;}//april
-				else if (jday > 60) {mo = jday - 60;}//march
-				else if (jday > 31) {mo = jday - 31;}//february
-				else mo = jday;//january
+				if (jday > 335) 	{day = jday - 335;}//december
+				else if (jday > 305) {day = jday - 305;}//november
+				else if (jday > 274) {day = jday - 274;}//october
+				else if (jday > 244) {day = jday - 244;}//september
+				else if (jday > 213) {day = jday - 213;}//august
+				else if (jday > 182) {day = jday - 182;}//july
+				else if (jday > 152) {day = jday - 152;}//june  
+				else if (jday > 121) {day = jday - 121;}//may
+				else if (jday > 91) {day = jday - 91;}//april
+				else if (jday > 60) {day = jday - 60;}//march
+				else if (jday > 31) {day = jday - 31;}//february
+				else day = jday;//january
 			}
 			else
 			{
-				if (jday > 334) 	{mo = jday - 334;}//december
-				else if (jday > 304) {mo = jday - 304;}//november
-				else if (jday > 273) {mo = jday - 273;}//october
-				else if (jday > 243) {mo = jday - 243;}//september
-				else if (jday > 212) {mo = jday - 212;}//august
-				else if (jday > 181) {mo = jday - 181;}//july
-				else if (jday > 151) {mo = jday - 151;}//june 
-				else if (jday > 120) {mo = jday - 120;}//may
-				else if (jday > 90) {mo = jday - 90;}//april
-				else if (jday > 59) {mo = jday - 59;}//march
-				else if (jday > 31) {mo = jday - 31;}//february
-				else mo = jday;//january
+				if (jday > 334) 	{day = jday - 334;}//december
+				else if (jday > 304) {day = jday - 304;}//november
+				else if (jday > 273) {day = jday - 273;}//october
+				else if (jday > 243) {day = jday - 243;}//september
+				else if (jday > 212) {day = jday - 212;}//august
+				else if (jday > 181) {day = jday - 181;}//july
+				else if (jday > 151) {day = jday - 151;}//june 
+				else if (jday > 120) {day = jday - 120;}//may
+				else if (jday > 90) {day = jday - 90;}//april
+				else if (jday > 59) {day = jday - 59;}//march
+				else if (jday > 31) {day = jday - 31;}//february
+				else day = jday;//january
 			}
 
-			return mo;
+			return day;
 		}
 
 		/// <summary>
