@@ -162,11 +162,11 @@ namespace GARTEZO
                             labelProgress.Visible = true;
                             progressBar.Visible = true;
                             Refresh();
-                            if ((int)progressBar.Value < 100)
+                            if (progressBar.Value < 100)
                             {
                                 progressBar.PerformStep();
                             }
-                            if ((int)progressBar.Value >= 100)
+                            if (progressBar.Value >= 100)
                             {
                                 progressBar.Value = 0;
                             }
@@ -197,11 +197,11 @@ namespace GARTEZO
                             labelProgress.Visible = true;
                             progressBar.Visible = true;
                             Refresh();
-                            if ((int)progressBar.Value < 100)
+                            if (progressBar.Value < 100)
                             {
                                 progressBar.PerformStep();
                             }
-                            if ((int)progressBar.Value >= 100)
+                            if (progressBar.Value >= 100)
                             {
                                 progressBar.Value = 0;
                             }
@@ -223,11 +223,11 @@ namespace GARTEZO
                                 labelProgress.Visible = true;
                                 progressBar.Visible = true;
                                 Refresh();
-                                if ((int)progressBar.Value < 100)
+                                if (progressBar.Value < 100)
                                 {
                                     progressBar.PerformStep();
                                 }
-                                if ((int)progressBar.Value >= 100)
+                                if (progressBar.Value >= 100)
                                 {
                                     progressBar.Value = 0;
                                 }
@@ -244,11 +244,11 @@ namespace GARTEZO
                                 labelProgress.Visible = true;
                                 progressBar.Visible = true;
                                 Refresh();
-                                if ((int)progressBar.Value < 100)
+                                if (progressBar.Value < 100)
                                 {
                                     progressBar.PerformStep();
                                 }
-                                if ((int)progressBar.Value >= 100)
+                                if (progressBar.Value >= 100)
                                 {
                                     progressBar.Value = 0;
                                 }
@@ -270,19 +270,19 @@ namespace GARTEZO
                                     // number, so a length above 6 later marks a bad read. Bytes
                                     // "123456" give "123456", but a byte 0x2F gives "-1" and a
                                     // length of 7.
-                                    collarid = collarid + Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
+                                    collarid = collarid + Convert.ToString((byte)gpsCom.ReadChar() - 48);
                                 }
                                 report = "Program in Collar---------\r\n";
                                 report = report + "Collar: " + collarid;
                                 //frequency
-                                freq = Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
+                                freq = Convert.ToString((byte)gpsCom.ReadChar() - 48);
                                 // A first frequency byte of 10 gives 10 - 48 = -38. This selects
                                 // the longer layout: one power level, a 4-byte binary frequency, a
                                 // 6-digit scale, and a VHF index byte at the very end.
                                 if (freq == "-38")
                                 {
                                     extendedLayout = true;
-                                    strength = Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
+                                    strength = Convert.ToString((byte)gpsCom.ReadChar() - 48);
                                     freq = "";
                                     for (int s = 0; s < 4; s = s + 1)
                                     {
@@ -291,34 +291,34 @@ namespace GARTEZO
                                     long decF = Int64.Parse(freq, System.Globalization.NumberStyles.HexNumber);
                                     // Worked example: bytes 01 00 00 00 give 16777216, and
                                     // (16777216 - 0.5) / 2^24 is about 0.99999997 before scaling.
-                                    double radFreq = (decF - 0.5) / (double)Math.Pow(2, 24);
+                                    double radFreq = (decF - 0.5) / Math.Pow(2, 24);
 
                                     //VHF on hour
-                                    vhfontime = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    vhfontime = vhfontime + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    vhfontime = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    vhfontime = vhfontime + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                     //VHF off hour
-                                    vhfofftime = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    vhfofftime = vhfofftime + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    vhfofftime = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    vhfofftime = vhfofftime + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                     //GPS fix time limit
-                                    fixlimit = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    fixlimit = fixlimit + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    fixlimit = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    fixlimit = fixlimit + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                     //GMT offset
-                                    gmtoffset = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    gmtoffset = gmtoffset + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    gmtoffset = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    gmtoffset = gmtoffset + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                     //not used
-                                    Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    mort = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    mort = Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                     // The first scale digit sits between the mortality byte and an
                                     // unused byte, and the other five digits come after the
                                     // mortality limit. These reads must stay in exactly this order
                                     // to match the byte layout.
-                                    freqscale = Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
+                                    freqscale = Convert.ToString((byte)gpsCom.ReadChar() - 48);
                                     //not used
-                                    Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    mortlimit = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    mortlimit = Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                     for (int k = 0; k < 5; k = k + 1)
                                     {
-                                        freqscale = freqscale + Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
+                                        freqscale = freqscale + Convert.ToString((byte)gpsCom.ReadChar() - 48);
                                     }
 									long scaleValue = Convert.ToInt64(freqscale);
                                     // The 6-digit scale multiplies and /1000 rescales. With
@@ -342,40 +342,40 @@ namespace GARTEZO
                                 else
                                 {
                                     //Frequency
-                                    freq = freq + Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
-                                    freq = freq + Convert.ToString((int)((byte)gpsCom.ReadChar() - 48)) + ".";
-                                    freq = freq + Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
-                                    freq = freq + Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
-                                    freq = freq + Convert.ToString((int)((byte)gpsCom.ReadChar() - 48));
+                                    freq = freq + Convert.ToString((byte)gpsCom.ReadChar() - 48);
+                                    freq = freq + Convert.ToString((byte)gpsCom.ReadChar() - 48) + ".";
+                                    freq = freq + Convert.ToString((byte)gpsCom.ReadChar() - 48);
+                                    freq = freq + Convert.ToString((byte)gpsCom.ReadChar() - 48);
+                                    freq = freq + Convert.ToString((byte)gpsCom.ReadChar() - 48);
                                     //VHF on hour
-                                    vhfontime = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    vhfontime = vhfontime + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    vhfontime = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    vhfontime = vhfontime + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                     //VHF off hour
-                                    vhfofftime = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    vhfofftime = vhfofftime + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    vhfofftime = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    vhfofftime = vhfofftime + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                     //GPS fix time limit
-                                    fixlimit = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    fixlimit = fixlimit + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    fixlimit = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    fixlimit = fixlimit + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                     //GMT offset
-                                    gmtoffset = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    gmtoffset = gmtoffset + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    gmtoffset = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    gmtoffset = gmtoffset + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                     //not used
-                                    Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    mort = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    mort = Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                     //not used
-                                    Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                    mortlimit = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                    Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                    mortlimit = Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 }
                                 // Unlike the digit fields, the transmit interval is shown as the
                                 // raw byte value, not offset by 48.
-                                sattime = Convert.ToString((int)((byte)gpsCom.ReadByte()));
-                                evttype = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                evtinterval = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                sattime = Convert.ToString((byte)gpsCom.ReadByte());
+                                evttype = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                evtinterval = Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 // The appended "0" shows the two interval digits in tens of
                                 // minutes: digits '0','3' give "030".
-                                evtinterval = evtinterval + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48)) + "0";
-                                evthours = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                evthours = evthours + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                evtinterval = evtinterval + Convert.ToString((byte)gpsCom.ReadByte() - 48) + "0";
+                                evthours = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                evthours = evthours + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 if (collarid.Length > 6)
                                 {
                                     sn.Visible = true;
@@ -461,7 +461,7 @@ namespace GARTEZO
                                 {
                                    report = report + "Satellite Transmit Interval: every " + sattime + " hours\r\n";
                                 }
-                                schedules = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                schedules = Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 if (programmed)
                                 {
                                    report = report + "Number of daily schedules: " + schedules + " GPS fix time limit: ";
@@ -481,21 +481,21 @@ namespace GARTEZO
                                    }
                                 }
                                 //schedule 1, day of year
-                                julday1 = Convert.ToString((int)((byte)gpsCom.ReadByte()));
+                                julday1 = Convert.ToString((byte)gpsCom.ReadByte());
                                 // The raw byte read just above only advances the stream; its value
                                 // is replaced here by the three digits that follow.
-                                julday1 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                julday1 = julday1 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                julday1 = julday1 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                julday1 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                julday1 = julday1 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                julday1 = julday1 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 //schedule one start time
-                                start1 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                start1 = start1 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                start1 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                start1 = start1 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 //schedule one interval
-                                interval1 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                interval1 = interval1 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                interval1 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                interval1 = interval1 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 //schedule one end time
-                                stop1 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                stop1 = stop1 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                stop1 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                stop1 = stop1 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 if (programmed)
                                 {
                                     // Start 00, interval 99 and end 23 together are reported as a
@@ -510,40 +510,40 @@ namespace GARTEZO
                                     }
                                 }
                                 //schedule 2, day of year
-                                julday2 = Convert.ToString((int)((byte)gpsCom.ReadByte()));
+                                julday2 = Convert.ToString((byte)gpsCom.ReadByte());
                                 // Schedule 2 and 3 bytes are always read, even when the collar is
                                 // unprogrammed or has fewer schedules, so the statistics after
                                 // them stay at fixed offsets.
-                                julday2 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                julday2 = julday2 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                julday2 = julday2 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                julday2 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                julday2 = julday2 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                julday2 = julday2 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 //schedule two start time
-                                start2 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                start2 = start2 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                start2 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                start2 = start2 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 //schedule two interval
-                                interval2 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                interval2 = interval2 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                interval2 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                interval2 = interval2 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 //schedule two end time
-                                stop2 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                stop2 = stop2 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                stop2 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                stop2 = stop2 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 if (programmed && Convert.ToInt16(schedules) > 1)
                                 {
                                     report = report + "Schedule 2 (julian day when this schedule begins / start time - interval - end time): " + julday2 + " / " + start2 + " hrs - " + interval2 + " hrs - " + stop2 + " hrs\r\n";
                                 }
                                 //schedule 3, day of year
-                                julday3 = Convert.ToString((int)((byte)gpsCom.ReadByte()));
-                                julday3 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                julday3 = julday3 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                julday3 = julday3 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                julday3 = Convert.ToString((byte)gpsCom.ReadByte());
+                                julday3 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                julday3 = julday3 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                julday3 = julday3 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 //schedule three start time
-                                start3 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                start3 = start3 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                start3 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                start3 = start3 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 //schedule three interval
-                                interval3 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                interval3 = interval3 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                interval3 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                interval3 = interval3 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 //schedule three end time
-                                stop3 = Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
-                                stop3 = stop3 + Convert.ToString((int)((byte)gpsCom.ReadByte() - 48));
+                                stop3 = Convert.ToString((byte)gpsCom.ReadByte() - 48);
+                                stop3 = stop3 + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 if (programmed)
                                 {
                                     String alerts = "";
@@ -596,7 +596,7 @@ namespace GARTEZO
                                    report = report + "Blocks of data stored: " + recstored + "\r\n";
                                 }			
 								//in mortality?
-                                mortal = Convert.ToString((int)gpsCom.ReadByte());
+                                mortal = Convert.ToString(gpsCom.ReadByte());
                                 if(programmed)
                                 {
                                    if (mortal == "0")
@@ -609,7 +609,7 @@ namespace GARTEZO
                                    }
                                 }
                                 //low battery?
-                                lowbatt = Convert.ToString((int)gpsCom.ReadByte());
+                                lowbatt = Convert.ToString(gpsCom.ReadByte());
                                 if(programmed)
                                 {
                                    if (lowbatt == "0")
@@ -622,9 +622,9 @@ namespace GARTEZO
                                    }
                                 }
                                 //activity
-                                activity = Convert.ToString((int)((byte)gpsCom.ReadByte()));
+                                activity = Convert.ToString((byte)gpsCom.ReadByte());
                                 //Break off status?
-                                breakOff = Convert.ToString((int)((byte)gpsCom.ReadByte()));
+                                breakOff = Convert.ToString((byte)gpsCom.ReadByte());
                                 if(programmed)
                                 {
                                    if (breakOff == "0")
@@ -636,7 +636,7 @@ namespace GARTEZO
                                        report = report + "Break Off Status: Yes\r\n";
                                    }
                                 }
-                                evtflag = Convert.ToString((int)((byte)gpsCom.ReadByte()));
+                                evtflag = Convert.ToString((byte)gpsCom.ReadByte());
                                 if(programmed)
                                 {
                                    // evtflag 0 with an event programmed, or any value above 5,
@@ -680,7 +680,7 @@ namespace GARTEZO
                                 // "735". Convert.ToInt16 throws OverflowException once this
                                 // exceeds 32767, i.e. counts above about 45583, and only
                                 // TimeoutException is caught here.
-                                batteryVoltage = Convert.ToString(Convert.ToInt16(Math.Round((((double)7.3537 * data) / 1023),2) * 100));
+                                batteryVoltage = Convert.ToString(Convert.ToInt16(Math.Round(((7.3537 * data) / 1023),2) * 100));
                                 if (batteryVoltage.Length > 1)
                                 {
                                 	// The last two digits become the decimals: "735" becomes
@@ -708,7 +708,7 @@ namespace GARTEZO
                                 data = (gpsCom.ReadByte()) + data;
                                 // Same scheme with 10.89/1023: 500 counts give 5.32. Counts above
                                 // about 30781 overflow Int16.
-                                squibtest = Convert.ToString(Convert.ToInt16(Math.Round((((double)10.89 * data) / 1023),2) * 100));
+                                squibtest = Convert.ToString(Convert.ToInt16(Math.Round(((10.89 * data) / 1023),2) * 100));
                                 if (squibtest.Length > 1)
                                 {
                                 	squibtest = squibtest.Substring(0,(squibtest.Length -2)) + "." + squibtest.Substring((squibtest.Length -2),2);
@@ -751,7 +751,7 @@ namespace GARTEZO
                                 {
                                     // The VHF index byte is only present in the longer layout
                                     // selected by the -38 marker.
-                                    vhfindex = Convert.ToInt16((int)((byte)gpsCom.ReadByte())).ToString("X2");
+                                    vhfindex = Convert.ToInt16((byte)gpsCom.ReadByte()).ToString("X2");
                                     report = report + "VHF Index: " + vhfindex + "\r\n";
                                 }
                                 while (progressBar.Value < 100)
@@ -869,11 +869,11 @@ namespace GARTEZO
                             labelProgress.Visible = true;
                             progressBar.Visible = true;
                             Refresh();
-                            if ((int)progressBar.Value < 100)
+                            if (progressBar.Value < 100)
                             {
                                 progressBar.PerformStep();
                             }
-                            if ((int)progressBar.Value >= 100)
+                            if (progressBar.Value >= 100)
                             {
                                 progressBar.Value = 0;
                             }
@@ -886,11 +886,11 @@ namespace GARTEZO
                         labelProgress.Visible = true;
                         progressBar.Visible = true;
                         Refresh();
-                        if ((int)progressBar.Value < 100)
+                        if (progressBar.Value < 100)
                         {
                             progressBar.PerformStep();
                         }
-                        if ((int)progressBar.Value >= 100)
+                        if (progressBar.Value >= 100)
                         {
                             progressBar.Value = 0;
                         }
@@ -928,11 +928,11 @@ namespace GARTEZO
 						labelProgress.Visible = true;
 						progressBar.Visible = true;
 						Refresh();
-						if ((int)progressBar.Value < 100)
+						if (progressBar.Value < 100)
 						{
 							progressBar.PerformStep();
 						}
-						if ((int)progressBar.Value >= 100)
+						if (progressBar.Value >= 100)
 						{
 							progressBar.Value = 0;
 						}

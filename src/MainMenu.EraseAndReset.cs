@@ -28,7 +28,7 @@ namespace GARTEZO
                 // The first byte packs two things. Its tens and up are the two-digit year and its
                 // last digit is the hundreds of the Julian day. For example, 243 gives year "24"
                 // and hundreds 3. Values below 150 are rejected.
-                case 0: if (fourBytes[counter] >= (int)150)
+                case 0: if (fourBytes[counter] >= 150)
                         {
                             validTime[counter] = (fourBytes[counter] / 10).ToString("00");
                             int bigDigit = fourBytes[counter] % 10;
