@@ -68,15 +68,15 @@ namespace GARTEZO
 			this.SS = new System.Windows.Forms.Button();
 			this.testPort = new System.Windows.Forms.Button();
 			this.Diagnostics = new System.Windows.Forms.Button();
-			this.sn = new System.Windows.Forms.Label();
+			this.serNumLabel = new System.Windows.Forms.Label();
 			this.serNum = new System.Windows.Forms.TextBox();
 			this.Fawn = new System.Windows.Forms.Button();
 			this.gps = new System.Windows.Forms.Button();
 			this.axSemXFr = new System.Windows.Forms.TextBox();
-			this.xfr = new System.Windows.Forms.Label();
+			this.axSemXFrLabel = new System.Windows.Forms.Label();
 			this.Frequency = new System.Windows.Forms.TextBox();
-			this.fr = new System.Windows.Forms.Label();
-			this.vhfp = new System.Windows.Forms.Label();
+			this.frequencyLabel = new System.Windows.Forms.Label();
+			this.axSemVhfPLabel = new System.Windows.Forms.Label();
 			this.axSemVhfP = new System.Windows.Forms.ComboBox();
 			this.makerLabel = new System.Windows.Forms.Label();
 			this.releaselock = new System.Windows.Forms.Button();
@@ -365,18 +365,18 @@ namespace GARTEZO
 			this.Diagnostics.UseVisualStyleBackColor = false;
 			this.Diagnostics.Click += new System.EventHandler(this.Diagnostics_Click);
 			// 
-			// sn
+			// serNumLabel
 			// 
-			this.sn.AutoSize = true;
-			this.sn.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-			this.sn.ForeColor = System.Drawing.Color.Yellow;
-			this.sn.Location = new System.Drawing.Point(522, 10);
-			this.sn.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-			this.sn.Name = "sn";
-			this.sn.Size = new System.Drawing.Size(91, 15);
-			this.sn.TabIndex = 259;
-			this.sn.Text = "Serial Number:";
-			this.sn.Visible = false;
+			this.serNumLabel.AutoSize = true;
+			this.serNumLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+			this.serNumLabel.ForeColor = System.Drawing.Color.Yellow;
+			this.serNumLabel.Location = new System.Drawing.Point(522, 10);
+			this.serNumLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+			this.serNumLabel.Name = "serNumLabel";
+			this.serNumLabel.Size = new System.Drawing.Size(91, 15);
+			this.serNumLabel.TabIndex = 259;
+			this.serNumLabel.Text = "Serial Number:";
+			this.serNumLabel.Visible = false;
 			// 
 			// serNum
 			// 
@@ -434,18 +434,18 @@ namespace GARTEZO
 			this.axSemXFr.Visible = false;
 			this.axSemXFr.Validating += new System.ComponentModel.CancelEventHandler(this.axSemXFr_Validating);
 			// 
-			// xfr
+			// axSemXFrLabel
 			// 
-			this.xfr.AutoSize = true;
-			this.xfr.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-			this.xfr.ForeColor = System.Drawing.Color.Yellow;
-			this.xfr.Location = new System.Drawing.Point(170, 10);
-			this.xfr.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-			this.xfr.Name = "xfr";
-			this.xfr.Size = new System.Drawing.Size(104, 15);
-			this.xfr.TabIndex = 377;
-			this.xfr.Text = "AxSem Xtal Freq:";
-			this.xfr.Visible = false;
+			this.axSemXFrLabel.AutoSize = true;
+			this.axSemXFrLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+			this.axSemXFrLabel.ForeColor = System.Drawing.Color.Yellow;
+			this.axSemXFrLabel.Location = new System.Drawing.Point(170, 10);
+			this.axSemXFrLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+			this.axSemXFrLabel.Name = "axSemXFrLabel";
+			this.axSemXFrLabel.Size = new System.Drawing.Size(104, 15);
+			this.axSemXFrLabel.TabIndex = 377;
+			this.axSemXFrLabel.Text = "AxSem Xtal Freq:";
+			this.axSemXFrLabel.Visible = false;
 			// 
 			// Frequency
 			// 
@@ -461,31 +461,31 @@ namespace GARTEZO
 			this.Frequency.Visible = false;
 			this.Frequency.Validating += new System.ComponentModel.CancelEventHandler(this.Frequency_Validating);
 			// 
-			// fr
+			// frequencyLabel
 			// 
-			this.fr.AutoSize = true;
-			this.fr.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-			this.fr.ForeColor = System.Drawing.Color.Yellow;
-			this.fr.Location = new System.Drawing.Point(34, 10);
-			this.fr.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-			this.fr.Name = "fr";
-			this.fr.Size = new System.Drawing.Size(69, 15);
-			this.fr.TabIndex = 375;
-			this.fr.Text = "Frequency:";
-			this.fr.Visible = false;
+			this.frequencyLabel.AutoSize = true;
+			this.frequencyLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+			this.frequencyLabel.ForeColor = System.Drawing.Color.Yellow;
+			this.frequencyLabel.Location = new System.Drawing.Point(34, 10);
+			this.frequencyLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+			this.frequencyLabel.Name = "frequencyLabel";
+			this.frequencyLabel.Size = new System.Drawing.Size(69, 15);
+			this.frequencyLabel.TabIndex = 375;
+			this.frequencyLabel.Text = "Frequency:";
+			this.frequencyLabel.Visible = false;
 			// 
-			// vhfp
+			// axSemVhfPLabel
 			// 
-			this.vhfp.AutoSize = true;
-			this.vhfp.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-			this.vhfp.ForeColor = System.Drawing.Color.Yellow;
-			this.vhfp.Location = new System.Drawing.Point(341, 10);
-			this.vhfp.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-			this.vhfp.Name = "vhfp";
-			this.vhfp.Size = new System.Drawing.Size(113, 15);
-			this.vhfp.TabIndex = 379;
-			this.vhfp.Text = "AxSem Vhf Power:";
-			this.vhfp.Visible = false;
+			this.axSemVhfPLabel.AutoSize = true;
+			this.axSemVhfPLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+			this.axSemVhfPLabel.ForeColor = System.Drawing.Color.Yellow;
+			this.axSemVhfPLabel.Location = new System.Drawing.Point(341, 10);
+			this.axSemVhfPLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+			this.axSemVhfPLabel.Name = "axSemVhfPLabel";
+			this.axSemVhfPLabel.Size = new System.Drawing.Size(113, 15);
+			this.axSemVhfPLabel.TabIndex = 379;
+			this.axSemVhfPLabel.Text = "AxSem Vhf Power:";
+			this.axSemVhfPLabel.Visible = false;
 			// 
 			// axSemVhfP
 			// 
@@ -539,15 +539,15 @@ namespace GARTEZO
 			this.Controls.Add(this.releaselock);
 			this.Controls.Add(this.makerLabel);
 			this.Controls.Add(this.axSemVhfP);
-			this.Controls.Add(this.vhfp);
+			this.Controls.Add(this.axSemVhfPLabel);
 			this.Controls.Add(this.axSemXFr);
-			this.Controls.Add(this.xfr);
+			this.Controls.Add(this.axSemXFrLabel);
 			this.Controls.Add(this.Frequency);
-			this.Controls.Add(this.fr);
+			this.Controls.Add(this.frequencyLabel);
 			this.Controls.Add(this.gps);
 			this.Controls.Add(this.Fawn);
 			this.Controls.Add(this.serNum);
-			this.Controls.Add(this.sn);
+			this.Controls.Add(this.serNumLabel);
 			this.Controls.Add(this.Diagnostics);
 			this.Controls.Add(this.testPort);
 			this.Controls.Add(this.SS);

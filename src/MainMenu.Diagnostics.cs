@@ -378,7 +378,7 @@ namespace GARTEZO
                                 evthours = evthours + Convert.ToString((byte)gpsCom.ReadByte() - 48);
                                 if (collarid.Length > 6)
                                 {
-                                    sn.Visible = true;
+                                    serNumLabel.Visible = true;
                                     serNum.Visible = true;
                                     if (extendedLayout || ProductModel.Text == "Iridium G2110E2A" || ProductModel.Text == "Iridium G2110E2H"
                                         || ProductModel.Text == "Iridium G5-2DH" || ProductModel.Text == "Iridium G5-2D"
@@ -388,25 +388,25 @@ namespace GARTEZO
                                         || ProductModel.Text == "Iridium G5M-2D" || ProductModel.Text == "Iridium G5M-D"
                                         || ProductModel.Text == "Iridium G5M-2A")
                                     {
-                                        fr.Visible = true;
+                                        frequencyLabel.Visible = true;
                                         Frequency.Visible = true;
-                                        xfr.Visible = true;
+                                        axSemXFrLabel.Visible = true;
                                         axSemXFr.Visible = true;
-                                        vhfp.Visible = true;
+                                        axSemVhfPLabel.Visible = true;
                                         axSemVhfP.Visible = true;
                                     }
                                 }
                                 else
                                 {
-                                    sn.Visible = false;
+                                    serNumLabel.Visible = false;
                                     serNum.Visible = false;
                                     if (extendedLayout)
                                     {
-                                        fr.Visible = false;
+                                        frequencyLabel.Visible = false;
                                         Frequency.Visible = false;
-                                        xfr.Visible = false;
+                                        axSemXFrLabel.Visible = false;
                                         axSemXFr.Visible = false;
-                                        vhfp.Visible = false;
+                                        axSemVhfPLabel.Visible = false;
                                         axSemVhfP.Visible = false;
                                     }
                                 }

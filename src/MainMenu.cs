@@ -49,15 +49,15 @@ namespace GARTEZO
         private Button SS;
         private Button testPort;
         private Button Diagnostics;
-        private Label sn;
+        private Label serNumLabel;
         private TextBox serNum;
         private Button Fawn;
         private Button gps;
         private TextBox axSemXFr;
-        private Label xfr;
+        private Label axSemXFrLabel;
         private TextBox Frequency;
-        private Label fr;
-        private Label vhfp;
+        private Label frequencyLabel;
+        private Label axSemVhfPLabel;
         private ComboBox axSemVhfP;
         private Label makerLabel;
         private Button releaselock;
@@ -149,11 +149,11 @@ namespace GARTEZO
             axSemXFr.Visible = !axSemXFr.Visible;
             axSemVhfP.Visible = !axSemVhfP.Visible;
             Frequency.Visible = !Frequency.Visible;
-            fr.Visible = !fr.Visible;
-            xfr.Visible = !xfr.Visible;
-            vhfp.Visible = !vhfp.Visible;
+            frequencyLabel.Visible = !frequencyLabel.Visible;
+            axSemXFrLabel.Visible = !axSemXFrLabel.Visible;
+            axSemVhfPLabel.Visible = !axSemVhfPLabel.Visible;
 
-            sn.Visible = !sn.Visible;
+            serNumLabel.Visible = !serNumLabel.Visible;
             // Values are reset on every toggle, both when showing and hiding, so anything typed
             // into the service fields is lost.
             serNum.Text = "000000";
