@@ -20,8 +20,8 @@ namespace GARTEZO
                 try
                 {
                     // Check that this program may read and write the registry.
-                    RegistryPermission r1 = new RegistryPermission(RegistryPermissionAccess.Read | RegistryPermissionAccess.Write, @"HKEY_CURRENT_USER\Software\0");
-                    r1.Demand();
+                    RegistryPermission permission = new RegistryPermission(RegistryPermissionAccess.Read | RegistryPermissionAccess.Write, @"HKEY_CURRENT_USER\Software\0");
+                    permission.Demand();
 
                     // Defines the exact registry path and gets the registry key for that location.
                     string sKey = "Software\\" + "GarvaRio, Inc\\" + m_sAppText + "\\" + "Settings";
