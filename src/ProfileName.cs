@@ -71,7 +71,7 @@ namespace GARTEZO
         private void InitializeComponent()
         {
             this.ProfName = new System.Windows.Forms.TextBox();
-            this.lblTimeOn = new System.Windows.Forms.Label();
+            this.lblEnterName = new System.Windows.Forms.Label();
             this.NoSaveProfile = new System.Windows.Forms.Button();
             this.SaveProfile = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -86,16 +86,16 @@ namespace GARTEZO
             this.ProfName.Size = new System.Drawing.Size(239, 26);
             this.ProfName.TabIndex = 59;
             // 
-            // lblTimeOn
+            // lblEnterName
             // 
-            this.lblTimeOn.AutoSize = true;
-            this.lblTimeOn.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTimeOn.ForeColor = System.Drawing.Color.Yellow;
-            this.lblTimeOn.Location = new System.Drawing.Point(24, 22);
-            this.lblTimeOn.Name = "lblTimeOn";
-            this.lblTimeOn.Size = new System.Drawing.Size(244, 19);
-            this.lblTimeOn.TabIndex = 58;
-            this.lblTimeOn.Text = "Enter a Name for this Program:";
+            this.lblEnterName.AutoSize = true;
+            this.lblEnterName.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEnterName.ForeColor = System.Drawing.Color.Yellow;
+            this.lblEnterName.Location = new System.Drawing.Point(24, 22);
+            this.lblEnterName.Name = "lblEnterName";
+            this.lblEnterName.Size = new System.Drawing.Size(244, 19);
+            this.lblEnterName.TabIndex = 58;
+            this.lblEnterName.Text = "Enter a Name for this Program:";
             // 
             // NoSaveProfile
             // 
@@ -132,7 +132,7 @@ namespace GARTEZO
             this.Controls.Add(this.NoSaveProfile);
             this.Controls.Add(this.SaveProfile);
             this.Controls.Add(this.ProfName);
-            this.Controls.Add(this.lblTimeOn);
+            this.Controls.Add(this.lblEnterName);
             this.Name = "ProfileName";
             this.Text = "Saving the Gps Collar Program";
             this.ResumeLayout(false);
@@ -141,7 +141,7 @@ namespace GARTEZO
 
         private System.ComponentModel.IContainer components;
         private TextBox ProfName;
-        private Label lblTimeOn;
+        private Label lblEnterName;
         private Button NoSaveProfile;
         private Button SaveProfile;
     }
