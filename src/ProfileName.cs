@@ -26,7 +26,7 @@ namespace GARTEZO
         private void SaveProfile_Click(object sender, EventArgs e)
         {
             int i;
-            bool NewName = false;
+            bool nameListed = false;
 
             FileInfo programname = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsProgram.xml");
             programname.CopyTo("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsProgram" + ProfName.Text + ".xml", true);
@@ -39,18 +39,18 @@ namespace GARTEZO
             XmlDocument gpMgmt = new XmlDocument();
             gpMgmt.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
 
-            // NewName ends true when an entry's first child node value equals the typed name
+            // nameListed ends true when an entry's first child node value equals the typed name
             // exactly, case included.
             for (i = 0; i < gpMgmt.DocumentElement.ChildNodes.Count; i++)
             {
                 if (gpMgmt.DocumentElement.ChildNodes[i].ChildNodes[0].Value == ProfName.Text)
                 {
-                    NewName = true;
+                    nameListed = true;
                 }
             }
 
             // Only unseen names are appended, so this path never adds a duplicate CollarID entry.
-            if (!NewName)
+            if (!nameListed)
             {
                 XmlElement newRoot = gpMgmt.CreateElement("CollarID");
                 newRoot.InnerText = ProfName.Text;
