@@ -36,14 +36,14 @@ namespace GARTEZO
             if (File.Exists("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons.xml"))
                 File.Copy("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons.xml", "C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons" + ProfName.Text + ".xml", true);
 
-            XmlDocument gpMgmt = new XmlDocument();
-            gpMgmt.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
+            XmlDocument collarList = new XmlDocument();
+            collarList.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
 
             // nameListed ends true when an entry's first child node value equals the typed name
             // exactly, case included.
-            for (i = 0; i < gpMgmt.DocumentElement.ChildNodes.Count; i++)
+            for (i = 0; i < collarList.DocumentElement.ChildNodes.Count; i++)
             {
-                if (gpMgmt.DocumentElement.ChildNodes[i].ChildNodes[0].Value == ProfName.Text)
+                if (collarList.DocumentElement.ChildNodes[i].ChildNodes[0].Value == ProfName.Text)
                 {
                     nameListed = true;
                 }
@@ -52,10 +52,10 @@ namespace GARTEZO
             // Only unseen names are appended, so this path never adds a duplicate CollarID entry.
             if (!nameListed)
             {
-                XmlElement newRoot = gpMgmt.CreateElement("CollarID");
-                newRoot.InnerText = ProfName.Text;
-                gpMgmt.DocumentElement.AppendChild(newRoot);
-                gpMgmt.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
+                XmlElement entry = collarList.CreateElement("CollarID");
+                entry.InnerText = ProfName.Text;
+                collarList.DocumentElement.AppendChild(entry);
+                collarList.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
             }
 
         }
