@@ -28,10 +28,10 @@ namespace GARTEZO
             int i;
             bool nameListed = false;
 
-            FileInfo programname = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsProgram.xml");
-            programname.CopyTo("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsProgram" + ProfName.Text + ".xml", true);
-            FileInfo schedulename = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule.xml");
-            schedulename.CopyTo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule" + ProfName.Text + ".xml", true);
+            FileInfo programFile = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsProgram.xml");
+            programFile.CopyTo("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsProgram" + ProfName.Text + ".xml", true);
+            FileInfo scheduleFile = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule.xml");
+            scheduleFile.CopyTo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule" + ProfName.Text + ".xml", true);
             // A GeoFencing program keeps its polygons; the program screen copies them back when it is picked.
             if (File.Exists("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons.xml"))
                 File.Copy("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons.xml", "C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons" + ProfName.Text + ".xml", true);
