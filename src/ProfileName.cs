@@ -26,36 +26,36 @@ namespace GARTEZO
         private void SaveProfile_Click(object sender, EventArgs e)
         {
             int i;
-            bool NewName = false;
+            bool nameListed = false;
 
-            FileInfo programname = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsProgram.xml");
-            programname.CopyTo("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsProgram" + ProfName.Text + ".xml", true);
-            FileInfo schedulename = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule.xml");
-            schedulename.CopyTo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule" + ProfName.Text + ".xml", true);
+            FileInfo programFile = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsProgram.xml");
+            programFile.CopyTo("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsProgram" + ProfName.Text + ".xml", true);
+            FileInfo scheduleFile = new FileInfo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule.xml");
+            scheduleFile.CopyTo("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsFixSchedule" + ProfName.Text + ".xml", true);
             // A GeoFencing program keeps its polygons; the program screen copies them back when it is picked.
             if (File.Exists("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons.xml"))
                 File.Copy("C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons.xml", "C:/GarvaRio, Inc./GPS/GPS_COLLAR_PROGRAMS/GpsPolygons" + ProfName.Text + ".xml", true);
 
-            XmlDocument gpMgmt = new XmlDocument();
-            gpMgmt.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
+            XmlDocument collarList = new XmlDocument();
+            collarList.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
 
-            // NewName ends true when an entry's first child node value equals the typed name
+            // nameListed ends true when an entry's first child node value equals the typed name
             // exactly, case included.
-            for (i = 0; i < gpMgmt.DocumentElement.ChildNodes.Count; i++)
+            for (i = 0; i < collarList.DocumentElement.ChildNodes.Count; i++)
             {
-                if (gpMgmt.DocumentElement.ChildNodes[i].ChildNodes[0].Value == ProfName.Text)
+                if (collarList.DocumentElement.ChildNodes[i].ChildNodes[0].Value == ProfName.Text)
                 {
-                    NewName = true;
+                    nameListed = true;
                 }
             }
 
             // Only unseen names are appended, so this path never adds a duplicate CollarID entry.
-            if (!NewName)
+            if (!nameListed)
             {
-                XmlElement newRoot = gpMgmt.CreateElement("CollarID");
-                newRoot.InnerText = ProfName.Text;
-                gpMgmt.DocumentElement.AppendChild(newRoot);
-                gpMgmt.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
+                XmlElement entry = collarList.CreateElement("CollarID");
+                entry.InnerText = ProfName.Text;
+                collarList.DocumentElement.AppendChild(entry);
+                collarList.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsCollarList.xml");
             }
 
         }
@@ -71,7 +71,7 @@ namespace GARTEZO
         private void InitializeComponent()
         {
             this.ProfName = new System.Windows.Forms.TextBox();
-            this.lblTimeOn = new System.Windows.Forms.Label();
+            this.lblEnterName = new System.Windows.Forms.Label();
             this.NoSaveProfile = new System.Windows.Forms.Button();
             this.SaveProfile = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -86,16 +86,16 @@ namespace GARTEZO
             this.ProfName.Size = new System.Drawing.Size(239, 26);
             this.ProfName.TabIndex = 59;
             // 
-            // lblTimeOn
+            // lblEnterName
             // 
-            this.lblTimeOn.AutoSize = true;
-            this.lblTimeOn.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTimeOn.ForeColor = System.Drawing.Color.Yellow;
-            this.lblTimeOn.Location = new System.Drawing.Point(24, 22);
-            this.lblTimeOn.Name = "lblTimeOn";
-            this.lblTimeOn.Size = new System.Drawing.Size(244, 19);
-            this.lblTimeOn.TabIndex = 58;
-            this.lblTimeOn.Text = "Enter a Name for this Program:";
+            this.lblEnterName.AutoSize = true;
+            this.lblEnterName.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEnterName.ForeColor = System.Drawing.Color.Yellow;
+            this.lblEnterName.Location = new System.Drawing.Point(24, 22);
+            this.lblEnterName.Name = "lblEnterName";
+            this.lblEnterName.Size = new System.Drawing.Size(244, 19);
+            this.lblEnterName.TabIndex = 58;
+            this.lblEnterName.Text = "Enter a Name for this Program:";
             // 
             // NoSaveProfile
             // 
@@ -132,7 +132,7 @@ namespace GARTEZO
             this.Controls.Add(this.NoSaveProfile);
             this.Controls.Add(this.SaveProfile);
             this.Controls.Add(this.ProfName);
-            this.Controls.Add(this.lblTimeOn);
+            this.Controls.Add(this.lblEnterName);
             this.Name = "ProfileName";
             this.Text = "Saving the Gps Collar Program";
             this.ResumeLayout(false);
@@ -141,7 +141,7 @@ namespace GARTEZO
 
         private System.ComponentModel.IContainer components;
         private TextBox ProfName;
-        private Label lblTimeOn;
+        private Label lblEnterName;
         private Button NoSaveProfile;
         private Button SaveProfile;
     }
