@@ -2,7 +2,7 @@
 // sits on the collar's end of a serial line (a pty pair made by start.sh) and answers each
 // exchange that GARTEZO's own code starts, as that code expects it: program (MainMenu.2.cs),
 // download (MainMenu.6.cs), erase and reset (MainMenu.4.cs), Test Port, Diagnostics and GPS
-// (MainMenu.7.cs), release and lock (ReleaseLock.GALVEFEN.cs). Ptys ignore baud rates, so each
+// (MainMenu.7.cs), release and lock (ReleaseLock.cs). Ptys ignore baud rates, so each
 // exchange is recognised by what the PC sends. Every answer comes from the ID and frequency
 // given at start, the fixes given with --fix and what the PC has sent. Every command received
 // is written as one line to the --log file (or to the console).
