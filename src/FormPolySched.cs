@@ -16,7 +16,7 @@ namespace GARTEZO
         private RadioButton m30;
         private RadioButton m90;
         private RadioButton m120;
-        private Button button2;
+        private Button Done;
         private RadioButton m180;
         private RadioButton m240;
         private RadioButton m360;
@@ -24,14 +24,14 @@ namespace GARTEZO
         private RadioButton m60;
         private Label label10;
         private RadioButton NoChange;
-        private GroupBox groupBoxSatTransInterval;
+        private GroupBox groupBoxFixInterval;
         private Button help1;
-        private GroupBox groupBox1;
+        private GroupBox groupBoxAlerts;
         private RadioButton leaves;
         private RadioButton none;
         private RadioButton into;
         private RadioButton both;
-        private Label label1;
+        private Label labelAlertReminder;
         private RadioButton m20;
 
         public FormPolySched()
@@ -49,7 +49,7 @@ namespace GARTEZO
         /// Fields are found by position under the root's first child: items 25, 26 and 27 must stay
         /// in that order in the file, or the wrong values are overwritten.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void Done_Click(object sender, EventArgs e)
         {
             XmlDocument xmldoc2 = new XmlDocument();
             // With no resolver, external resources that the file references are not fetched during
@@ -151,7 +151,7 @@ namespace GARTEZO
             this.m30 = new RadioButton();
             this.m90 = new RadioButton();
             this.m120 = new RadioButton();
-            this.button2 = new Button();
+            this.Done = new Button();
             this.m180 = new RadioButton();
             this.m240 = new RadioButton();
             this.m360 = new RadioButton();
@@ -159,19 +159,19 @@ namespace GARTEZO
             this.m60 = new RadioButton();
             this.label10 = new Label();
             this.NoChange = new RadioButton();
-            this.groupBoxSatTransInterval = new GroupBox();
+            this.groupBoxFixInterval = new GroupBox();
             this.m20 = new RadioButton();
             this.help1 = new Button();
             
-            this.groupBox1 = new GroupBox();
-            this.label1 = new Label();
+            this.groupBoxAlerts = new GroupBox();
+            this.labelAlertReminder = new Label();
             this.both = new RadioButton();
             this.leaves = new RadioButton();
             this.none = new RadioButton();
             this.into = new RadioButton();
             
-            this.groupBoxSatTransInterval.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.groupBoxFixInterval.SuspendLayout();
+            this.groupBoxAlerts.SuspendLayout();
             this.SuspendLayout();
 
             // m10
@@ -234,18 +234,18 @@ namespace GARTEZO
             this.m120.Text = "Every 120 minutes (2 hours)";
             this.m120.UseVisualStyleBackColor = true;
 
-            // button2
-            this.button2.BackColor = System.Drawing.Color.Lime;
-            this.button2.DialogResult = DialogResult.OK;
-            this.button2.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button2.Location = new System.Drawing.Point(275, 319);
-            this.button2.Margin = new Padding(4, 3, 4, 3);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(115, 30);
-            this.button2.TabIndex = 324;
-            this.button2.Text = "Done";
-            this.button2.UseVisualStyleBackColor = false;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            // Done
+            this.Done.BackColor = System.Drawing.Color.Lime;
+            this.Done.DialogResult = DialogResult.OK;
+            this.Done.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Done.Location = new System.Drawing.Point(275, 319);
+            this.Done.Margin = new Padding(4, 3, 4, 3);
+            this.Done.Name = "Done";
+            this.Done.Size = new System.Drawing.Size(115, 30);
+            this.Done.TabIndex = 324;
+            this.Done.Text = "Done";
+            this.Done.UseVisualStyleBackColor = false;
+            this.Done.Click += new System.EventHandler(this.Done_Click);
 
             // m180
             this.m180.AutoSize = true;
@@ -342,28 +342,28 @@ namespace GARTEZO
             this.m20.Text = "Every 20 minutes";
             this.m20.UseVisualStyleBackColor = true;
 
-            // groupBoxSatTransInterval
-            this.groupBoxSatTransInterval.Controls.Add(this.m20);
-            this.groupBoxSatTransInterval.Controls.Add(this.NoChange);
-            this.groupBoxSatTransInterval.Controls.Add(this.m60);
-            this.groupBoxSatTransInterval.Controls.Add(this.help1);
-            this.groupBoxSatTransInterval.Controls.Add(this.m480);
-            this.groupBoxSatTransInterval.Controls.Add(this.label10);
-            this.groupBoxSatTransInterval.Controls.Add(this.m360);
-            this.groupBoxSatTransInterval.Controls.Add(this.m10);
-            this.groupBoxSatTransInterval.Controls.Add(this.m240);
-            this.groupBoxSatTransInterval.Controls.Add(this.m30);
-            this.groupBoxSatTransInterval.Controls.Add(this.m180);
-            this.groupBoxSatTransInterval.Controls.Add(this.m90);
-            this.groupBoxSatTransInterval.Controls.Add(this.m120);
-            this.groupBoxSatTransInterval.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.groupBoxSatTransInterval.ForeColor = System.Drawing.Color.Red;
-            this.groupBoxSatTransInterval.Location = new System.Drawing.Point(12, 7);
-            this.groupBoxSatTransInterval.Name = "groupBoxSatTransInterval";
-            this.groupBoxSatTransInterval.Size = new System.Drawing.Size(394, 306);
-            this.groupBoxSatTransInterval.TabIndex = 373;
-            this.groupBoxSatTransInterval.TabStop = false;
-            this.groupBoxSatTransInterval.Text = "GPS Fix Interval";
+            // groupBoxFixInterval
+            this.groupBoxFixInterval.Controls.Add(this.m20);
+            this.groupBoxFixInterval.Controls.Add(this.NoChange);
+            this.groupBoxFixInterval.Controls.Add(this.m60);
+            this.groupBoxFixInterval.Controls.Add(this.help1);
+            this.groupBoxFixInterval.Controls.Add(this.m480);
+            this.groupBoxFixInterval.Controls.Add(this.label10);
+            this.groupBoxFixInterval.Controls.Add(this.m360);
+            this.groupBoxFixInterval.Controls.Add(this.m10);
+            this.groupBoxFixInterval.Controls.Add(this.m240);
+            this.groupBoxFixInterval.Controls.Add(this.m30);
+            this.groupBoxFixInterval.Controls.Add(this.m180);
+            this.groupBoxFixInterval.Controls.Add(this.m90);
+            this.groupBoxFixInterval.Controls.Add(this.m120);
+            this.groupBoxFixInterval.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.groupBoxFixInterval.ForeColor = System.Drawing.Color.Red;
+            this.groupBoxFixInterval.Location = new System.Drawing.Point(12, 7);
+            this.groupBoxFixInterval.Name = "groupBoxFixInterval";
+            this.groupBoxFixInterval.Size = new System.Drawing.Size(394, 306);
+            this.groupBoxFixInterval.TabIndex = 373;
+            this.groupBoxFixInterval.TabStop = false;
+            this.groupBoxFixInterval.Text = "GPS Fix Interval";
 
             // help1
             this.help1.BackColor = System.Drawing.Color.White;
@@ -378,30 +378,30 @@ namespace GARTEZO
             this.help1.UseVisualStyleBackColor = false;
             this.help1.Click += new System.EventHandler(this.help1_Click);
 
-            // groupBox1 for email alerts
-            this.groupBox1.Controls.Add(this.label1);
-            this.groupBox1.Controls.Add(this.both);
-            this.groupBox1.Controls.Add(this.leaves);
-            this.groupBox1.Controls.Add(this.none);
-            this.groupBox1.Controls.Add(this.into);
-            this.groupBox1.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.groupBox1.ForeColor = System.Drawing.Color.Red;
-            this.groupBox1.Location = new System.Drawing.Point(421, 7);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(203, 306);
-            this.groupBox1.TabIndex = 374;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Email Alerts";
+            // groupBoxAlerts
+            this.groupBoxAlerts.Controls.Add(this.labelAlertReminder);
+            this.groupBoxAlerts.Controls.Add(this.both);
+            this.groupBoxAlerts.Controls.Add(this.leaves);
+            this.groupBoxAlerts.Controls.Add(this.none);
+            this.groupBoxAlerts.Controls.Add(this.into);
+            this.groupBoxAlerts.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.groupBoxAlerts.ForeColor = System.Drawing.Color.Red;
+            this.groupBoxAlerts.Location = new System.Drawing.Point(421, 7);
+            this.groupBoxAlerts.Name = "groupBoxAlerts";
+            this.groupBoxAlerts.Size = new System.Drawing.Size(203, 306);
+            this.groupBoxAlerts.TabIndex = 374;
+            this.groupBoxAlerts.TabStop = false;
+            this.groupBoxAlerts.Text = "Email Alerts";
 
-            // label1
-            this.label1.Font = new System.Drawing.Font("Arial", 10F);
-            this.label1.ForeColor = System.Drawing.Color.Red;
-            this.label1.Location = new System.Drawing.Point(8, 173);
-            this.label1.Margin = new Padding(4, 0, 4, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(188, 103);
-            this.label1.TabIndex = 372;
-            this.label1.Text = "Important reminder: Alerts have a high cost to your collar life. Sending any data to the satellite is done with a lot of current.";
+            // labelAlertReminder
+            this.labelAlertReminder.Font = new System.Drawing.Font("Arial", 10F);
+            this.labelAlertReminder.ForeColor = System.Drawing.Color.Red;
+            this.labelAlertReminder.Location = new System.Drawing.Point(8, 173);
+            this.labelAlertReminder.Margin = new Padding(4, 0, 4, 0);
+            this.labelAlertReminder.Name = "labelAlertReminder";
+            this.labelAlertReminder.Size = new System.Drawing.Size(188, 103);
+            this.labelAlertReminder.TabIndex = 372;
+            this.labelAlertReminder.Text = "Important reminder: Alerts have a high cost to your collar life. Sending any data to the satellite is done with a lot of current.";
 
             // both
             this.both.AutoSize = true;
@@ -451,17 +451,17 @@ namespace GARTEZO
             this.BackColor = System.Drawing.Color.Black;
             this.ClientSize = new System.Drawing.Size(637, 356);
             this.ControlBox = false;
-            this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.groupBoxAlerts);
+            this.Controls.Add(this.Done);
             this.Controls.Add(this.Next);
-            this.Controls.Add(this.groupBoxSatTransInterval);
+            this.Controls.Add(this.groupBoxFixInterval);
             this.Name = "FormPolySched";
             this.Text = "Gps schedule while inside polygon and alerts";
             
-            this.groupBoxSatTransInterval.ResumeLayout(false);
-            this.groupBoxSatTransInterval.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.groupBoxFixInterval.ResumeLayout(false);
+            this.groupBoxFixInterval.PerformLayout();
+            this.groupBoxAlerts.ResumeLayout(false);
+            this.groupBoxAlerts.PerformLayout();
             this.ResumeLayout(false);
         }
     }
