@@ -51,19 +51,19 @@ namespace GARTEZO
         /// </summary>
         private void Done_Click(object sender, EventArgs e)
         {
-            XmlDocument xmldoc2 = new XmlDocument();
+            XmlDocument xmldoc = new XmlDocument();
             // With no resolver, external resources that the file references are not fetched during
             // load.
-            xmldoc2.XmlResolver = null;
-            xmldoc2.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
+            xmldoc.XmlResolver = null;
+            xmldoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
 
             // Mode is set to GeoFencing on every Done, even when both groups keep their defaults.
-            xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[25].ChildNodes[0].Value = "GeoFencing";
+            xmldoc.DocumentElement.ChildNodes[0].ChildNodes[25].ChildNodes[0].Value = "GeoFencing";
             if (NoChange.Checked)
             {
                 // "000" marks no schedule change; other choices write minutes as three digits, so
                 // 90 minutes becomes "090".
-                xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "000";
+                xmldoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "000";
             }
             else
             {
@@ -71,65 +71,65 @@ namespace GARTEZO
                 // assignments runs.
                 if (m10.Checked)
                 {
-                    xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "010";
+                    xmldoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "010";
                 }
                 if (m20.Checked)
                 {
-                    xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "020";
+                    xmldoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "020";
                 }
                 if (m30.Checked)
                 {
-                    xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "030";
+                    xmldoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "030";
                 }
                 if (m60.Checked)
                 {
-                    xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "060";
+                    xmldoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "060";
                 }
                 if (m90.Checked)
                 {
-                    xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "090";
+                    xmldoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "090";
                 }
                 if (m120.Checked)
                 {
-                    xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "120";
+                    xmldoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "120";
                 }
                 if (m180.Checked)
                 {
-                    xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "180";
+                    xmldoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "180";
                 }
                 if (m240.Checked)
                 {
-                    xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "240";
+                    xmldoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "240";
                 }
                 if (m360.Checked)
                 {
-                    xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "360";
+                    xmldoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "360";
                 }
                 if (m480.Checked)
                 {
-                    xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "480";
+                    xmldoc.DocumentElement.ChildNodes[0].ChildNodes[26].ChildNodes[0].Value = "480";
                 }
             }
             // "none" starts checked, so exactly one alert value is always written.
             if (none.Checked)
             {
-                xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[27].ChildNodes[0].Value = "NoAlerts";
+                xmldoc.DocumentElement.ChildNodes[0].ChildNodes[27].ChildNodes[0].Value = "NoAlerts";
             }
 
             if (into.Checked)
             {
-                xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[27].ChildNodes[0].Value = "AlertsEnteringPolygons";
+                xmldoc.DocumentElement.ChildNodes[0].ChildNodes[27].ChildNodes[0].Value = "AlertsEnteringPolygons";
             }
             if (leaves.Checked)
             {
-                xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[27].ChildNodes[0].Value = "AlertsLeavingPolygons";
+                xmldoc.DocumentElement.ChildNodes[0].ChildNodes[27].ChildNodes[0].Value = "AlertsLeavingPolygons";
             }
             if (both.Checked)
             {
-                xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[27].ChildNodes[0].Value = "AlertsForBoth";
+                xmldoc.DocumentElement.ChildNodes[0].ChildNodes[27].ChildNodes[0].Value = "AlertsForBoth";
             }
             // Saving over the loaded file keeps every other field as it was read.
-            xmldoc2.Save(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
+            xmldoc.Save(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
         }
 
         protected override void Dispose(bool disposing)
