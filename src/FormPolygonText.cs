@@ -5,8 +5,8 @@ namespace GARTEZO
     public class FormPolygonText : Form
     {
         private System.ComponentModel.IContainer components;
-        private RichTextBox richTextBox1;
-        private Label label20;
+        private RichTextBox textVertices;
+        private Label labelPolygon;
         private Button Continue;
 
         public FormPolygonText()
@@ -21,8 +21,8 @@ namespace GARTEZO
         public void fillPolygonText(string polygonText, string polygon)
         {
             this.Text = polygon;
-            label20.Text = polygon;
-            richTextBox1.Text = polygonText;
+            labelPolygon.Text = polygon;
+            textVertices.Text = polygonText;
         }
 
         protected override void Dispose(bool disposing)
@@ -36,25 +36,25 @@ namespace GARTEZO
 
         private void InitializeComponent()
         {
-            this.richTextBox1 = new RichTextBox();
-            this.label20 = new Label();
+            this.textVertices = new RichTextBox();
+            this.labelPolygon = new Label();
             this.Continue = new Button();
             this.SuspendLayout();
             
-            this.richTextBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.richTextBox1.Location = new System.Drawing.Point(21, 53);
-            this.richTextBox1.Name = "richTextBox1";
-            this.richTextBox1.Size = new System.Drawing.Size(600, 278);
-            this.richTextBox1.TabIndex = 0;
-            this.richTextBox1.Text = "";
+            this.textVertices.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textVertices.Location = new System.Drawing.Point(21, 53);
+            this.textVertices.Name = "textVertices";
+            this.textVertices.Size = new System.Drawing.Size(600, 278);
+            this.textVertices.TabIndex = 0;
+            this.textVertices.Text = "";
             
-            this.label20.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label20.ForeColor = System.Drawing.Color.Yellow;
-            this.label20.Location = new System.Drawing.Point(277, 19);
-            this.label20.Margin = new Padding(0);
-            this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(88, 18);
-            this.label20.TabIndex = 49;
+            this.labelPolygon.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelPolygon.ForeColor = System.Drawing.Color.Yellow;
+            this.labelPolygon.Location = new System.Drawing.Point(277, 19);
+            this.labelPolygon.Margin = new Padding(0);
+            this.labelPolygon.Name = "labelPolygon";
+            this.labelPolygon.Size = new System.Drawing.Size(88, 18);
+            this.labelPolygon.TabIndex = 49;
             
             this.Continue.BackColor = System.Drawing.Color.Lime;
             this.Continue.DialogResult = DialogResult.OK;
@@ -72,8 +72,8 @@ namespace GARTEZO
             this.ClientSize = new System.Drawing.Size(642, 385);
             this.ControlBox = false;
             this.Controls.Add(this.Continue);
-            this.Controls.Add(this.label20);
-            this.Controls.Add(this.richTextBox1);
+            this.Controls.Add(this.labelPolygon);
+            this.Controls.Add(this.textVertices);
             this.Name = "FormPolygonText";
             this.ShowIcon = false;
             this.ResumeLayout(false);

@@ -198,7 +198,7 @@ namespace GARTEZO.Tests
                 }
                 else if (f is FormPolygonText)
                 {
-                    texts.Add(Ui.Get<RichTextBox>(f, "richTextBox1").Text);
+                    texts.Add(Ui.Get<RichTextBox>(f, "textVertices").Text);
                     Ui.Click(f, "Continue");
                 }
                 else if (f is FormPolySched)
