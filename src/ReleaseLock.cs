@@ -291,9 +291,9 @@ namespace GARTEZO
 
         private void InitializeComponent()
         {
-            this.label15 = new System.Windows.Forms.Label();
+            this.labelDigits = new System.Windows.Forms.Label();
             this.txtSerial = new System.Windows.Forms.TextBox();
-            this.label14 = new System.Windows.Forms.Label();
+            this.labelSerial = new System.Windows.Forms.Label();
             this.labelProgramVit = new System.Windows.Forms.Label();
             this.bttLock = new System.Windows.Forms.Button();
             this.lblReLock = new System.Windows.Forms.Label();
@@ -301,16 +301,16 @@ namespace GARTEZO
             this.bttRelease = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // label15
+            // labelDigits
             // 
-            this.label15.AutoSize = true;
-            this.label15.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label15.ForeColor = System.Drawing.Color.Yellow;
-            this.label15.Location = new System.Drawing.Point(182, 42);
-            this.label15.Name = "label15";
-            this.label15.Size = new System.Drawing.Size(58, 16);
-            this.label15.TabIndex = 332;
-            this.label15.Text = "(6 digits)";
+            this.labelDigits.AutoSize = true;
+            this.labelDigits.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelDigits.ForeColor = System.Drawing.Color.Yellow;
+            this.labelDigits.Location = new System.Drawing.Point(182, 42);
+            this.labelDigits.Name = "labelDigits";
+            this.labelDigits.Size = new System.Drawing.Size(58, 16);
+            this.labelDigits.TabIndex = 332;
+            this.labelDigits.Text = "(6 digits)";
             // 
             // txtSerial
             // 
@@ -321,16 +321,16 @@ namespace GARTEZO
             this.txtSerial.Size = new System.Drawing.Size(64, 26);
             this.txtSerial.TabIndex = 331;
             // 
-            // label14
+            // labelSerial
             // 
-            this.label14.AutoSize = true;
-            this.label14.Font = new System.Drawing.Font("Arial", 12F);
-            this.label14.ForeColor = System.Drawing.Color.Yellow;
-            this.label14.Location = new System.Drawing.Point(21, 41);
-            this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(85, 18);
-            this.label14.TabIndex = 330;
-            this.label14.Text = "Serial Num";
+            this.labelSerial.AutoSize = true;
+            this.labelSerial.Font = new System.Drawing.Font("Arial", 12F);
+            this.labelSerial.ForeColor = System.Drawing.Color.Yellow;
+            this.labelSerial.Location = new System.Drawing.Point(21, 41);
+            this.labelSerial.Name = "labelSerial";
+            this.labelSerial.Size = new System.Drawing.Size(85, 18);
+            this.labelSerial.TabIndex = 330;
+            this.labelSerial.Text = "Serial Num";
             // 
             // labelProgramVit
             // 
@@ -400,9 +400,9 @@ namespace GARTEZO
             this.Controls.Add(this.lblReLock);
             this.Controls.Add(this.labelRead);
             this.Controls.Add(this.bttRelease);
-            this.Controls.Add(this.label15);
+            this.Controls.Add(this.labelDigits);
             this.Controls.Add(this.txtSerial);
-            this.Controls.Add(this.label14);
+            this.Controls.Add(this.labelSerial);
             this.Name = "ReleaseLock";
             this.Text = "ReleaseLock";
             this.Load += new System.EventHandler(this.ReleaseLock_Load);
@@ -411,9 +411,9 @@ namespace GARTEZO
         }
 
         private System.ComponentModel.IContainer components;
-        private Label label15;
+        private Label labelDigits;
         private TextBox txtSerial;
-        private Label label14;
+        private Label labelSerial;
         private Label labelProgramVit;
         private Button bttLock;
         private Label lblReLock;
