@@ -105,28 +105,28 @@ namespace GARTEZO
 
         public string[] getCoordinates()
         {
-            DataSource fuente;
+            DataSource source;
             Layer mylayer;
             Feature feature;
-            bool reproy = false;
+            bool reprojected = false;
             XmlDocument xml = new XmlDocument();
 
             string[] allpol = new string[25];
 
             //opening source and target ds
-            fuente = esriDriver.Open(this.getEsriDirPath() + ".shp", 0);
+            source = esriDriver.Open(this.getEsriDirPath() + ".shp", 0);
 
             // If the layer's projection is not the 4326 reference, a temporary
             // reprojected data source is created in 4326
-            if (fuente.GetLayerByIndex(0).GetSpatialRef() != spatialKML)
+            if (source.GetLayerByIndex(0).GetSpatialRef() != spatialKML)
             {
-                DataSource opened = fuente;
-                fuente = reprojectLayer(fuente);
+                DataSource opened = source;
+                source = reprojectLayer(source);
                 opened.Dispose();
-                reproy = true;
+                reprojected = true;
             }
 
-            mylayer = fuente.GetLayerByIndex(0);
+            mylayer = source.GetLayerByIndex(0);
             mylayer.ResetReading();
             this.polygons = 0;
 
@@ -149,9 +149,9 @@ namespace GARTEZO
                 }
             }
 
-            fuente.Dispose();
+            source.Dispose();
 
-            if (reproy)
+            if (reprojected)
             {
                 esriDriver.DeleteDataSource(this.getEsriDirPath() + "__4326.shp");
             }
