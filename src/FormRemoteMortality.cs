@@ -24,7 +24,7 @@ namespace GARTEZO
 
         private System.ComponentModel.IContainer components = null;
 
-        private Label label1;
+        private Label labelTakesEffect;
         private GroupBox groupBoxMortInterval;
         private RadioButton M00;
         private RadioButton M04;
@@ -79,7 +79,7 @@ namespace GARTEZO
 
         private void InitializeComponent()
         {
-            this.label1 = new Label();
+            this.labelTakesEffect = new Label();
             this.groupBoxMortInterval = new GroupBox();
             this.help1 = new Button();
             this.M00 = new RadioButton();
@@ -94,21 +94,21 @@ namespace GARTEZO
             this.groupBoxMortInterval.SuspendLayout();
             this.SuspendLayout();
             // 
-            // label1
+            // labelTakesEffect
             // 
-            this.label1.Font = new Font("Arial", 10F);
-            this.label1.ForeColor = Color.Red;
-            this.label1.Location = new Point(27, 282);
-            this.label1.Margin = new Padding(4, 0, 4, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(328, 84);
-            this.label1.TabIndex = 314;
-            this.label1.Text = "These mortality schedule changes will take effect after the next scheduled satellite transmission. The originally programmed schedule that you loaded into your collar will be ignored. ";
+            this.labelTakesEffect.Font = new Font("Arial", 10F);
+            this.labelTakesEffect.ForeColor = Color.Red;
+            this.labelTakesEffect.Location = new Point(27, 282);
+            this.labelTakesEffect.Margin = new Padding(4, 0, 4, 0);
+            this.labelTakesEffect.Name = "labelTakesEffect";
+            this.labelTakesEffect.Size = new Size(328, 84);
+            this.labelTakesEffect.TabIndex = 314;
+            this.labelTakesEffect.Text = "These mortality schedule changes will take effect after the next scheduled satellite transmission. The originally programmed schedule that you loaded into your collar will be ignored. ";
             // 
             // groupBoxMortInterval
             // 
             this.groupBoxMortInterval.Controls.Add(this.help1);
-            this.groupBoxMortInterval.Controls.Add(this.label1);
+            this.groupBoxMortInterval.Controls.Add(this.labelTakesEffect);
             this.groupBoxMortInterval.Controls.Add(this.M00);
             this.groupBoxMortInterval.Controls.Add(this.M04);
             this.groupBoxMortInterval.Controls.Add(this.M1440);
