@@ -13,7 +13,7 @@ namespace GARTEZO
         private GroupBox groupBoxSatTransInterval;
         private RadioButton Hrs4;
         private RadioButton Hrs6;
-        private Button Help3;
+        private Button help1;
         private RadioButton Hrs168;
         private RadioButton Hrs144;
         private RadioButton Hrs96;
@@ -42,7 +42,7 @@ namespace GARTEZO
             this.groupBoxSatTransInterval = new GroupBox();
             this.Hrs4 = new RadioButton();
             this.Hrs6 = new RadioButton();
-            this.Help3 = new Button();
+            this.help1 = new Button();
             this.Hrs168 = new RadioButton();
             this.Hrs144 = new RadioButton();
             this.Hrs96 = new RadioButton();
@@ -63,7 +63,7 @@ namespace GARTEZO
             this.groupBoxSatTransInterval.Controls.Add(this.label1);
             this.groupBoxSatTransInterval.Controls.Add(this.Hrs4);
             this.groupBoxSatTransInterval.Controls.Add(this.Hrs6);
-            this.groupBoxSatTransInterval.Controls.Add(this.Help3);
+            this.groupBoxSatTransInterval.Controls.Add(this.help1);
             this.groupBoxSatTransInterval.Controls.Add(this.Hrs168);
             this.groupBoxSatTransInterval.Controls.Add(this.Hrs144);
             this.groupBoxSatTransInterval.Controls.Add(this.Hrs96);
@@ -104,19 +104,19 @@ namespace GARTEZO
             this.Hrs6.Text = "6 hour    (00, 06, 12, 18 GMT)";
             this.Hrs6.UseVisualStyleBackColor = true;
             // 
-            // Help3
+            // help1
             // 
-            this.Help3.BackColor = Color.White;
-            this.Help3.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Point);
-            this.Help3.ForeColor = Color.Black;
-            this.Help3.Location = new Point(255, -3);
-            this.Help3.Margin = new Padding(4, 3, 4, 3);
-            this.Help3.Name = "Help3";
-            this.Help3.Size = new Size(27, 34);
-            this.Help3.TabIndex = 266;
-            this.Help3.Text = "?";
-            this.Help3.UseVisualStyleBackColor = false;
-            this.Help3.Click += new EventHandler(this.help1_Click);
+            this.help1.BackColor = Color.White;
+            this.help1.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Point);
+            this.help1.ForeColor = Color.Black;
+            this.help1.Location = new Point(255, -3);
+            this.help1.Margin = new Padding(4, 3, 4, 3);
+            this.help1.Name = "help1";
+            this.help1.Size = new Size(27, 34);
+            this.help1.TabIndex = 266;
+            this.help1.Text = "?";
+            this.help1.UseVisualStyleBackColor = false;
+            this.help1.Click += new EventHandler(this.help1_Click);
             // 
             // Hrs168
             // 
@@ -317,10 +317,6 @@ namespace GARTEZO
             InitializeComponent();
         }
 
-        /// <summary>
-        /// Wired to the Help3 button in InitializeComponent; the handler name does not match the
-        /// button's.
-        /// </summary>
         private void help1_Click(object sender, EventArgs e)
         {
             Form frm = new HelpStep1seventh();
