@@ -33,12 +33,12 @@ namespace GARTEZO
             this.topic2 = new System.Windows.Forms.RichTextBox();
             this.richTextBox1 = new System.Windows.Forms.RichTextBox();
             this.richTextBox2 = new System.Windows.Forms.RichTextBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.labelSerPort = new System.Windows.Forms.Label();
             this.SerPort = new System.Windows.Forms.ComboBox();
             this.ProgramGpsCollar = new System.Windows.Forms.Button();
             this.EraseData = new System.Windows.Forms.Button();
             this.DownloadData = new System.Windows.Forms.Button();
-            this.label3 = new System.Windows.Forms.Label();
+            this.labelProductModel = new System.Windows.Forms.Label();
             this.ProductModel = new System.Windows.Forms.ComboBox();
             this.richTextBox3 = new System.Windows.Forms.RichTextBox();
             this.convertData = new System.Windows.Forms.Button();
@@ -85,17 +85,17 @@ namespace GARTEZO
             this.richTextBox2.TabIndex = 5;
             this.richTextBox2.Text = resources.GetString("richTextBox2.Text");
             // 
-            // label2
+            // labelSerPort
             // 
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.ForeColor = System.Drawing.Color.Yellow;
-            this.label2.Location = new System.Drawing.Point(54, 270);
-            this.label2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(94, 19);
-            this.label2.TabIndex = 14;
-            this.label2.Text = "Serial Port:";
+            this.labelSerPort.AutoSize = true;
+            this.labelSerPort.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelSerPort.ForeColor = System.Drawing.Color.Yellow;
+            this.labelSerPort.Location = new System.Drawing.Point(54, 270);
+            this.labelSerPort.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.labelSerPort.Name = "labelSerPort";
+            this.labelSerPort.Size = new System.Drawing.Size(94, 19);
+            this.labelSerPort.TabIndex = 14;
+            this.labelSerPort.Text = "Serial Port:";
             // 
             // SerPort
             // 
@@ -145,17 +145,17 @@ namespace GARTEZO
             this.DownloadData.Text = "Download Data";
             this.DownloadData.UseVisualStyleBackColor = false;
             // 
-            // label3
+            // labelProductModel
             // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.ForeColor = System.Drawing.Color.Yellow;
-            this.label3.Location = new System.Drawing.Point(13, 122);
-            this.label3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(126, 19);
-            this.label3.TabIndex = 26;
-            this.label3.Text = "Product Model:";
+            this.labelProductModel.AutoSize = true;
+            this.labelProductModel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelProductModel.ForeColor = System.Drawing.Color.Yellow;
+            this.labelProductModel.Location = new System.Drawing.Point(13, 122);
+            this.labelProductModel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.labelProductModel.Name = "labelProductModel";
+            this.labelProductModel.Size = new System.Drawing.Size(126, 19);
+            this.labelProductModel.TabIndex = 26;
+            this.labelProductModel.Text = "Product Model:";
             // 
             // ProductModel
             // 
@@ -235,12 +235,12 @@ namespace GARTEZO
             this.Controls.Add(this.richTextBox4);
             this.Controls.Add(this.convertData);
             this.Controls.Add(this.richTextBox3);
-            this.Controls.Add(this.label3);
+            this.Controls.Add(this.labelProductModel);
             this.Controls.Add(this.ProductModel);
             this.Controls.Add(this.EraseData);
             this.Controls.Add(this.DownloadData);
             this.Controls.Add(this.ProgramGpsCollar);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.labelSerPort);
             this.Controls.Add(this.SerPort);
             this.Controls.Add(this.richTextBox2);
             this.Controls.Add(this.richTextBox1);
@@ -260,12 +260,12 @@ namespace GARTEZO
         private System.Windows.Forms.RichTextBox topic2;
         private System.Windows.Forms.RichTextBox richTextBox1;
         private System.Windows.Forms.RichTextBox richTextBox2;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label labelSerPort;
         private System.Windows.Forms.ComboBox SerPort;
         private System.Windows.Forms.Button ProgramGpsCollar;
         private System.Windows.Forms.Button EraseData;
         private System.Windows.Forms.Button DownloadData;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label labelProductModel;
         private System.Windows.Forms.ComboBox ProductModel;
         private System.Windows.Forms.RichTextBox richTextBox3;
         private System.Windows.Forms.Button convertData;
