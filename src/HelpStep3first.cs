@@ -128,7 +128,7 @@ namespace GARTEZO
         private CheckBox d02;
         private CheckBox d01;
         private CheckBox d00;
-        private Label label20;
+        private Label labelFixChoices;
         private RichTextBox topic1;
 
         public HelpStep3first()
@@ -253,7 +253,7 @@ namespace GARTEZO
             d02 = new CheckBox();
             d01 = new CheckBox();
             d00 = new CheckBox();
-            label20 = new Label();
+            labelFixChoices = new Label();
             topic1 = new RichTextBox();
             SuspendLayout();
             // 
@@ -1357,16 +1357,16 @@ namespace GARTEZO
             d00.Text = "00:00";
             d00.UseVisualStyleBackColor = true;
             // 
-            // label20
+            // labelFixChoices
             // 
-            label20.Font = new Font("Arial", 10F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 0);
-            label20.ForeColor = Color.Yellow;
-            label20.Location = new Point(100, 5);
-            label20.Margin = new Padding(0);
-            label20.Name = "label20";
-            label20.Size = new Size(99, 18);
-            label20.TabIndex = 284;
-            label20.Text = "Fix Choices";
+            labelFixChoices.Font = new Font("Arial", 10F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 0);
+            labelFixChoices.ForeColor = Color.Yellow;
+            labelFixChoices.Location = new Point(100, 5);
+            labelFixChoices.Margin = new Padding(0);
+            labelFixChoices.Name = "labelFixChoices";
+            labelFixChoices.Size = new Size(99, 18);
+            labelFixChoices.TabIndex = 284;
+            labelFixChoices.Text = "Fix Choices";
             // 
             // topic1
             // 
@@ -1486,7 +1486,7 @@ namespace GARTEZO
             Controls.Add(d02);
             Controls.Add(d01);
             Controls.Add(d00);
-            Controls.Add(label20);
+            Controls.Add(labelFixChoices);
             Name = "HelpStep3first";
             ShowIcon = false;
             Text = "About this screen";
