@@ -15,8 +15,8 @@ namespace GARTEZO
         #region FormDesigner
         private System.ComponentModel.IContainer components = null;
 
-        private Label label9;
-        private GroupBox groupBoxStudyArea;
+        private Label labelActivityNote;
+        private GroupBox groupBoxActivityData;
         private RadioButton FifteenMin;
         private RadioButton EntireTime;
         /// <summary>
@@ -41,41 +41,41 @@ namespace GARTEZO
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(HelpStep4third));
-            this.label9 = new Label();
-            this.groupBoxStudyArea = new GroupBox();
+            this.labelActivityNote = new Label();
+            this.groupBoxActivityData = new GroupBox();
             this.FifteenMin = new RadioButton();
             this.EntireTime = new RadioButton();
             this.richTextBox1 = new RichTextBox();
-            this.groupBoxStudyArea.SuspendLayout();
+            this.groupBoxActivityData.SuspendLayout();
             this.SuspendLayout();
             // 
-            // label9
+            // labelActivityNote
             // 
-            this.label9.Font = new Font("Arial", 10F, FontStyle.Bold, GraphicsUnit.Point);
-            this.label9.ForeColor = Color.Cyan;
-            this.label9.Location = new Point(33, 132);
-            this.label9.Margin = new Padding(4, 0, 4, 0);
-            this.label9.Name = "label9";
-            this.label9.Size = new Size(173, 122);
-            this.label9.TabIndex = 271;
-            this.label9.Text = "Record activity data during the 15 minutes prior to the fix or during the entire time since the previous fix. Activity data is stored as a percent.";
+            this.labelActivityNote.Font = new Font("Arial", 10F, FontStyle.Bold, GraphicsUnit.Point);
+            this.labelActivityNote.ForeColor = Color.Cyan;
+            this.labelActivityNote.Location = new Point(33, 132);
+            this.labelActivityNote.Margin = new Padding(4, 0, 4, 0);
+            this.labelActivityNote.Name = "labelActivityNote";
+            this.labelActivityNote.Size = new Size(173, 122);
+            this.labelActivityNote.TabIndex = 271;
+            this.labelActivityNote.Text = "Record activity data during the 15 minutes prior to the fix or during the entire time since the previous fix. Activity data is stored as a percent.";
             // 
-            // groupBoxStudyArea
+            // groupBoxActivityData
             // 
-            this.groupBoxStudyArea.BackColor = Color.Black;
-            this.groupBoxStudyArea.BackgroundImageLayout = ImageLayout.None;
-            this.groupBoxStudyArea.Controls.Add(this.FifteenMin);
-            this.groupBoxStudyArea.Controls.Add(this.EntireTime);
-            this.groupBoxStudyArea.Font = new Font("Arial", 12F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point);
-            this.groupBoxStudyArea.ForeColor = Color.Cyan;
-            this.groupBoxStudyArea.Location = new Point(11, 12);
-            this.groupBoxStudyArea.Margin = new Padding(4, 3, 4, 3);
-            this.groupBoxStudyArea.Name = "groupBoxStudyArea";
-            this.groupBoxStudyArea.Padding = new Padding(4, 3, 4, 3);
-            this.groupBoxStudyArea.Size = new Size(203, 255);
-            this.groupBoxStudyArea.TabIndex = 272;
-            this.groupBoxStudyArea.TabStop = false;
-            this.groupBoxStudyArea.Text = "Activity Data";
+            this.groupBoxActivityData.BackColor = Color.Black;
+            this.groupBoxActivityData.BackgroundImageLayout = ImageLayout.None;
+            this.groupBoxActivityData.Controls.Add(this.FifteenMin);
+            this.groupBoxActivityData.Controls.Add(this.EntireTime);
+            this.groupBoxActivityData.Font = new Font("Arial", 12F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point);
+            this.groupBoxActivityData.ForeColor = Color.Cyan;
+            this.groupBoxActivityData.Location = new Point(11, 12);
+            this.groupBoxActivityData.Margin = new Padding(4, 3, 4, 3);
+            this.groupBoxActivityData.Name = "groupBoxActivityData";
+            this.groupBoxActivityData.Padding = new Padding(4, 3, 4, 3);
+            this.groupBoxActivityData.Size = new Size(203, 255);
+            this.groupBoxActivityData.TabIndex = 272;
+            this.groupBoxActivityData.TabStop = false;
+            this.groupBoxActivityData.Text = "Activity Data";
             // 
             // FifteenMin
             // 
@@ -121,13 +121,13 @@ namespace GARTEZO
             this.BackColor = Color.Black;
             this.ClientSize = new Size(500, 281);
             this.Controls.Add(this.richTextBox1);
-            this.Controls.Add(this.label9);
-            this.Controls.Add(this.groupBoxStudyArea);
+            this.Controls.Add(this.labelActivityNote);
+            this.Controls.Add(this.groupBoxActivityData);
             this.Name = "HelpStep4third";
             this.ShowIcon = false;
             this.Text = "About this screen";
-            this.groupBoxStudyArea.ResumeLayout(false);
-            this.groupBoxStudyArea.PerformLayout();
+            this.groupBoxActivityData.ResumeLayout(false);
+            this.groupBoxActivityData.PerformLayout();
             this.ResumeLayout(false);
         }
         #endregion
