@@ -43,7 +43,7 @@ namespace GARTEZO
             this.richTextBox3 = new System.Windows.Forms.RichTextBox();
             this.convertData = new System.Windows.Forms.Button();
             this.richTextBox4 = new System.Windows.Forms.RichTextBox();
-            this.Acquire = new System.Windows.Forms.Button();
+            this.Diagnostics = new System.Windows.Forms.Button();
             this.topic4 = new System.Windows.Forms.RichTextBox();
             this.SuspendLayout();
             // 
@@ -203,17 +203,17 @@ namespace GARTEZO
             this.richTextBox4.Text = "This option gives you some choices for converting the data from your collars to o" +
     "ther formats.";
             // 
-            // Acquire
+            // Diagnostics
             // 
-            this.Acquire.BackColor = System.Drawing.Color.Cyan;
-            this.Acquire.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Acquire.Location = new System.Drawing.Point(354, 395);
-            this.Acquire.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.Acquire.Name = "Acquire";
-            this.Acquire.Size = new System.Drawing.Size(189, 36);
-            this.Acquire.TabIndex = 31;
-            this.Acquire.Text = "Diagnostics";
-            this.Acquire.UseVisualStyleBackColor = false;
+            this.Diagnostics.BackColor = System.Drawing.Color.Cyan;
+            this.Diagnostics.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Diagnostics.Location = new System.Drawing.Point(354, 395);
+            this.Diagnostics.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.Diagnostics.Name = "Diagnostics";
+            this.Diagnostics.Size = new System.Drawing.Size(189, 36);
+            this.Diagnostics.TabIndex = 31;
+            this.Diagnostics.Text = "Diagnostics";
+            this.Diagnostics.UseVisualStyleBackColor = false;
             // 
             // topic4
             // 
@@ -230,7 +230,7 @@ namespace GARTEZO
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
             this.ClientSize = new System.Drawing.Size(789, 498);
-            this.Controls.Add(this.Acquire);
+            this.Controls.Add(this.Diagnostics);
             this.Controls.Add(this.topic4);
             this.Controls.Add(this.richTextBox4);
             this.Controls.Add(this.convertData);
@@ -270,7 +270,7 @@ namespace GARTEZO
         private System.Windows.Forms.RichTextBox richTextBox3;
         private System.Windows.Forms.Button convertData;
         private System.Windows.Forms.RichTextBox richTextBox4;
-        private System.Windows.Forms.Button Acquire;
+        private System.Windows.Forms.Button Diagnostics;
         private System.Windows.Forms.RichTextBox topic4;
     }
 }
