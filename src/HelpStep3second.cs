@@ -127,11 +127,11 @@ public class HelpStep3second : Form
 
     private RichTextBox richTextBox1;
 
-    private RichTextBox richTextBox2;
+    private RichTextBox topicApplyChanges;
 
-    private RichTextBox richTextBox3;
+    private RichTextBox topicWipeFixes;
 
-    private RichTextBox richTextBox4;
+    private RichTextBox topicEraseAll;
 
     public HelpStep3second()
     {
@@ -213,9 +213,9 @@ public class HelpStep3second : Form
         this.All = new System.Windows.Forms.CheckBox();
         this.topic1 = new System.Windows.Forms.RichTextBox();
         this.richTextBox1 = new System.Windows.Forms.RichTextBox();
-        this.richTextBox2 = new System.Windows.Forms.RichTextBox();
-        this.richTextBox3 = new System.Windows.Forms.RichTextBox();
-        this.richTextBox4 = new System.Windows.Forms.RichTextBox();
+        this.topicApplyChanges = new System.Windows.Forms.RichTextBox();
+        this.topicWipeFixes = new System.Windows.Forms.RichTextBox();
+        this.topicEraseAll = new System.Windows.Forms.RichTextBox();
         this.SuspendLayout();
         // 
         // EraseAll
@@ -886,39 +886,39 @@ public class HelpStep3second : Form
         this.richTextBox1.TabIndex = 387;
         this.richTextBox1.Text = resources.GetString("richTextBox1.Text");
         // 
-        // richTextBox2
+        // topicApplyChanges
         // 
-        this.richTextBox2.BackColor = System.Drawing.SystemColors.Window;
-        this.richTextBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        this.richTextBox2.Location = new System.Drawing.Point(259, 397);
-        this.richTextBox2.Name = "richTextBox2";
-        this.richTextBox2.ReadOnly = true;
-        this.richTextBox2.Size = new System.Drawing.Size(213, 53);
-        this.richTextBox2.TabIndex = 388;
-        this.richTextBox2.Text = "Click this button to apply the red days of the calender and send them to the gps " +
+        this.topicApplyChanges.BackColor = System.Drawing.SystemColors.Window;
+        this.topicApplyChanges.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        this.topicApplyChanges.Location = new System.Drawing.Point(259, 397);
+        this.topicApplyChanges.Name = "topicApplyChanges";
+        this.topicApplyChanges.ReadOnly = true;
+        this.topicApplyChanges.Size = new System.Drawing.Size(213, 53);
+        this.topicApplyChanges.TabIndex = 388;
+        this.topicApplyChanges.Text = "Click this button to apply the red days of the calender and send them to the gps " +
             "fix schedule.";
         // 
-        // richTextBox3
+        // topicWipeFixes
         // 
-        this.richTextBox3.BackColor = System.Drawing.SystemColors.Window;
-        this.richTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        this.richTextBox3.Location = new System.Drawing.Point(514, 397);
-        this.richTextBox3.Name = "richTextBox3";
-        this.richTextBox3.ReadOnly = true;
-        this.richTextBox3.Size = new System.Drawing.Size(213, 53);
-        this.richTextBox3.TabIndex = 389;
-        this.richTextBox3.Text = "Click this button to erase all the fixes from the red days of the calender.  ";
+        this.topicWipeFixes.BackColor = System.Drawing.SystemColors.Window;
+        this.topicWipeFixes.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        this.topicWipeFixes.Location = new System.Drawing.Point(514, 397);
+        this.topicWipeFixes.Name = "topicWipeFixes";
+        this.topicWipeFixes.ReadOnly = true;
+        this.topicWipeFixes.Size = new System.Drawing.Size(213, 53);
+        this.topicWipeFixes.TabIndex = 389;
+        this.topicWipeFixes.Text = "Click this button to erase all the fixes from the red days of the calender.  ";
         // 
-        // richTextBox4
+        // topicEraseAll
         // 
-        this.richTextBox4.BackColor = System.Drawing.SystemColors.Window;
-        this.richTextBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        this.richTextBox4.Location = new System.Drawing.Point(776, 397);
-        this.richTextBox4.Name = "richTextBox4";
-        this.richTextBox4.ReadOnly = true;
-        this.richTextBox4.Size = new System.Drawing.Size(213, 53);
-        this.richTextBox4.TabIndex = 390;
-        this.richTextBox4.Text = "Click this button to start over. It will erase ALL days of the gps fix schedule.";
+        this.topicEraseAll.BackColor = System.Drawing.SystemColors.Window;
+        this.topicEraseAll.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        this.topicEraseAll.Location = new System.Drawing.Point(776, 397);
+        this.topicEraseAll.Name = "topicEraseAll";
+        this.topicEraseAll.ReadOnly = true;
+        this.topicEraseAll.Size = new System.Drawing.Size(213, 53);
+        this.topicEraseAll.TabIndex = 390;
+        this.topicEraseAll.Text = "Click this button to start over. It will erase ALL days of the gps fix schedule.";
         // 
         // HelpStep3second
         // 
@@ -926,9 +926,9 @@ public class HelpStep3second : Form
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.BackColor = System.Drawing.Color.Black;
         this.ClientSize = new System.Drawing.Size(1001, 463);
-        this.Controls.Add(this.richTextBox4);
-        this.Controls.Add(this.richTextBox3);
-        this.Controls.Add(this.richTextBox2);
+        this.Controls.Add(this.topicEraseAll);
+        this.Controls.Add(this.topicWipeFixes);
+        this.Controls.Add(this.topicApplyChanges);
         this.Controls.Add(this.richTextBox1);
         this.Controls.Add(this.topic1);
         this.Controls.Add(this.EraseAll);
