@@ -40,9 +40,9 @@ namespace GARTEZO
             this.DownloadData = new System.Windows.Forms.Button();
             this.labelProductModel = new System.Windows.Forms.Label();
             this.ProductModel = new System.Windows.Forms.ComboBox();
-            this.richTextBox3 = new System.Windows.Forms.RichTextBox();
+            this.topicProductModel = new System.Windows.Forms.RichTextBox();
             this.convertData = new System.Windows.Forms.Button();
-            this.richTextBox4 = new System.Windows.Forms.RichTextBox();
+            this.topicConvertData = new System.Windows.Forms.RichTextBox();
             this.Diagnostics = new System.Windows.Forms.Button();
             this.topic4 = new System.Windows.Forms.RichTextBox();
             this.SuspendLayout();
@@ -171,14 +171,14 @@ namespace GARTEZO
             this.ProductModel.Size = new System.Drawing.Size(181, 27);
             this.ProductModel.TabIndex = 25;
             // 
-            // richTextBox3
+            // topicProductModel
             // 
-            this.richTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.richTextBox3.Location = new System.Drawing.Point(17, 156);
-            this.richTextBox3.Name = "richTextBox3";
-            this.richTextBox3.Size = new System.Drawing.Size(318, 56);
-            this.richTextBox3.TabIndex = 27;
-            this.richTextBox3.Text = "This software works for more than one model of iridium collars. You will need to " +
+            this.topicProductModel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.topicProductModel.Location = new System.Drawing.Point(17, 156);
+            this.topicProductModel.Name = "topicProductModel";
+            this.topicProductModel.Size = new System.Drawing.Size(318, 56);
+            this.topicProductModel.TabIndex = 27;
+            this.topicProductModel.Text = "This software works for more than one model of iridium collars. You will need to " +
     "pick the correct model number to program the collar.";
             // 
             // convertData
@@ -193,14 +193,14 @@ namespace GARTEZO
             this.convertData.Text = "Convert Data Format";
             this.convertData.UseVisualStyleBackColor = false;
             // 
-            // richTextBox4
+            // topicConvertData
             // 
-            this.richTextBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.richTextBox4.Location = new System.Drawing.Point(354, 355);
-            this.richTextBox4.Name = "richTextBox4";
-            this.richTextBox4.Size = new System.Drawing.Size(415, 34);
-            this.richTextBox4.TabIndex = 29;
-            this.richTextBox4.Text = "This option gives you some choices for converting the data from your collars to o" +
+            this.topicConvertData.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.topicConvertData.Location = new System.Drawing.Point(354, 355);
+            this.topicConvertData.Name = "topicConvertData";
+            this.topicConvertData.Size = new System.Drawing.Size(415, 34);
+            this.topicConvertData.TabIndex = 29;
+            this.topicConvertData.Text = "This option gives you some choices for converting the data from your collars to o" +
     "ther formats.";
             // 
             // Diagnostics
@@ -232,9 +232,9 @@ namespace GARTEZO
             this.ClientSize = new System.Drawing.Size(789, 498);
             this.Controls.Add(this.Diagnostics);
             this.Controls.Add(this.topic4);
-            this.Controls.Add(this.richTextBox4);
+            this.Controls.Add(this.topicConvertData);
             this.Controls.Add(this.convertData);
-            this.Controls.Add(this.richTextBox3);
+            this.Controls.Add(this.topicProductModel);
             this.Controls.Add(this.labelProductModel);
             this.Controls.Add(this.ProductModel);
             this.Controls.Add(this.EraseData);
@@ -267,9 +267,9 @@ namespace GARTEZO
         private System.Windows.Forms.Button DownloadData;
         private System.Windows.Forms.Label labelProductModel;
         private System.Windows.Forms.ComboBox ProductModel;
-        private System.Windows.Forms.RichTextBox richTextBox3;
+        private System.Windows.Forms.RichTextBox topicProductModel;
         private System.Windows.Forms.Button convertData;
-        private System.Windows.Forms.RichTextBox richTextBox4;
+        private System.Windows.Forms.RichTextBox topicConvertData;
         private System.Windows.Forms.Button Diagnostics;
         private System.Windows.Forms.RichTextBox topic4;
     }
