@@ -33,17 +33,17 @@ namespace GARTEZO
             this.topic2 = new System.Windows.Forms.RichTextBox();
             this.richTextBox1 = new System.Windows.Forms.RichTextBox();
             this.richTextBox2 = new System.Windows.Forms.RichTextBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.labelSerPort = new System.Windows.Forms.Label();
             this.SerPort = new System.Windows.Forms.ComboBox();
             this.ProgramGpsCollar = new System.Windows.Forms.Button();
             this.EraseData = new System.Windows.Forms.Button();
             this.DownloadData = new System.Windows.Forms.Button();
-            this.label3 = new System.Windows.Forms.Label();
+            this.labelProductModel = new System.Windows.Forms.Label();
             this.ProductModel = new System.Windows.Forms.ComboBox();
-            this.richTextBox3 = new System.Windows.Forms.RichTextBox();
+            this.topicProductModel = new System.Windows.Forms.RichTextBox();
             this.convertData = new System.Windows.Forms.Button();
-            this.richTextBox4 = new System.Windows.Forms.RichTextBox();
-            this.Acquire = new System.Windows.Forms.Button();
+            this.topicConvertData = new System.Windows.Forms.RichTextBox();
+            this.Diagnostics = new System.Windows.Forms.Button();
             this.topic4 = new System.Windows.Forms.RichTextBox();
             this.SuspendLayout();
             // 
@@ -85,17 +85,17 @@ namespace GARTEZO
             this.richTextBox2.TabIndex = 5;
             this.richTextBox2.Text = resources.GetString("richTextBox2.Text");
             // 
-            // label2
+            // labelSerPort
             // 
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.ForeColor = System.Drawing.Color.Yellow;
-            this.label2.Location = new System.Drawing.Point(54, 270);
-            this.label2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(94, 19);
-            this.label2.TabIndex = 14;
-            this.label2.Text = "Serial Port:";
+            this.labelSerPort.AutoSize = true;
+            this.labelSerPort.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelSerPort.ForeColor = System.Drawing.Color.Yellow;
+            this.labelSerPort.Location = new System.Drawing.Point(54, 270);
+            this.labelSerPort.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.labelSerPort.Name = "labelSerPort";
+            this.labelSerPort.Size = new System.Drawing.Size(94, 19);
+            this.labelSerPort.TabIndex = 14;
+            this.labelSerPort.Text = "Serial Port:";
             // 
             // SerPort
             // 
@@ -145,17 +145,17 @@ namespace GARTEZO
             this.DownloadData.Text = "Download Data";
             this.DownloadData.UseVisualStyleBackColor = false;
             // 
-            // label3
+            // labelProductModel
             // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.ForeColor = System.Drawing.Color.Yellow;
-            this.label3.Location = new System.Drawing.Point(13, 122);
-            this.label3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(126, 19);
-            this.label3.TabIndex = 26;
-            this.label3.Text = "Product Model:";
+            this.labelProductModel.AutoSize = true;
+            this.labelProductModel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelProductModel.ForeColor = System.Drawing.Color.Yellow;
+            this.labelProductModel.Location = new System.Drawing.Point(13, 122);
+            this.labelProductModel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.labelProductModel.Name = "labelProductModel";
+            this.labelProductModel.Size = new System.Drawing.Size(126, 19);
+            this.labelProductModel.TabIndex = 26;
+            this.labelProductModel.Text = "Product Model:";
             // 
             // ProductModel
             // 
@@ -171,14 +171,14 @@ namespace GARTEZO
             this.ProductModel.Size = new System.Drawing.Size(181, 27);
             this.ProductModel.TabIndex = 25;
             // 
-            // richTextBox3
+            // topicProductModel
             // 
-            this.richTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.richTextBox3.Location = new System.Drawing.Point(17, 156);
-            this.richTextBox3.Name = "richTextBox3";
-            this.richTextBox3.Size = new System.Drawing.Size(318, 56);
-            this.richTextBox3.TabIndex = 27;
-            this.richTextBox3.Text = "This software works for more than one model of iridium collars. You will need to " +
+            this.topicProductModel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.topicProductModel.Location = new System.Drawing.Point(17, 156);
+            this.topicProductModel.Name = "topicProductModel";
+            this.topicProductModel.Size = new System.Drawing.Size(318, 56);
+            this.topicProductModel.TabIndex = 27;
+            this.topicProductModel.Text = "This software works for more than one model of iridium collars. You will need to " +
     "pick the correct model number to program the collar.";
             // 
             // convertData
@@ -193,27 +193,27 @@ namespace GARTEZO
             this.convertData.Text = "Convert Data Format";
             this.convertData.UseVisualStyleBackColor = false;
             // 
-            // richTextBox4
+            // topicConvertData
             // 
-            this.richTextBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.richTextBox4.Location = new System.Drawing.Point(354, 355);
-            this.richTextBox4.Name = "richTextBox4";
-            this.richTextBox4.Size = new System.Drawing.Size(415, 34);
-            this.richTextBox4.TabIndex = 29;
-            this.richTextBox4.Text = "This option gives you some choices for converting the data from your collars to o" +
+            this.topicConvertData.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.topicConvertData.Location = new System.Drawing.Point(354, 355);
+            this.topicConvertData.Name = "topicConvertData";
+            this.topicConvertData.Size = new System.Drawing.Size(415, 34);
+            this.topicConvertData.TabIndex = 29;
+            this.topicConvertData.Text = "This option gives you some choices for converting the data from your collars to o" +
     "ther formats.";
             // 
-            // Acquire
+            // Diagnostics
             // 
-            this.Acquire.BackColor = System.Drawing.Color.Cyan;
-            this.Acquire.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Acquire.Location = new System.Drawing.Point(354, 395);
-            this.Acquire.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.Acquire.Name = "Acquire";
-            this.Acquire.Size = new System.Drawing.Size(189, 36);
-            this.Acquire.TabIndex = 31;
-            this.Acquire.Text = "Diagnostics";
-            this.Acquire.UseVisualStyleBackColor = false;
+            this.Diagnostics.BackColor = System.Drawing.Color.Cyan;
+            this.Diagnostics.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Diagnostics.Location = new System.Drawing.Point(354, 395);
+            this.Diagnostics.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.Diagnostics.Name = "Diagnostics";
+            this.Diagnostics.Size = new System.Drawing.Size(189, 36);
+            this.Diagnostics.TabIndex = 31;
+            this.Diagnostics.Text = "Diagnostics";
+            this.Diagnostics.UseVisualStyleBackColor = false;
             // 
             // topic4
             // 
@@ -230,17 +230,17 @@ namespace GARTEZO
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
             this.ClientSize = new System.Drawing.Size(789, 498);
-            this.Controls.Add(this.Acquire);
+            this.Controls.Add(this.Diagnostics);
             this.Controls.Add(this.topic4);
-            this.Controls.Add(this.richTextBox4);
+            this.Controls.Add(this.topicConvertData);
             this.Controls.Add(this.convertData);
-            this.Controls.Add(this.richTextBox3);
-            this.Controls.Add(this.label3);
+            this.Controls.Add(this.topicProductModel);
+            this.Controls.Add(this.labelProductModel);
             this.Controls.Add(this.ProductModel);
             this.Controls.Add(this.EraseData);
             this.Controls.Add(this.DownloadData);
             this.Controls.Add(this.ProgramGpsCollar);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.labelSerPort);
             this.Controls.Add(this.SerPort);
             this.Controls.Add(this.richTextBox2);
             this.Controls.Add(this.richTextBox1);
@@ -260,17 +260,17 @@ namespace GARTEZO
         private System.Windows.Forms.RichTextBox topic2;
         private System.Windows.Forms.RichTextBox richTextBox1;
         private System.Windows.Forms.RichTextBox richTextBox2;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label labelSerPort;
         private System.Windows.Forms.ComboBox SerPort;
         private System.Windows.Forms.Button ProgramGpsCollar;
         private System.Windows.Forms.Button EraseData;
         private System.Windows.Forms.Button DownloadData;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label labelProductModel;
         private System.Windows.Forms.ComboBox ProductModel;
-        private System.Windows.Forms.RichTextBox richTextBox3;
+        private System.Windows.Forms.RichTextBox topicProductModel;
         private System.Windows.Forms.Button convertData;
-        private System.Windows.Forms.RichTextBox richTextBox4;
-        private System.Windows.Forms.Button Acquire;
+        private System.Windows.Forms.RichTextBox topicConvertData;
+        private System.Windows.Forms.Button Diagnostics;
         private System.Windows.Forms.RichTextBox topic4;
     }
 }
