@@ -1,7 +1,7 @@
 // Stand-in for the GPS collar device (not the device's firmware, not part of the program). It
 // sits on the collar's end of a serial line (a pty pair made by start.sh) and answers each
 // exchange that GARTEZO's own code starts, as that code expects it: program (MainMenu.2.cs),
-// download (MainMenu.6.cs), erase and reset (MainMenu.4.cs), Test Port, Diagnostics and GPS
+// download (MainMenu.DownloadData.cs), erase and reset (MainMenu.4.cs), Test Port, Diagnostics and GPS
 // (MainMenu.7.cs), release and lock (ReleaseLock.GALVEFEN.cs). Ptys ignore baud rates, so each
 // exchange is recognised by what the PC sends. Every answer comes from the ID and frequency
 // given at start, the fixes given with --fix and what the PC has sent. Every command received
@@ -30,7 +30,7 @@ namespace StandInCollar
 		static byte[] record;
 		static byte[] polygons;
 		static DateTime clock;
-		// Stored fixes, each a 23-byte download record (layout in MainMenu.6.cs).
+		// Stored fixes, each a 23-byte download record (layout in MainMenu.DownloadData.cs).
 		static List<byte[]> fixes = new List<byte[]>();
 		// --per-frame: fixes a download frame holds (at most 11); --bad-end: how many frames go
 		// out with a wrong last byte (the resend after '#' is right); --lite 1: the Lite model's
