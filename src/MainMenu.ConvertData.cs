@@ -89,7 +89,7 @@ namespace GARTEZO
                         string line0 = sr.ReadLine();
                         if (line0 != null)
                         {
-                            // Step 1: Find indexes of Latitude and Longitude columns
+                            // Find indexes of Latitude and Longitude columns
                             string[] headers = line0.Split(',');
                             int latIdx = -1;
                             int lonIdx = -1;
@@ -105,7 +105,7 @@ namespace GARTEZO
                                 if (lonIdx == -1 && (h.Contains("lon") || h.Contains("lng") || h == "longitude")) lonIdx = col;
                             }
 
-                            // Step 2: Proceed only if both columns are found
+                            // Proceed only if both columns are found
                             if (latIdx > -1 && lonIdx > -1)
                             {
                                 // Create a new header list
@@ -128,7 +128,6 @@ namespace GARTEZO
                                 newHeaderCols.InsertRange(lonIdx < latIdx ? latIdx - 1 : latIdx, new string[] { "UTM X", "UTM Y", "UTM Zone" });
                                 sw.WriteLine(string.Join(",", newHeaderCols));
 
-                                // Step 3: Process lines
                                 while (!sr.EndOfStream)
                                 {
                                     string[] parts = sr.ReadLine().Split(',');
