@@ -108,7 +108,7 @@ namespace GARTEZO
 			this.DownloadData.TabIndex = 1;
 			this.DownloadData.Text = "Download Data";
 			this.DownloadData.UseVisualStyleBackColor = false;
-			this.DownloadData.Click += new System.EventHandler(this.SS_Click);
+			this.DownloadData.Click += new System.EventHandler(this.DownloadData_Click);
 			// 
 			// ExitButton
 			// 
@@ -336,7 +336,7 @@ namespace GARTEZO
 			this.SS.Text = "SS test download";
 			this.SS.UseVisualStyleBackColor = false;
 			this.SS.Visible = false;
-			this.SS.Click += new System.EventHandler(this.SS_Click);
+			this.SS.Click += new System.EventHandler(this.DownloadData_Click);
 			// 
 			// addPort
 			// 

@@ -22,7 +22,7 @@ namespace GARTEZO
 		/// is meant to close the port and hide the status panel. A path that skips this leaves the
 		/// port open for the next click.
 		/// </summary>
-		void SS_Click(object sender, EventArgs e)
+		void DownloadData_Click(object sender, EventArgs e)
 		{
 			// Every listed Iridium model (G2110E2, G5 and G5M: those the erase accepts) takes the
 			// G2110E path; the LITE model has its own branch below.
