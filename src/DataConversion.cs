@@ -14,10 +14,10 @@ namespace GARTEZO
         private Button Continue;
         private GroupBox groupBox;
         private RadioButton toMonthDay;
-        private TextBox fn;
-        private Label label1;
-        private Label label2;
-        private Label label3;
+        private TextBox fileName;
+        private Label labelFileName;
+        private Label labelFolder;
+        private Label labelFolderPath;
         private RadioButton ToSuccessfulOnly;
         private RadioButton toBugAdjustment;
         private Label labelsecs;
@@ -27,12 +27,12 @@ namespace GARTEZO
         private RadioButton ToGoogleEarth_WithLines;
         private RadioButton ToGoogleEarth_WithOutLines;
         private TextBox altitude;
-        private ContextMenuStrip contextMenuStrip1;
+        private ContextMenuStrip contextMenuStrip;
         private RadioButton ToGoogleMonthAndDay;
         private RadioButton toUTM;
         private TextBox format;
         private RadioButton DumpTo;
-        private Label label4;
+        private Label labelGmtOffset;
         private TextBox gmtOffset;
 
         public int GetConversion()
@@ -49,7 +49,7 @@ namespace GARTEZO
 
             return i;
         }
-        public string GetFileName() { return fn.Text; }
+        public string GetFileName() { return fileName.Text; }
         public string GetAltitude()
         {
             if (altitude.Text == "") { altitude.Text = "0"; };
@@ -66,8 +66,8 @@ namespace GARTEZO
         private void Continue_Click(object sender, EventArgs e)
         {
             bool error = false;
-            if (fn.Text.Length < 3) { MessageBox.Show("Enter the File Name.", "Error"); error = true; }
-            if (fn.Text == null) { MessageBox.Show("Enter the File Name.", "Error"); error = true; }
+            if (fileName.Text.Length < 3) { MessageBox.Show("Enter the File Name.", "Error"); error = true; }
+            if (fileName.Text == null) { MessageBox.Show("Enter the File Name.", "Error"); error = true; }
             if (mins.Text.Length < 1 && toBugAdjustment.Checked) { MessageBox.Show("Enter the Minutes.", "Error"); error = true; }
             if (secs.Text.Length < 1 && toBugAdjustment.Checked) { MessageBox.Show("Enter the Seconds.", "Error"); error = true; }
             if (mins.Text == null && toBugAdjustment.Checked) { MessageBox.Show("Enter the Minutes.", "Error"); error = true; }
@@ -97,11 +97,11 @@ namespace GARTEZO
             }
         }
 
-        private void label2_DoubleClick(object sender, EventArgs e)
+        private void labelFolder_DoubleClick(object sender, EventArgs e)
         {
             DumpTo.Visible = !DumpTo.Visible;
             format.Visible = !format.Visible;
-            label4.Visible = !label4.Visible;
+            labelGmtOffset.Visible = !labelGmtOffset.Visible;
             gmtOffset.Visible = !gmtOffset.Visible;
         }
 
@@ -151,14 +151,14 @@ namespace GARTEZO
                 this.toBugAdjustment = new System.Windows.Forms.RadioButton();
                 this.ToSuccessfulOnly = new System.Windows.Forms.RadioButton();
                 this.toMonthDay = new System.Windows.Forms.RadioButton();
-                this.fn = new System.Windows.Forms.TextBox();
-                this.label1 = new System.Windows.Forms.Label();
-                this.label2 = new System.Windows.Forms.Label();
-                this.label3 = new System.Windows.Forms.Label();
-                this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+                this.fileName = new System.Windows.Forms.TextBox();
+                this.labelFileName = new System.Windows.Forms.Label();
+                this.labelFolder = new System.Windows.Forms.Label();
+                this.labelFolderPath = new System.Windows.Forms.Label();
+                this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
                 this.format = new System.Windows.Forms.TextBox();
                 this.DumpTo = new System.Windows.Forms.RadioButton();
-                this.label4 = new System.Windows.Forms.Label();
+                this.labelGmtOffset = new System.Windows.Forms.Label();
                 this.gmtOffset = new System.Windows.Forms.TextBox();
                 this.groupBox.SuspendLayout();
                 this.SuspendLayout();
@@ -190,7 +190,7 @@ namespace GARTEZO
                 // groupBox
                 // 
                 this.groupBox.Controls.Add(this.toUTM);
-                this.groupBox.Controls.Add(this.label4);
+                this.groupBox.Controls.Add(this.labelGmtOffset);
                 this.groupBox.Controls.Add(this.ToGoogleMonthAndDay);
                 this.groupBox.Controls.Add(this.gmtOffset);
                 this.groupBox.Controls.Add(this.altitude);
@@ -352,54 +352,54 @@ namespace GARTEZO
                 this.toMonthDay.Text = "Convert from Julian Day to Month and Day ";
                 this.toMonthDay.UseVisualStyleBackColor = true;
                 // 
-                // fn
+                // fileName
                 // 
-                this.fn.Location = new System.Drawing.Point(267, 377);
-                this.fn.Name = "fn";
-                this.fn.Size = new System.Drawing.Size(211, 20);
-                this.fn.TabIndex = 72;
+                this.fileName.Location = new System.Drawing.Point(267, 377);
+                this.fileName.Name = "fileName";
+                this.fileName.Size = new System.Drawing.Size(211, 20);
+                this.fileName.TabIndex = 72;
                 // 
-                // label1
+                // labelFileName
                 // 
-                this.label1.AutoSize = true;
-                this.label1.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-                this.label1.ForeColor = System.Drawing.Color.Yellow;
-                this.label1.Location = new System.Drawing.Point(170, 378);
-                this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-                this.label1.Name = "label1";
-                this.label1.Size = new System.Drawing.Size(90, 19);
-                this.label1.TabIndex = 73;
-                this.label1.Text = "File Name:";
+                this.labelFileName.AutoSize = true;
+                this.labelFileName.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+                this.labelFileName.ForeColor = System.Drawing.Color.Yellow;
+                this.labelFileName.Location = new System.Drawing.Point(170, 378);
+                this.labelFileName.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+                this.labelFileName.Name = "labelFileName";
+                this.labelFileName.Size = new System.Drawing.Size(90, 19);
+                this.labelFileName.TabIndex = 73;
+                this.labelFileName.Text = "File Name:";
                 // 
-                // label2
+                // labelFolder
                 // 
-                this.label2.AutoSize = true;
-                this.label2.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-                this.label2.ForeColor = System.Drawing.Color.Yellow;
-                this.label2.Location = new System.Drawing.Point(17, 312);
-                this.label2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-                this.label2.Name = "label2";
-                this.label2.Size = new System.Drawing.Size(331, 19);
-                this.label2.TabIndex = 74;
-                this.label2.Text = "File needs to reside in the following folder:";
-                this.label2.DoubleClick += new System.EventHandler(this.label2_DoubleClick);
+                this.labelFolder.AutoSize = true;
+                this.labelFolder.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+                this.labelFolder.ForeColor = System.Drawing.Color.Yellow;
+                this.labelFolder.Location = new System.Drawing.Point(17, 312);
+                this.labelFolder.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+                this.labelFolder.Name = "labelFolder";
+                this.labelFolder.Size = new System.Drawing.Size(331, 19);
+                this.labelFolder.TabIndex = 74;
+                this.labelFolder.Text = "File needs to reside in the following folder:";
+                this.labelFolder.DoubleClick += new System.EventHandler(this.labelFolder_DoubleClick);
                 // 
-                // label3
+                // labelFolderPath
                 // 
-                this.label3.AutoSize = true;
-                this.label3.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-                this.label3.ForeColor = System.Drawing.Color.Yellow;
-                this.label3.Location = new System.Drawing.Point(68, 346);
-                this.label3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-                this.label3.Name = "label3";
-                this.label3.Size = new System.Drawing.Size(325, 19);
-                this.label3.TabIndex = 75;
-                this.label3.Text = "C:/GarvaRio, Inc./GPS";
+                this.labelFolderPath.AutoSize = true;
+                this.labelFolderPath.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+                this.labelFolderPath.ForeColor = System.Drawing.Color.Yellow;
+                this.labelFolderPath.Location = new System.Drawing.Point(68, 346);
+                this.labelFolderPath.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+                this.labelFolderPath.Name = "labelFolderPath";
+                this.labelFolderPath.Size = new System.Drawing.Size(325, 19);
+                this.labelFolderPath.TabIndex = 75;
+                this.labelFolderPath.Text = "C:/GarvaRio, Inc./GPS";
                 // 
-                // contextMenuStrip1
+                // contextMenuStrip
                 // 
-                this.contextMenuStrip1.Name = "contextMenuStrip1";
-                this.contextMenuStrip1.Size = new System.Drawing.Size(61, 4);
+                this.contextMenuStrip.Name = "contextMenuStrip";
+                this.contextMenuStrip.Size = new System.Drawing.Size(61, 4);
                 // 
                 // format
                 // 
@@ -423,18 +423,18 @@ namespace GARTEZO
                 this.DumpTo.UseVisualStyleBackColor = true;
                 this.DumpTo.Visible = false;
                 // 
-                // label4
+                // labelGmtOffset
                 // 
-                this.label4.AutoSize = true;
-                this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
-                this.label4.ForeColor = System.Drawing.Color.Yellow;
-                this.label4.Location = new System.Drawing.Point(689, 17);
-                this.label4.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-                this.label4.Name = "label4";
-                this.label4.Size = new System.Drawing.Size(72, 16);
-                this.label4.TabIndex = 91;
-                this.label4.Text = "GMTOffset";
-                this.label4.Visible = false;
+                this.labelGmtOffset.AutoSize = true;
+                this.labelGmtOffset.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
+                this.labelGmtOffset.ForeColor = System.Drawing.Color.Yellow;
+                this.labelGmtOffset.Location = new System.Drawing.Point(689, 17);
+                this.labelGmtOffset.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+                this.labelGmtOffset.Name = "labelGmtOffset";
+                this.labelGmtOffset.Size = new System.Drawing.Size(72, 16);
+                this.labelGmtOffset.TabIndex = 91;
+                this.labelGmtOffset.Text = "GMTOffset";
+                this.labelGmtOffset.Visible = false;
                 // 
                 // gmtOffset
                 // 
@@ -450,10 +450,10 @@ namespace GARTEZO
                 this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
                 this.BackColor = System.Drawing.SystemColors.ControlText;
                 this.ClientSize = new System.Drawing.Size(837, 459);
-                this.Controls.Add(this.label3);
-                this.Controls.Add(this.label2);
-                this.Controls.Add(this.label1);
-                this.Controls.Add(this.fn);
+                this.Controls.Add(this.labelFolderPath);
+                this.Controls.Add(this.labelFolder);
+                this.Controls.Add(this.labelFileName);
+                this.Controls.Add(this.fileName);
                 this.Controls.Add(this.groupBox);
                 this.Controls.Add(this.Continue);
                 this.Controls.Add(this.Cancel);
