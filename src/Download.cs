@@ -17,7 +17,7 @@ namespace GARTEZO
         private RadioButton decimalDegrees;
 
         // 1 = fixed schedule (FS), 2 = variable schedule (VS)
-        public int GetData()
+        public int GetSchedule()
         {
             if (fixedSchedule.Checked) { return 1; }
             return 2;

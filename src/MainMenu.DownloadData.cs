@@ -64,10 +64,10 @@ namespace GARTEZO
 				Download DownMenu = new Download();
 				if (DownMenu.ShowDialog(this) == DialogResult.OK)
 				{
-					// The value from GetData picks the download mode. A value of 1 runs the
+					// The value from GetSchedule picks the download mode. A value of 1 runs the
 					// fixed-schedule (FS) block download and 2 runs the variable-schedule (VS)
 					// one.
-					Schedule = DownMenu.GetData();
+					Schedule = DownMenu.GetSchedule();
 					// The format value selects the coordinate output format used by the VS
 					// decoder. A value of 1 gives degrees and decimal minutes with a hemisphere
 					// letter, and 2 gives signed decimal degrees.
