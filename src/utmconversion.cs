@@ -44,13 +44,13 @@ namespace GARTEZO
 
             // Zones are 6 degrees wide from -180, numbered from 1; longitude 18.4 gives
             // floor(198.4 / 6) + 1 = 34.
-            var   longOrigin  = (int)Math.Floor((longitude + 180) / 6) + 1;
+            var   zone  = (int)Math.Floor((longitude + 180) / 6) + 1;
 
             // convert all lat/long to radians
             var   latRadians   = latitude * Math.PI / 180;
             var   longRadians  = longitude * Math.PI / 180;
             // Central meridian of the zone: zone 34 gives 34 * 6 - 183 = 21 degrees.
-            var   longOriginRad = (longOrigin * 6 - 183) * Math.PI / 180;
+            var   longOriginRad = (zone * 6 - 183) * Math.PI / 180;
 
             var   N   = a / Math.Sqrt(1 - e2 * Math.Pow(Math.Sin(latRadians), 2));
             var   T   = Math.Pow(Math.Tan(latRadians), 2);
@@ -58,7 +58,7 @@ namespace GARTEZO
             var   A   = (longRadians - longOriginRad) * Math.Cos(latRadians);
 
             // ReSharper disable once InconsistentNaming
-            var   M   = 6378137.0 *
+            var   M   = a *
                     ((((1.0 - e2 / 4.0 - 3 * Math.Pow(e, 4) / 64.0 - 5 * Math.Pow(e, 6) / 256.0) * latRadians)
                     - ((3 * e2) / 8.0 + 3 * Math.Pow(e, 4) / 32.0 + 45 * Math.Pow(e, 6) / 1024.0) * Math.Sin(2 * latRadians))
                     + ((15 * Math.Pow(e, 4) / 256.0 + 45 * Math.Pow(e, 6) / 1024.0) * Math.Sin(4 * latRadians))
@@ -78,7 +78,7 @@ namespace GARTEZO
 
             ret[0] = Math.Round(easting, 1).ToString("F1");
             ret[1] = Math.Round(northing, 1).ToString("F1");
-            ret[2] = $"{longOrigin}{utmBand}"; //Zone
+            ret[2] = $"{zone}{utmBand}"; //Zone
             return ret;
         }
     }
