@@ -34,9 +34,9 @@ namespace GARTEZO
 				int SubState = 0;
 				int StatusChar;
 				int Record, Field;
-				// TimeDiffN holds the signed hour offset the collar reports during the handshake.
+				// HourOffset holds the signed hour offset the collar reports during the handshake.
 				// It is subtracted from each fix hour when building the output timestamp.
-				int TimeDiffN = 0;
+				int HourOffset = 0;
 				int BytesInReceived;
 				string RecordText;
 				bool Done = false;
@@ -153,11 +153,11 @@ namespace GARTEZO
 											// turns '0'..'9' into 0..9. For example, "1","2" gives
 											// 12. Values above 50 encode negatives, so "5","3"
 											// gives 53, which becomes -3.
-											TimeDiffN = (Serial.ReadChar() - 48) * 10;
-											TimeDiffN = TimeDiffN + Serial.ReadChar() - 48;
-											if (TimeDiffN > 50)
+											HourOffset = (Serial.ReadChar() - 48) * 10;
+											HourOffset = HourOffset + Serial.ReadChar() - 48;
+											if (HourOffset > 50)
 											{
-												TimeDiffN = -1 * (TimeDiffN - 50);
+												HourOffset = -1 * (HourOffset - 50);
 											}
 											// The collar ID is six ASCII digits concatenated as
 											// text. A non-digit character yields a negative or
@@ -576,11 +576,11 @@ namespace GARTEZO
 										if (progressBar.Value >= 100) { progressBar.Value = 0; }
 										try
 										{
-											TimeDiffN = (Serial.ReadChar() - 48) * 10;
-											TimeDiffN = TimeDiffN + Serial.ReadChar() - 48;
-											if (TimeDiffN > 50)
+											HourOffset = (Serial.ReadChar() - 48) * 10;
+											HourOffset = HourOffset + Serial.ReadChar() - 48;
+											if (HourOffset > 50)
 											{
-												TimeDiffN = -1 * (TimeDiffN - 50);
+												HourOffset = -1 * (HourOffset - 50);
 											}
 											ColarIDString = Convert.ToString(Serial.ReadChar() - 48);
 											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
@@ -1011,14 +1011,14 @@ namespace GARTEZO
 																// are turned into a date, the collar offset is
 																// applied, and the result is re-split into yy, ddd
 																// and hh, so an offset can roll the day or year. For
-																// example, hour 05 with TimeDiffN -3 becomes 08.
+																// example, hour 05 with HourOffset -3 becomes 08.
 																if (Field == 21)
 																{
 																	DateTime GpsTime = new DateTime(Convert.ToInt16(RecordText.Substring(0, 2)) + 2000, 1, 1, new GregorianCalendar());
 																	System.Globalization.Calendar cal = System.Globalization.CultureInfo.InvariantCulture.Calendar;
 																	GpsTime = cal.AddDays(GpsTime, Convert.ToInt16(RecordText.Substring(2, 3)) - 1);
 																	GpsTime = cal.AddHours(GpsTime, Convert.ToInt16(RecordText.Substring(5, 2)));
-																	GpsTime = cal.AddHours(GpsTime, (-1 * TimeDiffN));
+																	GpsTime = cal.AddHours(GpsTime, (-1 * HourOffset));
 																	TimeStamp = Convert.ToString(GpsTime.Year).Substring(2, 2);
 																	if (GpsTime.DayOfYear < 10) { TimeStamp = TimeStamp + "0"; }
 																	if (GpsTime.DayOfYear < 100) { TimeStamp = TimeStamp + "0"; }
