@@ -962,50 +962,50 @@ namespace GARTEZO
                         DateTime startDate = new DateTime(2015, 12, 28, new GregorianCalendar());
 
 
-                        DateTime meDate = new DateTime(Convert.ToInt16(lastLine.Substring(0, 2)) + 2000, 1, 1, new GregorianCalendar());
+                        DateTime fixDate = new DateTime(Convert.ToInt16(lastLine.Substring(0, 2)) + 2000, 1, 1, new GregorianCalendar());
                         CultureInfo currCulture = System.Globalization.CultureInfo.InvariantCulture;
                         Calendar currCalendar = currCulture.Calendar;
 
                         // use these methods:
-                        meDate = currCalendar.AddDays(meDate, Convert.ToInt16(lastLine.Substring(3, 3)) - 1);
-                        meDate = currCalendar.AddHours(meDate, Convert.ToInt16(lastLine.Substring(7, 2)));
-                        meDate = currCalendar.AddMinutes(meDate, Convert.ToInt16(lastLine.Substring(10, 2)));
+                        fixDate = currCalendar.AddDays(fixDate, Convert.ToInt16(lastLine.Substring(3, 3)) - 1);
+                        fixDate = currCalendar.AddHours(fixDate, Convert.ToInt16(lastLine.Substring(7, 2)));
+                        fixDate = currCalendar.AddMinutes(fixDate, Convert.ToInt16(lastLine.Substring(10, 2)));
 
                         // Records on or before the start date give 0 or less and are copied
                         // unchanged.
-                        daysSinceStart = Convert.ToInt16(Math.Floor(meDate.Subtract(startDate).TotalDays));
+                        daysSinceStart = Convert.ToInt16(Math.Floor(fixDate.Subtract(startDate).TotalDays));
 
                         if (daysSinceStart > 0)
                         {
                             holdit = lastLine;
                             // The correction grows with the number of days. For example, 1 min and
                             // 30 s per day over 10 days adds 10 min + 300 s = 15 min.
-                            meDate = currCalendar.AddMinutes(meDate, driftMinutes * daysSinceStart);
-                            meDate = currCalendar.AddSeconds(meDate, driftSeconds * daysSinceStart);
-                            jd = System.Convert.ToString(meDate.Year).Substring(2, 2);
+                            fixDate = currCalendar.AddMinutes(fixDate, driftMinutes * daysSinceStart);
+                            fixDate = currCalendar.AddSeconds(fixDate, driftSeconds * daysSinceStart);
+                            jd = System.Convert.ToString(fixDate.Year).Substring(2, 2);
                             // A day below 10 passes both tests and gets two zeros, so the day of
                             // year is always three digits.
-                            if (meDate.DayOfYear < 10)
+                            if (fixDate.DayOfYear < 10)
                             {
                                 jd = jd + "0";
                             }
-                            if (meDate.DayOfYear < 100)
+                            if (fixDate.DayOfYear < 100)
                             {
                                 jd = jd + "0";
                             }
-                            jd = jd + System.Convert.ToString(meDate.DayOfYear);
+                            jd = jd + System.Convert.ToString(fixDate.DayOfYear);
 
-                            if (meDate.Hour < 10)
+                            if (fixDate.Hour < 10)
                             {
                                 jd = jd + "0";
                             }
-                            jd = jd + System.Convert.ToString(meDate.Hour);
+                            jd = jd + System.Convert.ToString(fixDate.Hour);
 
-                            if (meDate.Minute < 10)
+                            if (fixDate.Minute < 10)
                             {
                                 jd = jd + "0";
                             }
-                            jd = jd + System.Convert.ToString(meDate.Minute);
+                            jd = jd + System.Convert.ToString(fixDate.Minute);
 
 
                             lastLine = "";
