@@ -1458,7 +1458,6 @@ namespace GARTEZO
                         sw.Write(lastLine);
                         sw.Write("\r\n");
                         holdit = "";
-                        holdit = "";
                         lastLine = "";
                         lastLine = sr.ReadLine();
                         if (lastLine == null)
@@ -1494,9 +1493,6 @@ namespace GARTEZO
                     // record decoder and do not count towards rowIndex.
                     if (textLine != "255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,")
                     {
-                        // This 32-element array is replaced on the next line, so the row length
-                        // comes from the text and not from this allocation.
-                        row = new int[32];
                         // Each row ends with a trailing comma, which is cut off before splitting.
                         // Otherwise the last element would be empty and Convert.ToInt32 would
                         // throw on it.
