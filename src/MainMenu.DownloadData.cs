@@ -37,7 +37,7 @@ namespace GARTEZO
 				// HourOffset holds the signed hour offset the collar reports during the handshake.
 				// It is subtracted from each fix hour when building the output timestamp.
 				int HourOffset = 0;
-				int BytesInReceived;
+				int Reply;
 				string RecordText;
 				bool Done = false;
 				bool OpenPort = false;
@@ -107,7 +107,7 @@ namespace GARTEZO
 							// are raised to 60 s once the collar answers.
 							Serial.ReadTimeout = 100;
 							Serial.WriteTimeout = 100;
-							BytesInReceived = 0;
+							Reply = 0;
 
 							status.Visible = true;
 							progressBar.Value = 0;
@@ -125,7 +125,7 @@ namespace GARTEZO
 									System.Windows.Forms.Application.DoEvents();
 									if (!status.Visible) { SubState = 929; }
 									Serial.Write("B");
-									BytesInReceived = Serial.ReadChar();
+									Reply = Serial.ReadChar();
 									StatusChar = Serial.ReadChar();
 									// Each reply value in the second character maps to a distinct
 									// result code. The later checks overwrite the earlier ones, so
@@ -137,7 +137,7 @@ namespace GARTEZO
 									// Only this exact two-character reply continues the download.
 									// The "K" sent next asks the collar for its time offset and
 									// ID.
-									if (BytesInReceived == 73 && StatusChar == 82)
+									if (Reply == 73 && StatusChar == 82)
 									{
 										Serial.DiscardOutBuffer(); Serial.ReadTimeout = 60000; Serial.WriteTimeout = 60000;
 										Serial.Write("K");
@@ -169,13 +169,13 @@ namespace GARTEZO
 											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
 											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
 											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-											BytesInReceived = Serial.ReadChar();
+											Reply = Serial.ReadChar();
 											// SubState is set to the "bad ID" code first. It is
 											// promoted to 926 only when the trailing confirmation
 											// character matches, so a short or wrong reply ends in
 											// the ID error.
 											SubState = 928;
-											if (BytesInReceived == 77)
+											if (Reply == 77)
 											{
 												// This "B" acknowledges the ID and starts the block
 												// transfer.
@@ -209,9 +209,9 @@ namespace GARTEZO
 									// The first character may have arrived before the second read
 									// timed out, so the first character alone is checked here for
 									// the same incompatibility and no-data replies.
-									if (BytesInReceived == 82) { SubState = 931; }
-									if (BytesInReceived == 67) { SubState = 932; }
-									if (BytesInReceived == 90)
+									if (Reply == 82) { SubState = 931; }
+									if (Reply == 67) { SubState = 932; }
+									if (Reply == 90)
 									{
 										Serial.DiscardOutBuffer(); Serial.ReadTimeout = 60000; Serial.WriteTimeout = 60000;
 										SubState = 927;
@@ -276,9 +276,9 @@ namespace GARTEZO
 											if (ByteIndex == 255 && Data[255] == 254 && Data[254] == 254)
 											{
 												Serial.Write("B");
-												BytesInReceived = 0;
-												BytesInReceived = Serial.ReadByte();
-												if (BytesInReceived == 253)
+												Reply = 0;
+												Reply = Serial.ReadByte();
+												if (Reply == 253)
 												{
 													Done = true;
 													// The file path is taken from the writer's
@@ -290,7 +290,7 @@ namespace GARTEZO
 													labelProgress.Text = "";
 													status.Visible = false;
 												}
-												if (BytesInReceived == 252)
+												if (Reply == 252)
 												{
 													Done = true;
 													MessageBox.Show("GPS Collar " + ColarIDString + ", Download Errored", "Transmit Error");
@@ -302,7 +302,7 @@ namespace GARTEZO
 												// The frame is decoded unless the collar signalled
 												// an error, so on 253 the final frame is still
 												// parsed before the file is closed below.
-												if (BytesInReceived != 252)
+												if (Reply != 252)
 												{
 													try
 													{
@@ -460,7 +460,7 @@ namespace GARTEZO
 																		else { OutputText = "Data Error\r\n"; }
 																	}
 																	RecordText = "";
-																	if (!Done || BytesInReceived == 253)
+																	if (!Done || Reply == 253)
 																	{
 																		OutputFile.Write(OutputText);
 																	}
@@ -497,18 +497,18 @@ namespace GARTEZO
 														Serial.Close();
 													}
 												}
-												if (BytesInReceived == 253)
+												if (Reply == 253)
 												{
 													OutputFile.Close();
 												}
-												if (BytesInReceived != 252 && BytesInReceived != 253)
+												if (Reply != 252 && Reply != 253)
 												{
 													// The byte read after "B" was neither end marker, so
 													// it is the first byte of the next frame. Setting
 													// ByteIndex to 1 lets the loop increment place the
 													// following byte at index 2.
 													ByteIndex = 1;
-													Data[1] = BytesInReceived;
+													Data[1] = Reply;
 												}
 											}
 										}
@@ -546,7 +546,7 @@ namespace GARTEZO
 						{
 							Serial.ReadTimeout = 100;
 							Serial.WriteTimeout = 100;
-							BytesInReceived = 0;
+							Reply = 0;
 
 							status.Visible = true;
 							progressBar.Value = 0;
@@ -558,13 +558,13 @@ namespace GARTEZO
 									Application.DoEvents();
 									if (!status.Visible) { SubState = 929; }
 									Serial.Write("C");
-									BytesInReceived = Serial.ReadChar();
+									Reply = Serial.ReadChar();
 									StatusChar = Serial.ReadChar();
 									if (StatusChar == 90) { Serial.DiscardOutBuffer(); Serial.ReadTimeout = 60000; Serial.WriteTimeout = 60000; SubState = 927; }
 									if (StatusChar == 82) { SubState = 931; }
 									if (StatusChar == 67) { SubState = 932; }
 									if (StatusChar == 72) { SubState = 933; }
-									if (BytesInReceived == 73 && StatusChar == 82)
+									if (Reply == 73 && StatusChar == 82)
 									{
 										Serial.DiscardOutBuffer(); Serial.ReadTimeout = 60000; Serial.WriteTimeout = 60000;
 										Serial.Write("K");
@@ -588,9 +588,9 @@ namespace GARTEZO
 											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
 											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
 											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-											BytesInReceived = Serial.ReadChar();
+											Reply = Serial.ReadChar();
 											SubState = 928;
-											if (BytesInReceived == 77)
+											if (Reply == 77)
 											{
 												Serial.Write("B");
 												SubState = 926;
@@ -616,9 +616,9 @@ namespace GARTEZO
 									Refresh();
 									if (progressBar.Value < 100) { progressBar.PerformStep(); }
 									if (progressBar.Value >= 100) { progressBar.Value = 0; }
-									if (BytesInReceived == 82) { SubState = 931; }
-									if (BytesInReceived == 67) { SubState = 932; }
-									if (BytesInReceived == 90)
+									if (Reply == 82) { SubState = 931; }
+									if (Reply == 67) { SubState = 932; }
+									if (Reply == 90)
 									{
 										Serial.DiscardOutBuffer(); Serial.ReadTimeout = 60000; Serial.WriteTimeout = 60000;
 										SubState = 927;
@@ -673,9 +673,9 @@ namespace GARTEZO
 											if (ByteIndex == 255 && Data[255] == 254 && Data[254] == 254 && Data[253] == 254)
 											{
 												Serial.Write("B");
-												BytesInReceived = 0;
-												BytesInReceived = Serial.ReadByte();
-												if (BytesInReceived == 253)
+												Reply = 0;
+												Reply = Serial.ReadByte();
+												if (Reply == 253)
 												{
 													Done = true;
 													MessageBox.Show("GPS Collar " + ColarIDString + ", Download Complete", "GPS Download");
@@ -683,7 +683,7 @@ namespace GARTEZO
 													labelProgress.Text = "";
 													status.Visible = false;
 												}
-												if (BytesInReceived == 252)
+												if (Reply == 252)
 												{
 													Done = true;
 													MessageBox.Show("GPS Collar " + ColarIDString + ", Download Errored", "Transmit Error");
@@ -692,7 +692,7 @@ namespace GARTEZO
 													labelProgress.Text = "";
 													status.Visible = false;
 												}
-												if (BytesInReceived != 252)
+												if (Reply != 252)
 												{
 													try
 													{
@@ -1108,16 +1108,16 @@ namespace GARTEZO
 														Serial.Close();
 													}
 												}
-												if (BytesInReceived == 253)
+												if (Reply == 253)
 												{
 													OutputFile.Close();
 												}
 												// As in the FS path, a non-marker byte starts the
 												// next frame at Data[1].
-												if (BytesInReceived != 252 && BytesInReceived != 253)
+												if (Reply != 252 && Reply != 253)
 												{
 													ByteIndex = 1;
-													Data[1] = BytesInReceived;
+													Data[1] = Reply;
 												}
 											}
 										}
@@ -1164,7 +1164,7 @@ namespace GARTEZO
 			{
 				SerialPort Serial;
 				int SubState = 0;
-				int BytesInReceived;
+				int Reply;
 				string RecordText;
 				bool Done = false;
 				string OutputText;
@@ -1172,7 +1172,7 @@ namespace GARTEZO
 				int MaxBlocks, MaxLengthBytes;
 				string FileTag = "";
 				string FixType = "";
-				int TotalBlocks = 0;
+				int HourOffset = 0;
 				int[] Data = new int[412];
 				int Field, Record, ByteIndex, RecordBytes;
 
@@ -1195,7 +1195,7 @@ namespace GARTEZO
 					Serial.Handshake = Handshake.None;
 					status.Visible = true;
 					progressBar.Value = 0;
-					BytesInReceived = 0;
+					Reply = 0;
 					try { Serial.Open(); }
 					catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 					{
@@ -1217,11 +1217,11 @@ namespace GARTEZO
 							Application.DoEvents();
 							if (!status.Visible) { SubState = 29; }
 							Serial.Write("B");
-							BytesInReceived = Serial.ReadChar();
-							if (BytesInReceived == 67) { SubState = 31; }
-							if (BytesInReceived == 73) { SubState = 32; }
-							if (BytesInReceived == 72) { SubState = 33; }
-							if (BytesInReceived == 82)
+							Reply = Serial.ReadChar();
+							if (Reply == 67) { SubState = 31; }
+							if (Reply == 73) { SubState = 32; }
+							if (Reply == 72) { SubState = 33; }
+							if (Reply == 82)
 							{
 								Serial.DiscardOutBuffer(); Serial.ReadTimeout = 10000; Serial.WriteTimeout = 10000;
 								labelProgress.Text = "Preparing to Download Blocks";
@@ -1233,14 +1233,14 @@ namespace GARTEZO
 
 								try
 								{
-									// The two digits are decoded into TotalBlocks with the same
+									// The two digits are decoded into HourOffset with the same
 									// rule as the offset above (values over 50 become negative),
 									// but the result is not used afterwards.
-									TotalBlocks = (Serial.ReadChar() - 48) * 10;
-									TotalBlocks = TotalBlocks + Serial.ReadChar() - 48;
-									if (TotalBlocks > 50)
+									HourOffset = (Serial.ReadChar() - 48) * 10;
+									HourOffset = HourOffset + Serial.ReadChar() - 48;
+									if (HourOffset > 50)
 									{
-										TotalBlocks = -1 * (TotalBlocks - 50);
+										HourOffset = -1 * (HourOffset - 50);
 									}
 									ColarIDString = Convert.ToString(Serial.ReadChar() - 48);
 									ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
@@ -1248,9 +1248,9 @@ namespace GARTEZO
 									ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
 									ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
 									ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-									BytesInReceived = Serial.ReadChar();
+									Reply = Serial.ReadChar();
 									SubState = 28;
-									if (BytesInReceived == 77)
+									if (Reply == 77)
 									{
 										// After the ID is confirmed, "00001" and then "B" are
 										// sent, which appears to set the block request and start
@@ -1269,7 +1269,7 @@ namespace GARTEZO
 									SubState = 28;
 								}
 							}
-							if (BytesInReceived == 90)
+							if (Reply == 90)
 							{
 								try
 								{
@@ -1283,7 +1283,7 @@ namespace GARTEZO
 									SubState = 25;
 								}
 							}
-							if (BytesInReceived == 69)
+							if (Reply == 69)
 							{
 								try
 								{
