@@ -11,7 +11,7 @@ namespace GARTEZO
         private int year, month;   // the month on show
         private bool IsDrag;       // right-click drag-select mode
         private Button All1, All2, All3, All4, ApplyChanges, EraseAll, NextMonth, PrevMonth;
-        private Button Previous, Stress, WipeFixes, help1, help2;
+        private Button Continue, Stress, WipeFixes, help1, help2;
         private CheckBox All, d00, d01, d02, d03, d04, d05, d06;
         private CheckBox d07, d08, d09, d10, d11, d12, d13, d14;
         private CheckBox d0015, d15, d16, d17, d18, d19, d20, d21;
@@ -47,7 +47,7 @@ namespace GARTEZO
         private void InitializeComponent()
         {
                 System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormGpsStep3));
-                this.Previous = new System.Windows.Forms.Button();
+                this.Continue = new System.Windows.Forms.Button();
                 this.label20 = new System.Windows.Forms.Label();
                 this.d23 = new System.Windows.Forms.CheckBox();
                 this.d22 = new System.Windows.Forms.CheckBox();
@@ -212,18 +212,18 @@ namespace GARTEZO
                 this.Stress = new System.Windows.Forms.Button();
                 this.SuspendLayout();
                 // 
-                // Previous
+                // Continue
                 // 
-                this.Previous.BackColor = System.Drawing.Color.Lime;
-                this.Previous.DialogResult = System.Windows.Forms.DialogResult.No;
-                this.Previous.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                this.Previous.Location = new System.Drawing.Point(716, 437);
-                this.Previous.Name = "Previous";
-                this.Previous.Size = new System.Drawing.Size(98, 30);
-                this.Previous.TabIndex = 15;
-                this.Previous.Text = "Continue";
-                this.Previous.UseVisualStyleBackColor = false;
-                this.Previous.Click += new System.EventHandler(this.Previous_Click);
+                this.Continue.BackColor = System.Drawing.Color.Lime;
+                this.Continue.DialogResult = System.Windows.Forms.DialogResult.No;
+                this.Continue.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.Continue.Location = new System.Drawing.Point(716, 437);
+                this.Continue.Name = "Continue";
+                this.Continue.Size = new System.Drawing.Size(98, 30);
+                this.Continue.TabIndex = 15;
+                this.Continue.Text = "Continue";
+                this.Continue.UseVisualStyleBackColor = false;
+                this.Continue.Click += new System.EventHandler(this.Continue_Click);
                 // 
                 // label20
                 // 
@@ -2319,7 +2319,7 @@ namespace GARTEZO
                 this.Controls.Add(this.d01);
                 this.Controls.Add(this.d00);
                 this.Controls.Add(this.label20);
-                this.Controls.Add(this.Previous);
+                this.Controls.Add(this.Continue);
                 this.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
                 this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

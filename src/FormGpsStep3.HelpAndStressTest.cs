@@ -45,7 +45,7 @@ namespace GARTEZO
         }
 
         // "Continue" closes with its DialogResult (No); nothing more to do.
-        private void Previous_Click(object sender, EventArgs e)
+        private void Continue_Click(object sender, EventArgs e)
         {
         }
 
