@@ -31,7 +31,7 @@ namespace GARTEZO
         private Label Lab24, Lab25, Lab26, Lab27, Lab28, Lab29, Lab30, Lab31;
         private Label Lab32, Lab33, Lab34, Lab35, Lab36, Lab37, Lab38, Lab39;
         private Label Lab40, Lab41, Lab42, LabMonth, Mon, Note1, Note2, Sat;
-        private Label Sun, Thu, Tues, Wed, label20;
+        private Label Sun, Thu, Tues, Wed, FixChoices;
 
         public FormGpsStep3()
         {
@@ -48,7 +48,7 @@ namespace GARTEZO
         {
                 System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormGpsStep3));
                 this.Continue = new System.Windows.Forms.Button();
-                this.label20 = new System.Windows.Forms.Label();
+                this.FixChoices = new System.Windows.Forms.Label();
                 this.d23 = new System.Windows.Forms.CheckBox();
                 this.d22 = new System.Windows.Forms.CheckBox();
                 this.d21 = new System.Windows.Forms.CheckBox();
@@ -225,17 +225,17 @@ namespace GARTEZO
                 this.Continue.UseVisualStyleBackColor = false;
                 this.Continue.Click += new System.EventHandler(this.Continue_Click);
                 // 
-                // label20
+                // FixChoices
                 // 
-                this.label20.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                this.label20.ForeColor = System.Drawing.Color.Yellow;
-                this.label20.Location = new System.Drawing.Point(109, 2);
-                this.label20.Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
-                this.label20.Name = "label20";
-                this.label20.Size = new System.Drawing.Size(99, 18);
-                this.label20.TabIndex = 47;
-                this.label20.Text = "Fix Choices";
-                this.label20.DoubleClick += new System.EventHandler(this.label20_DoubleClick);
+                this.FixChoices.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.FixChoices.ForeColor = System.Drawing.Color.Yellow;
+                this.FixChoices.Location = new System.Drawing.Point(109, 2);
+                this.FixChoices.Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
+                this.FixChoices.Name = "FixChoices";
+                this.FixChoices.Size = new System.Drawing.Size(99, 18);
+                this.FixChoices.TabIndex = 47;
+                this.FixChoices.Text = "Fix Choices";
+                this.FixChoices.DoubleClick += new System.EventHandler(this.FixChoices_DoubleClick);
                 // 
                 // d23
                 // 
@@ -2318,7 +2318,7 @@ namespace GARTEZO
                 this.Controls.Add(this.d02);
                 this.Controls.Add(this.d01);
                 this.Controls.Add(this.d00);
-                this.Controls.Add(this.label20);
+                this.Controls.Add(this.FixChoices);
                 this.Controls.Add(this.Continue);
                 this.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

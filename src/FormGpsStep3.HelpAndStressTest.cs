@@ -21,7 +21,7 @@ namespace GARTEZO
         /// <summary>
         /// Hidden switch: double-clicking "Fix Choices" shows or hides the Stress button.
         /// </summary>
-        private void label20_DoubleClick(object sender, EventArgs e)
+        private void FixChoices_DoubleClick(object sender, EventArgs e)
         {
             Stress.Visible = !Stress.Visible;
         }
