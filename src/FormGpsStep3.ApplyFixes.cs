@@ -522,13 +522,13 @@ namespace GARTEZO
             }
             // First day of the displayed month in the displayed year; every grid cell's date is
             // counted from it.
-            DateTime jan1 = new DateTime(year, month, 1);
-            // Sunday gives 1 and Saturday gives 7. Cell N of the 42-cell grid shows jan1 plus (N -
+            DateTime firstDay = new DateTime(year, month, 1);
+            // Sunday gives 1 and Saturday gives 7. Cell N of the 42-cell grid shows firstDay plus (N -
             // wkdaynum) days, that is, day N - wkdaynum + 1 counted from the 1st as day 1. So cell
             // N always falls on weekday (N - 1) mod 7: cell 1 is a Sunday and cell 7 a Saturday.
             // Example: if the 1st is a Wednesday, wkdaynum is 4. Cells 1 to 3 then show the last
             // three days of the previous month, and cell 4 shows the 1st.
-            wkdaynum = Convert.ToInt16(jan1.DayOfWeek) + 1;
+            wkdaynum = Convert.ToInt16(firstDay.DayOfWeek) + 1;
             // Length of the rolling year the file is indexed over; also the bound for the wrapping
             // and clamping below.
             doy = 365;
@@ -573,14 +573,14 @@ namespace GARTEZO
                     // example, "12" with 6 fixes becomes "12(6)".
                     Lab1.Text = Lab1.Text + "(" + Convert.ToString(i) + ")";
                 }
-                // Days from today to this cell's date, jan1 + 1 - wkdaynum. Both values are at
+                // Days from today to this cell's date, firstDay + 1 - wkdaynum. Both values are at
                 // midnight, so Days is a whole count. Example: the 1st is a Wednesday (wkdaynum 4)
-                // and today is the 10th. Cell 15 is the 12th, jan1.AddDays(15) is the 16th, 16 -
+                // and today is the 10th. Cell 15 is the 12th, firstDay.AddDays(15) is the 16th, 16 -
                 // 10 = 6 and 6 - 4 = 2, so entry 2 is written. Cell 1 is the 1st only when
                 // wkdaynum is 1; otherwise it is a day of the previous month.
-                fileindex = jan1.AddDays(1).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(1).Subtract(DateTime.Today).Days - wkdaynum;
                 // A date before today wraps to the end of the rolling year. Example from the same
-                // month: cell 5 is the 2nd, jan1.AddDays(5) is the 6th, 6 - 10 = -4, -4 - 4 = -8,
+                // month: cell 5 is the 2nd, firstDay.AddDays(5) is the 6th, 6 - 10 = -4, -4 - 4 = -8,
                 // and -8 + 365 = 357.
                 if (fileindex < 0)
                 {
@@ -621,7 +621,7 @@ namespace GARTEZO
                 }
                 // Cell 2 is the 1st when the month starts on a Monday (wkdaynum 2) and the 2nd for
                 // a Sunday start. For any later start it is a day of the previous month.
-                fileindex = jan1.AddDays(2).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(2).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -655,7 +655,7 @@ namespace GARTEZO
                 }
                 // Cell 3 is at most the 3rd (wkdaynum 1). With wkdaynum 4 or more it falls in the
                 // previous month.
-                fileindex = jan1.AddDays(3).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(3).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -690,7 +690,7 @@ namespace GARTEZO
                 }
                 // Cell 4 is the 1st for a Wednesday start (wkdaynum 4) and the 4th for a Sunday
                 // start.
-                fileindex = jan1.AddDays(4).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(4).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -723,7 +723,7 @@ namespace GARTEZO
                     Lab5.Text = Lab5.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 5 is the 1st when the month starts on a Thursday (wkdaynum 5).
-                fileindex = jan1.AddDays(5).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(5).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -757,7 +757,7 @@ namespace GARTEZO
                 }
                 // Cell 6 is the 1st for a Friday start. Only wkdaynum 7 puts it in the previous
                 // month, on that month's last day.
-                fileindex = jan1.AddDays(6).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(6).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -792,7 +792,7 @@ namespace GARTEZO
                 }
                 // Cell 7 is always in the displayed month: from the 1st (Saturday start, wkdaynum
                 // 7) to the 7th (Sunday start).
-                fileindex = jan1.AddDays(7).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(7).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -826,7 +826,7 @@ namespace GARTEZO
                 }
                 // Cell 8 starts the second row and runs from the 2nd to the 8th. Every cell from 7
                 // to 28 lies inside the displayed month, whatever the weekday of the 1st.
-                fileindex = jan1.AddDays(8).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(8).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -859,7 +859,7 @@ namespace GARTEZO
                     Lab9.Text = Lab9.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 9 falls between the 3rd and the 9th of the displayed month.
-                fileindex = jan1.AddDays(9).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(9).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -893,7 +893,7 @@ namespace GARTEZO
                     Lab10.Text = Lab10.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 10 falls between the 4th and the 10th; with wkdaynum 4 it is the 7th.
-                fileindex = jan1.AddDays(10).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(10).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -926,7 +926,7 @@ namespace GARTEZO
                     Lab11.Text = Lab11.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 11 falls between the 5th and the 11th.
-                fileindex = jan1.AddDays(11).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(11).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -959,7 +959,7 @@ namespace GARTEZO
                     Lab12.Text = Lab12.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 12 falls between the 6th and the 12th.
-                fileindex = jan1.AddDays(12).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(12).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -993,7 +993,7 @@ namespace GARTEZO
                     Lab13.Text = Lab13.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 13 falls between the 7th and the 13th.
-                fileindex = jan1.AddDays(13).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(13).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1027,7 +1027,7 @@ namespace GARTEZO
                 }
                 // Cell 14 ends the second row, between the 8th and the 14th, and is always a
                 // Saturday like cell 7.
-                fileindex = jan1.AddDays(14).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(14).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1061,7 +1061,7 @@ namespace GARTEZO
                 }
                 // Cell 15 starts the third row, between the 9th and the 15th, and is always a
                 // Sunday.
-                fileindex = jan1.AddDays(15).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(15).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1095,7 +1095,7 @@ namespace GARTEZO
                     Lab16.Text = Lab16.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 16 falls between the 10th and the 16th.
-                fileindex = jan1.AddDays(16).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(16).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1128,7 +1128,7 @@ namespace GARTEZO
                     Lab17.Text = Lab17.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 17 falls between the 11th and the 17th.
-                fileindex = jan1.AddDays(17).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(17).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1161,7 +1161,7 @@ namespace GARTEZO
                     Lab18.Text = Lab18.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 18 falls between the 12th and the 18th.
-                fileindex = jan1.AddDays(18).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(18).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1194,7 +1194,7 @@ namespace GARTEZO
                     Lab19.Text = Lab19.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 19 falls between the 13th and the 19th.
-                fileindex = jan1.AddDays(19).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(19).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1228,7 +1228,7 @@ namespace GARTEZO
                     Lab20.Text = Lab20.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 20 falls between the 14th and the 20th.
-                fileindex = jan1.AddDays(20).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(20).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1261,7 +1261,7 @@ namespace GARTEZO
                     Lab21.Text = Lab21.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 21 ends the third row, between the 15th and the 21st.
-                fileindex = jan1.AddDays(21).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(21).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1294,7 +1294,7 @@ namespace GARTEZO
                     Lab22.Text = Lab22.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 22 falls between the 16th and the 22nd.
-                fileindex = jan1.AddDays(22).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(22).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1327,7 +1327,7 @@ namespace GARTEZO
                     Lab23.Text = Lab23.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 23 falls between the 17th and the 23rd.
-                fileindex = jan1.AddDays(23).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(23).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1360,7 +1360,7 @@ namespace GARTEZO
                     Lab24.Text = Lab24.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 24 falls between the 18th and the 24th.
-                fileindex = jan1.AddDays(24).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(24).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1393,7 +1393,7 @@ namespace GARTEZO
                     Lab25.Text = Lab25.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 25 falls between the 19th and the 25th.
-                fileindex = jan1.AddDays(25).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(25).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1426,7 +1426,7 @@ namespace GARTEZO
                     Lab26.Text = Lab26.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 26 falls between the 20th and the 26th.
-                fileindex = jan1.AddDays(26).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(26).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1459,7 +1459,7 @@ namespace GARTEZO
                     Lab27.Text = Lab27.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 27 falls between the 21st and the 27th.
-                fileindex = jan1.AddDays(27).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(27).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1493,7 +1493,7 @@ namespace GARTEZO
                 }
                 // Cell 28 falls between the 22nd and the 28th, so it stays in the displayed month
                 // even in a 28-day February.
-                fileindex = jan1.AddDays(28).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(28).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1528,7 +1528,7 @@ namespace GARTEZO
                 // Cell 29 is at most day 29. In a 28-day February with wkdaynum 1, AddDays rolls
                 // that over to 1 March. From this cell on, a cell can hold a date in the next
                 // month.
-                fileindex = jan1.AddDays(29).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(29).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1560,9 +1560,9 @@ namespace GARTEZO
                 {
                     Lab30.Text = Lab30.Text + "(" + Convert.ToString(i) + ")";
                 }
-                // Cell 30 is at most day 30. For a leap-year February with wkdaynum 1, jan1 + 29
+                // Cell 30 is at most day 30. For a leap-year February with wkdaynum 1, firstDay + 29
                 // is 1 March.
-                fileindex = jan1.AddDays(30).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(30).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1596,7 +1596,7 @@ namespace GARTEZO
                 }
                 // Cell 31 is at most day 31. With wkdaynum 1 in a 30-day month, it is the 1st of
                 // the next month.
-                fileindex = jan1.AddDays(31).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(31).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1630,7 +1630,7 @@ namespace GARTEZO
                 }
                 // Cell 32 is day 26 to 32 counted from the 1st; with wkdaynum 1 it is always in
                 // the next month.
-                fileindex = jan1.AddDays(32).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(32).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1663,7 +1663,7 @@ namespace GARTEZO
                     Lab33.Text = Lab33.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 33 is day 27 to 33; with wkdaynum 1 or 2 it is always in the next month.
-                fileindex = jan1.AddDays(33).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(33).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1696,7 +1696,7 @@ namespace GARTEZO
                     Lab34.Text = Lab34.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 34 is day 28 to 34; with wkdaynum 1, 2 or 3 it is always in the next month.
-                fileindex = jan1.AddDays(34).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(34).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1728,9 +1728,9 @@ namespace GARTEZO
                 {
                     Lab35.Text = Lab35.Text + "(" + Convert.ToString(i) + ")";
                 }
-                // Cell 35 ends the fifth row as day 29 to 35. With wkdaynum 1 this is jan1 + 34,
+                // Cell 35 ends the fifth row as day 29 to 35. With wkdaynum 1 this is firstDay + 34,
                 // which is past the end of every month.
-                fileindex = jan1.AddDays(35).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(35).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1764,7 +1764,7 @@ namespace GARTEZO
                 }
                 // Cell 36 starts the sixth row as day 30 to 36, so in February it is always a date
                 // in March.
-                fileindex = jan1.AddDays(36).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(36).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1798,7 +1798,7 @@ namespace GARTEZO
                 }
                 // Cell 37 is day 31 to 37, so in any month shorter than 31 days it is always in
                 // the next month.
-                fileindex = jan1.AddDays(37).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(37).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1832,7 +1832,7 @@ namespace GARTEZO
                 }
                 // Cell 38 is day 32 to 38. From here on, every cell's date is in the next month,
                 // whatever the month and start day.
-                fileindex = jan1.AddDays(38).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(38).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1865,7 +1865,7 @@ namespace GARTEZO
                     Lab39.Text = Lab39.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 39 is day 33 to 39, always in the next month.
-                fileindex = jan1.AddDays(39).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(39).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1898,7 +1898,7 @@ namespace GARTEZO
                     Lab40.Text = Lab40.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 40 is day 34 to 40, always in the next month.
-                fileindex = jan1.AddDays(40).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(40).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1931,7 +1931,7 @@ namespace GARTEZO
                     Lab41.Text = Lab41.Text + "(" + Convert.ToString(i) + ")";
                 }
                 // Cell 41 is day 35 to 41, always in the next month.
-                fileindex = jan1.AddDays(41).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(41).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
@@ -1965,7 +1965,7 @@ namespace GARTEZO
                 }
                 // Cell 42 is the last cell, day 36 to 42 and always a Saturday. It falls exactly
                 // five weeks after cell 7.
-                fileindex = jan1.AddDays(42).Subtract(DateTime.Today).Days - wkdaynum;
+                fileindex = firstDay.AddDays(42).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
                     fileindex = fileindex + doy;
