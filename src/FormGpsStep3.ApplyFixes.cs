@@ -23,7 +23,7 @@ namespace GARTEZO
             // rest stay null and are never read.
             string[] timeofday = new string[96];
             XmlDocument xmlFixDoc = new XmlDocument();
-            int doy;
+            int daysInYear;
 
             // Cleared before the empty-selection check, so it is reset even when the method
             // returns early.
@@ -531,7 +531,7 @@ namespace GARTEZO
             wkdaynum = Convert.ToInt16(firstDay.DayOfWeek) + 1;
             // Length of the rolling year the file is indexed over; also the bound for the wrapping
             // and clamping below.
-            doy = 365;
+            daysInYear = 365;
             // 366 when the window from today holds a 29 February: today's year is a leap year and
             // today's day of the year is at most 60, or from March of the year before a leap year.
             // In a leap year, day 60 is 29 February (31 + 29), and day 61 is 1 March. Both come
@@ -540,12 +540,12 @@ namespace GARTEZO
             {
                 if (DateTime.Today.DayOfYear < 61)
                 {
-                    doy = 366;
+                    daysInYear = 366;
                 }
             }
             else if (DateTime.IsLeapYear(DateTime.Today.Year + 1) && DateTime.Today.Month > 2)
             {
-                doy = 366;
+                daysInYear = 366;
             }
 
             // Fixed absolute path; the method saves to the same path after the last cell. Load
@@ -584,12 +584,12 @@ namespace GARTEZO
                 // and -8 + 365 = 357.
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                // Any date doy or more days ahead is written to the last entry, doy - 1.
-                if (fileindex > doy - 1)
+                // Any date daysInYear or more days ahead is written to the last entry, daysInYear - 1.
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 // Removes every child except the first, which is always kept and stays ahead of
                 // the new times. Counting down from the end means a removal never shifts the index
@@ -624,11 +624,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(2).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -658,11 +658,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(3).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -693,11 +693,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(4).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -726,11 +726,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(5).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -760,11 +760,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(6).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -795,11 +795,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(7).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -829,11 +829,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(8).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -862,11 +862,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(9).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -896,11 +896,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(10).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -929,11 +929,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(11).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -962,11 +962,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(12).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -996,11 +996,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(13).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1030,11 +1030,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(14).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1064,11 +1064,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(15).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1098,11 +1098,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(16).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1131,11 +1131,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(17).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1164,11 +1164,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(18).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1197,11 +1197,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(19).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1231,11 +1231,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(20).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1264,11 +1264,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(21).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1297,11 +1297,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(22).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1330,11 +1330,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(23).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1363,11 +1363,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(24).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1396,11 +1396,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(25).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1429,11 +1429,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(26).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1462,11 +1462,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(27).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1496,11 +1496,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(28).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1531,11 +1531,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(29).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1565,11 +1565,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(30).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1599,11 +1599,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(31).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1633,11 +1633,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(32).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1666,11 +1666,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(33).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1699,11 +1699,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(34).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1733,11 +1733,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(35).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1767,11 +1767,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(36).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1801,11 +1801,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(37).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1835,11 +1835,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(38).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1868,11 +1868,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(39).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1901,11 +1901,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(40).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1934,11 +1934,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(41).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
@@ -1968,11 +1968,11 @@ namespace GARTEZO
                 fileindex = firstDay.AddDays(42).Subtract(DateTime.Today).Days - wkdaynum;
                 if (fileindex < 0)
                 {
-                    fileindex = fileindex + doy;
+                    fileindex = fileindex + daysInYear;
                 }
-                if (fileindex > doy - 1)
+                if (fileindex > daysInYear - 1)
                 {
-                    fileindex = doy - 1;
+                    fileindex = daysInYear - 1;
                 }
                 for (depth = xmlFixDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; depth > 0; depth--)
                 {
