@@ -18,24 +18,24 @@ namespace GARTEZO
             // The loop below draws as many days as this holds; every month 1 to 12 sets it in the
             // switch.
             int daysinmonth = 0;
-            // j is the length of the one-year window the schedule file covers from today. It is
+            // daysInYear is the length of the one-year window the schedule file covers from today. It is
             // 366 only while the window contains a 29 February: in a leap year while today is on
             // or before that day (day of year 60 or less), or from March of the year before. For
-            // example, 10 February of a leap year is day 41, so j = 366; 1 March is day 61, so j =
+            // example, 10 February of a leap year is day 41, so daysInYear = 366; 1 March is day 61, so daysInYear =
             // 365; 1 March of the year before a leap year gives 366.
-            int j = 365;
+            int daysInYear = 365;
             year = DateTime.Today.Year;
             month = DateTime.Today.Month;
             if (DateTime.IsLeapYear(year))
             {
                 if (DateTime.Today.DayOfYear < 61)
                 {
-                    j = 366;
+                    daysInYear = 366;
                 }
             }
             else if (DateTime.IsLeapYear(year + 1) && month > 2)
             {
-                j = 366;
+                daysInYear = 366;
             }
             switch (month)
             {
@@ -46,9 +46,9 @@ namespace GARTEZO
                 case 2:
                     LabMonth.Text = "February " + Convert.ToString(year);
                     // When the current month is February of a leap year, today's day of year is
-                    // always between 32 and 60. So j is 366 here and 29 days are drawn.
+                    // always between 32 and 60. So daysInYear is 366 here and 29 days are drawn.
                     daysinmonth = 28;
-                    if (j == 366)
+                    if (daysInYear == 366)
                     {
                         daysinmonth = 29;
                     }
@@ -148,22 +148,22 @@ namespace GARTEZO
             Lab42.Text = "";
 
             // The file is loaded once per Load. It must exist at this path, and its root must have
-            // at least j child elements, because indexes up to j - 1 are read.
+            // at least daysInYear child elements, because indexes up to daysInYear - 1 are read.
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsFixSchedule.xml");
 
             // i is zero-based, so the day number shown is i + 1.
             for (int i = 0; i < daysinmonth; i++)
             {
-                // doy is the day's offset from today: 0 for today and positive for days ahead.
-                // Days earlier in the month come out negative and get j added, so they index the
-                // date j days later, near the end of the window. For example, with today the 20th
-                // and j = 365, day 5 (i = 4) gives -15 and then 350.
-                int doy = fdate.AddDays(i).Subtract(DateTime.Today).Days;
-                if (doy < 0) { doy = doy + j; }
-                // After the wrap above, doy stays between 0 and j - 1, matching the file's per-day
+                // dayIndex is the day's offset from today: 0 for today and positive for days ahead.
+                // Days earlier in the month come out negative and get daysInYear added, so they index the
+                // date daysInYear days later, near the end of the window. For example, with today the 20th
+                // and daysInYear = 365, day 5 (i = 4) gives -15 and then 350.
+                int dayIndex = fdate.AddDays(i).Subtract(DateTime.Today).Days;
+                if (dayIndex < 0) { dayIndex = dayIndex + daysInYear; }
+                // After the wrap above, dayIndex stays between 0 and daysInYear - 1, matching the file's per-day
                 // elements.
-                if (doy > (j - 1)) { doy = j - 1; }
+                if (dayIndex > (daysInYear - 1)) { dayIndex = daysInYear - 1; }
                 // For a given i only one of the 42 tests below can match, which pairs day i + 1
                 // with its cell.
                 if (i + sday == 1)
@@ -173,421 +173,421 @@ namespace GARTEZO
                     // The first child of a day element is not counted as a fix; each further child
                     // counts as one. For example, 4 children give a gray cell reading "12 (3)". A
                     // day with one child or none keeps whatever colors the label already has.
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab1.BackColor = Color.Gray;
                         Lab1.ForeColor = Color.Black;
-                        Lab1.Text = Lab1.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab1.Text = Lab1.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 2)
                 {
                     Lab2.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab2.BackColor = Color.Gray;
                         Lab2.ForeColor = Color.Black;
-                        Lab2.Text = Lab2.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab2.Text = Lab2.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 3)
                 {
                     Lab3.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab3.BackColor = Color.Gray;
                         Lab3.ForeColor = Color.Black;
-                        Lab3.Text = Lab3.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab3.Text = Lab3.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 4)
                 {
                     Lab4.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab4.BackColor = Color.Gray;
                         Lab4.ForeColor = Color.Black;
-                        Lab4.Text = Lab4.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab4.Text = Lab4.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 5)
                 {
                     Lab5.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab5.BackColor = Color.Gray;
                         Lab5.ForeColor = Color.Black;
-                        Lab5.Text = Lab5.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab5.Text = Lab5.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 6)
                 {
                     Lab6.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab6.BackColor = Color.Gray;
                         Lab6.ForeColor = Color.Black;
-                        Lab6.Text = Lab6.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab6.Text = Lab6.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 7)
                 {
                     Lab7.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab7.BackColor = Color.Gray;
                         Lab7.ForeColor = Color.Black;
-                        Lab7.Text = Lab7.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab7.Text = Lab7.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 8)
                 {
                     Lab8.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab8.BackColor = Color.Gray;
                         Lab8.ForeColor = Color.Black;
-                        Lab8.Text = Lab8.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab8.Text = Lab8.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 9)
                 {
                     Lab9.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab9.BackColor = Color.Gray;
                         Lab9.ForeColor = Color.Black;
-                        Lab9.Text = Lab9.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab9.Text = Lab9.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 10)
                 {
                     Lab10.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab10.BackColor = Color.Gray;
                         Lab10.ForeColor = Color.Black;
-                        Lab10.Text = Lab10.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab10.Text = Lab10.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 11)
                 {
                     Lab11.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab11.BackColor = Color.Gray;
                         Lab11.ForeColor = Color.Black;
-                        Lab11.Text = Lab11.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab11.Text = Lab11.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 12)
                 {
                     Lab12.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab12.BackColor = Color.Gray;
                         Lab12.ForeColor = Color.Black;
-                        Lab12.Text = Lab12.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab12.Text = Lab12.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 13)
                 {
                     Lab13.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab13.BackColor = Color.Gray;
                         Lab13.ForeColor = Color.Black;
-                        Lab13.Text = Lab13.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab13.Text = Lab13.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 14)
                 {
                     Lab14.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab14.BackColor = Color.Gray;
                         Lab14.ForeColor = Color.Black;
-                        Lab14.Text = Lab14.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab14.Text = Lab14.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 15)
                 {
                     Lab15.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab15.BackColor = Color.Gray;
                         Lab15.ForeColor = Color.Black;
-                        Lab15.Text = Lab15.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab15.Text = Lab15.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 16)
                 {
                     Lab16.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab16.BackColor = Color.Gray;
                         Lab16.ForeColor = Color.Black;
-                        Lab16.Text = Lab16.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab16.Text = Lab16.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 17)
                 {
                     Lab17.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab17.BackColor = Color.Gray;
                         Lab17.ForeColor = Color.Black;
-                        Lab17.Text = Lab17.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab17.Text = Lab17.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 18)
                 {
                     Lab18.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab18.BackColor = Color.Gray;
                         Lab18.ForeColor = Color.Black;
-                        Lab18.Text = Lab18.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab18.Text = Lab18.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 19)
                 {
                     Lab19.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab19.BackColor = Color.Gray;
                         Lab19.ForeColor = Color.Black;
-                        Lab19.Text = Lab19.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab19.Text = Lab19.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 20)
                 {
                     Lab20.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab20.BackColor = Color.Gray;
                         Lab20.ForeColor = Color.Black;
-                        Lab20.Text = Lab20.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab20.Text = Lab20.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 21)
                 {
                     Lab21.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab21.BackColor = Color.Gray;
                         Lab21.ForeColor = Color.Black;
-                        Lab21.Text = Lab21.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab21.Text = Lab21.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 22)
                 {
                     Lab22.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab22.BackColor = Color.Gray;
                         Lab22.ForeColor = Color.Black;
-                        Lab22.Text = Lab22.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab22.Text = Lab22.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 23)
                 {
                     Lab23.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab23.BackColor = Color.Gray;
                         Lab23.ForeColor = Color.Black;
-                        Lab23.Text = Lab23.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab23.Text = Lab23.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 24)
                 {
                     Lab24.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab24.BackColor = Color.Gray;
                         Lab24.ForeColor = Color.Black;
-                        Lab24.Text = Lab24.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab24.Text = Lab24.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 25)
                 {
                     Lab25.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab25.BackColor = Color.Gray;
                         Lab25.ForeColor = Color.Black;
-                        Lab25.Text = Lab25.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab25.Text = Lab25.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 26)
                 {
                     Lab26.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab26.BackColor = Color.Gray;
                         Lab26.ForeColor = Color.Black;
-                        Lab26.Text = Lab26.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab26.Text = Lab26.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 27)
                 {
                     Lab27.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab27.BackColor = Color.Gray;
                         Lab27.ForeColor = Color.Black;
-                        Lab27.Text = Lab27.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab27.Text = Lab27.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 28)
                 {
                     Lab28.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab28.BackColor = Color.Gray;
                         Lab28.ForeColor = Color.Black;
-                        Lab28.Text = Lab28.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab28.Text = Lab28.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 29)
                 {
                     Lab29.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab29.BackColor = Color.Gray;
                         Lab29.ForeColor = Color.Black;
-                        Lab29.Text = Lab29.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab29.Text = Lab29.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 30)
                 {
                     Lab30.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab30.BackColor = Color.Gray;
                         Lab30.ForeColor = Color.Black;
-                        Lab30.Text = Lab30.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab30.Text = Lab30.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 31)
                 {
                     Lab31.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab31.BackColor = Color.Gray;
                         Lab31.ForeColor = Color.Black;
-                        Lab31.Text = Lab31.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab31.Text = Lab31.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 32)
                 {
                     Lab32.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab32.BackColor = Color.Gray;
                         Lab32.ForeColor = Color.Black;
-                        Lab32.Text = Lab32.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab32.Text = Lab32.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 33)
                 {
                     Lab33.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab33.BackColor = Color.Gray;
                         Lab33.ForeColor = Color.Black;
-                        Lab33.Text = Lab33.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab33.Text = Lab33.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 34)
                 {
                     Lab34.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab34.BackColor = Color.Gray;
                         Lab34.ForeColor = Color.Black;
-                        Lab34.Text = Lab34.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab34.Text = Lab34.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 35)
                 {
                     Lab35.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab35.BackColor = Color.Gray;
                         Lab35.ForeColor = Color.Black;
-                        Lab35.Text = Lab35.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab35.Text = Lab35.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 36)
                 {
                     Lab36.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab36.BackColor = Color.Gray;
                         Lab36.ForeColor = Color.Black;
-                        Lab36.Text = Lab36.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab36.Text = Lab36.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 37)
                 {
                     Lab37.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab37.BackColor = Color.Gray;
                         Lab37.ForeColor = Color.Black;
-                        Lab37.Text = Lab37.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab37.Text = Lab37.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 38)
                 {
                     Lab38.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab38.BackColor = Color.Gray;
                         Lab38.ForeColor = Color.Black;
-                        Lab38.Text = Lab38.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab38.Text = Lab38.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 39)
                 {
                     Lab39.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab39.BackColor = Color.Gray;
                         Lab39.ForeColor = Color.Black;
-                        Lab39.Text = Lab39.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab39.Text = Lab39.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 40)
                 {
                     Lab40.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab40.BackColor = Color.Gray;
                         Lab40.ForeColor = Color.Black;
-                        Lab40.Text = Lab40.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab40.Text = Lab40.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 41)
                 {
                     Lab41.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab41.BackColor = Color.Gray;
                         Lab41.ForeColor = Color.Black;
-                        Lab41.Text = Lab41.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab41.Text = Lab41.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
                 if (i + sday == 42)
                 {
                     Lab42.Text = Convert.ToString(i + 1) + " ";
-                    if (xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count > 1)
+                    if (xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count > 1)
                     {
                         Lab42.BackColor = Color.Gray;
                         Lab42.ForeColor = Color.Black;
-                        Lab42.Text = Lab42.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[doy].ChildNodes.Count - 1) + ")";
+                        Lab42.Text = Lab42.Text + "(" + Convert.ToString(xmldoc.DocumentElement.ChildNodes[dayIndex].ChildNodes.Count - 1) + ")";
                     }
                 }
             }
