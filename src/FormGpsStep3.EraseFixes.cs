@@ -20,7 +20,7 @@ namespace GARTEZO
 					// Column of the 1st of the month plus one, so it runs 1..7. DayOfWeek puts
 					// Sunday at 0, so a month that starts on a Sunday gives 1 and one that starts
 					// on a Saturday gives 7.
-					int FRI;
+					int wkdaynum;
 					int start;
 					// Number of day elements the computed index is wrapped and clamped into. Every
 					// cell below keeps its index in 0..numDays-1 with this value.
@@ -30,11 +30,11 @@ namespace GARTEZO
 					// days.
 					DateTime fixDate = new DateTime(year, month, 1);
 					
-					// Example: a month whose 1st is a Wednesday gives DayOfWeek 3, so FRI is 4.
+					// Example: a month whose 1st is a Wednesday gives DayOfWeek 3, so wkdaynum is 4.
 					// Cell N then shows the date 1st + (N - 1 - 3) days. Lab1 is the Sunday three
 					// days before the 1st, Lab4 is the 1st, and Lab1, Lab8, Lab15 and so on are
 					// the Sundays.
-					FRI = Convert.ToInt16(fixDate.DayOfWeek) + 1;
+					wkdaynum = Convert.ToInt16(fixDate.DayOfWeek) + 1;
 					
 					// The range grows to 366 when the window from today holds a 29 February:
 					// today's year is a leap year and today's day of year is 60 or less, or from
@@ -67,11 +67,11 @@ namespace GARTEZO
 						// its space as Load and ApplyChanges write it, e.g. "12 (4)" becomes "12 ".
 						Lab1.Text = Lab1.Text.Substring(0, Lab1.Text.IndexOf(" ") + 1);
 						
-						// Days from today to the date this cell shows, because AddDays(1) - FRI
+						// Days from today to the date this cell shows, because AddDays(1) - wkdaynum
 						// equals 1 - 1 - DayOfWeek. Index 0 is therefore today. Example: the 1st
-						// is a Wednesday (FRI 4) and today is the 10th. Lab14 gives (15th - 10th)
+						// is a Wednesday (wkdaynum 4) and today is the 10th. Lab14 gives (15th - 10th)
 						// - 4 = 1, which is tomorrow, the 11th.
-						start = (fixDate.AddDays(1).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(1).Subtract(DateTime.Today).Days) - wkdaynum;
 						// Dates before today wrap once by numDays. Continuing the example, Lab4
 						// (the 1st) gives (5th - 10th) - 4 = -9, which becomes -9 + 365 = 356.
 						// Yesterday maps to numDays - 1. The single addition only brings values of
@@ -108,7 +108,7 @@ namespace GARTEZO
 						Lab2.ForeColor = Color.Yellow;
 						Lab2.Text = Lab2.Text.Substring(0, Lab2.Text.IndexOf(" ") + 1);
 						
-						start = (fixDate.AddDays(2).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(2).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -130,7 +130,7 @@ namespace GARTEZO
 						Lab3.ForeColor = Color.Yellow;
 						Lab3.Text = Lab3.Text.Substring(0, Lab3.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(3).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(3).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -152,7 +152,7 @@ namespace GARTEZO
 						Lab4.ForeColor = Color.Yellow;
 						Lab4.Text = Lab4.Text.Substring(0, Lab4.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(4).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(4).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -174,7 +174,7 @@ namespace GARTEZO
 						Lab5.ForeColor = Color.Yellow;
 						Lab5.Text = Lab5.Text.Substring(0, Lab5.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(5).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(5).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -196,7 +196,7 @@ namespace GARTEZO
 						Lab6.ForeColor = Color.Yellow;
 						Lab6.Text = Lab6.Text.Substring(0, Lab6.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(6).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(6).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -218,7 +218,7 @@ namespace GARTEZO
 						Lab7.ForeColor = Color.Yellow;
 						Lab7.Text = Lab7.Text.Substring(0, Lab7.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(7).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(7).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -240,7 +240,7 @@ namespace GARTEZO
 						Lab8.ForeColor = Color.Yellow;
 						Lab8.Text = Lab8.Text.Substring(0, Lab8.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(8).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(8).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -262,7 +262,7 @@ namespace GARTEZO
 						Lab9.ForeColor = Color.Yellow;
 						Lab9.Text = Lab9.Text.Substring(0, Lab9.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(9).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(9).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -284,7 +284,7 @@ namespace GARTEZO
 						Lab10.ForeColor = Color.Yellow;
 						Lab10.Text = Lab10.Text.Substring(0, Lab10.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(10).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(10).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -306,7 +306,7 @@ namespace GARTEZO
 						Lab11.ForeColor = Color.Yellow;
 						Lab11.Text = Lab11.Text.Substring(0, Lab11.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(11).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(11).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -328,7 +328,7 @@ namespace GARTEZO
 						Lab12.ForeColor = Color.Yellow;
 						Lab12.Text = Lab12.Text.Substring(0, Lab12.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(12).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(12).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -350,7 +350,7 @@ namespace GARTEZO
 						Lab13.ForeColor = Color.Yellow;
 						Lab13.Text = Lab13.Text.Substring(0, Lab13.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(13).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(13).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -372,7 +372,7 @@ namespace GARTEZO
 						Lab14.ForeColor = Color.Yellow;
 						Lab14.Text = Lab14.Text.Substring(0, Lab14.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(14).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(14).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -394,7 +394,7 @@ namespace GARTEZO
 						Lab15.ForeColor = Color.Yellow;
 						Lab15.Text = Lab15.Text.Substring(0, Lab15.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(15).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(15).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -416,7 +416,7 @@ namespace GARTEZO
 						Lab16.ForeColor = Color.Yellow;
 						Lab16.Text = Lab16.Text.Substring(0, Lab16.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(16).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(16).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -438,7 +438,7 @@ namespace GARTEZO
 						Lab17.ForeColor = Color.Yellow;
 						Lab17.Text = Lab17.Text.Substring(0, Lab17.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(17).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(17).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -460,7 +460,7 @@ namespace GARTEZO
 						Lab18.ForeColor = Color.Yellow;
 						Lab18.Text = Lab18.Text.Substring(0, Lab18.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(18).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(18).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -482,7 +482,7 @@ namespace GARTEZO
 						Lab19.ForeColor = Color.Yellow;
 						Lab19.Text = Lab19.Text.Substring(0, Lab19.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(19).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(19).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -504,7 +504,7 @@ namespace GARTEZO
 						Lab20.ForeColor = Color.Yellow;
 						Lab20.Text = Lab20.Text.Substring(0, Lab20.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(20).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(20).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -526,7 +526,7 @@ namespace GARTEZO
 						Lab21.ForeColor = Color.Yellow;
 						Lab21.Text = Lab21.Text.Substring(0, Lab21.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(21).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(21).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -548,7 +548,7 @@ namespace GARTEZO
 						Lab22.ForeColor = Color.Yellow;
 						Lab22.Text = Lab22.Text.Substring(0, Lab22.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(22).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(22).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -570,7 +570,7 @@ namespace GARTEZO
 						Lab23.ForeColor = Color.Yellow;
 						Lab23.Text = Lab23.Text.Substring(0, Lab23.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(23).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(23).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -592,7 +592,7 @@ namespace GARTEZO
 						Lab24.ForeColor = Color.Yellow;
 						Lab24.Text = Lab24.Text.Substring(0, Lab24.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(24).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(24).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -614,7 +614,7 @@ namespace GARTEZO
 						Lab25.ForeColor = Color.Yellow;
 						Lab25.Text = Lab25.Text.Substring(0, Lab25.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(25).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(25).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -636,7 +636,7 @@ namespace GARTEZO
 						Lab26.ForeColor = Color.Yellow;
 						Lab26.Text = Lab26.Text.Substring(0, Lab26.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(26).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(26).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -658,7 +658,7 @@ namespace GARTEZO
 						Lab27.ForeColor = Color.Yellow;
 						Lab27.Text = Lab27.Text.Substring(0, Lab27.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(27).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(27).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -680,7 +680,7 @@ namespace GARTEZO
 						Lab28.ForeColor = Color.Yellow;
 						Lab28.Text = Lab28.Text.Substring(0, Lab28.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(28).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(28).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -702,7 +702,7 @@ namespace GARTEZO
 						Lab29.ForeColor = Color.Yellow;
 						Lab29.Text = Lab29.Text.Substring(0, Lab29.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(29).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(29).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -724,7 +724,7 @@ namespace GARTEZO
 						Lab30.ForeColor = Color.Yellow;
 						Lab30.Text = Lab30.Text.Substring(0, Lab30.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(30).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(30).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -746,7 +746,7 @@ namespace GARTEZO
 						Lab31.ForeColor = Color.Yellow;
 						Lab31.Text = Lab31.Text.Substring(0, Lab31.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(31).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(31).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -768,7 +768,7 @@ namespace GARTEZO
 						Lab32.ForeColor = Color.Yellow;
 						Lab32.Text = Lab32.Text.Substring(0, Lab32.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(32).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(32).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -790,7 +790,7 @@ namespace GARTEZO
 						Lab33.ForeColor = Color.Yellow;
 						Lab33.Text = Lab33.Text.Substring(0, Lab33.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(33).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(33).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -812,7 +812,7 @@ namespace GARTEZO
 						Lab34.ForeColor = Color.Yellow;
 						Lab34.Text = Lab34.Text.Substring(0, Lab34.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(34).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(34).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -834,7 +834,7 @@ namespace GARTEZO
 						Lab35.ForeColor = Color.Yellow;
 						Lab35.Text = Lab35.Text.Substring(0, Lab35.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(35).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(35).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -856,7 +856,7 @@ namespace GARTEZO
 						Lab36.ForeColor = Color.Yellow;
 						Lab36.Text = Lab36.Text.Substring(0, Lab36.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(36).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(36).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -878,7 +878,7 @@ namespace GARTEZO
 						Lab37.ForeColor = Color.Yellow;
 						Lab37.Text = Lab37.Text.Substring(0, Lab37.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(37).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(37).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -900,7 +900,7 @@ namespace GARTEZO
 						Lab38.ForeColor = Color.Yellow;
 						Lab38.Text = Lab38.Text.Substring(0, Lab38.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(38).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(38).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -922,7 +922,7 @@ namespace GARTEZO
 						Lab39.ForeColor = Color.Yellow;
 						Lab39.Text = Lab39.Text.Substring(0, Lab39.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(39).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(39).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -944,7 +944,7 @@ namespace GARTEZO
 						Lab40.ForeColor = Color.Yellow;
 						Lab40.Text = Lab40.Text.Substring(0, Lab40.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(40).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(40).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -966,7 +966,7 @@ namespace GARTEZO
 						Lab41.ForeColor = Color.Yellow;
 						Lab41.Text = Lab41.Text.Substring(0, Lab41.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(41).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(41).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
@@ -991,7 +991,7 @@ namespace GARTEZO
 						Lab42.ForeColor = Color.Yellow;
 						Lab42.Text = Lab42.Text.Substring(0, Lab42.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(42).Subtract(DateTime.Today).Days) - FRI;
+						start = (fixDate.AddDays(42).Subtract(DateTime.Today).Days) - wkdaynum;
 						if (start < 0)
 						{
 							start += numDays;
