@@ -34,14 +34,14 @@ namespace GARTEZO
         /// </summary>
         private void Stress_Click(object sender, EventArgs e)
         {
-            XmlDocument xmldoc2 = new XmlDocument();
-            xmldoc2.XmlResolver = null;
-            xmldoc2.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
+            XmlDocument xmldoc = new XmlDocument();
+            xmldoc.XmlResolver = null;
+            xmldoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
             // Options items 14, 15 and 16: FirstSchedFirstFix, FirstSchedFixInterval, FirstSchedLastFix.
-            xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[14].ChildNodes[0].Value = "00";
-            xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[15].ChildNodes[0].Value = "99";
-            xmldoc2.DocumentElement.ChildNodes[0].ChildNodes[16].ChildNodes[0].Value = "23";
-            xmldoc2.Save(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
+            xmldoc.DocumentElement.ChildNodes[0].ChildNodes[14].ChildNodes[0].Value = "00";
+            xmldoc.DocumentElement.ChildNodes[0].ChildNodes[15].ChildNodes[0].Value = "99";
+            xmldoc.DocumentElement.ChildNodes[0].ChildNodes[16].ChildNodes[0].Value = "23";
+            xmldoc.Save(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
         }
 
         // "Continue" closes with its DialogResult (No); nothing more to do.
