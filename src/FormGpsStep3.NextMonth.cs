@@ -132,12 +132,12 @@ namespace GARTEZO
                 this.month = current.AddMonths(1).Month;
                 if (DateTime.IsLeapYear(this.year))
                 {
-                    // 0x3d is 61, the day of year of 1 March in a leap year (31 + 29 + 1). So only
+                    // 61 is the day of year of 1 March in a leap year (31 + 29 + 1). So only
                     // January (day 1) and February (day 32) of a leap year get a 366-day range.
                     // March to December keep 365, even in a leap year.
-                    if (current.AddMonths(1).DayOfYear < 0x3d)
+                    if (current.AddMonths(1).DayOfYear < 61)
                     {
-                        daysInYear = 0x16e;
+                        daysInYear = 366;
                     }
                 }
                 // Sets the caption, e.g. "February 2024", and how many days the loop below draws.
@@ -145,26 +145,24 @@ namespace GARTEZO
                 {
                     case 1:
                         this.LabMonth.Text = "January " + Convert.ToString(this.year);
-                        // The hex literals in this switch are plain day counts: 0x1f = 31, 0x1c =
-                        // 28, 0x1d = 29.
-                        daysInMonth = 0x1f;
+                        daysInMonth = 31;
                         break;
 
                     case 2:
                         this.LabMonth.Text = "February " + Convert.ToString(this.year);
-                        daysInMonth = 0x1c;
+                        daysInMonth = 28;
                         // February gets 29 days only through daysInYear, which is 366 above only
                         // for January and February of a leap year. Example: February 2024 gives
                         // 29, February 2025 gives 28.
-                        if (daysInYear == 0x16e)
+                        if (daysInYear == 366)
                         {
-                            daysInMonth = 0x1d;
+                            daysInMonth = 29;
                         }
                         break;
 
                     case 3:
                         this.LabMonth.Text = "March " + Convert.ToString(this.year);
-                        daysInMonth = 0x1f;
+                        daysInMonth = 31;
                         break;
 
                     case 4:
@@ -174,7 +172,7 @@ namespace GARTEZO
 
                     case 5:
                         this.LabMonth.Text = "May " + Convert.ToString(this.year);
-                        daysInMonth = 0x1f;
+                        daysInMonth = 31;
                         break;
 
                     case 6:
@@ -184,12 +182,12 @@ namespace GARTEZO
 
                     case 7:
                         this.LabMonth.Text = "July " + Convert.ToString(this.year);
-                        daysInMonth = 0x1f;
+                        daysInMonth = 31;
                         break;
 
                     case 8:
                         this.LabMonth.Text = "August " + Convert.ToString(this.year);
-                        daysInMonth = 0x1f;
+                        daysInMonth = 31;
                         break;
 
                     case 9:
@@ -199,7 +197,7 @@ namespace GARTEZO
 
                     case 10:
                         this.LabMonth.Text = "October " + Convert.ToString(this.year);
-                        daysInMonth = 0x1f;
+                        daysInMonth = 31;
                         break;
 
                     case 11:
@@ -209,7 +207,7 @@ namespace GARTEZO
 
                     case 12:
                         this.LabMonth.Text = "December " + Convert.ToString(this.year);
-                        daysInMonth = 0x1f;
+                        daysInMonth = 31;
                         break;
                 }
                 // Same date as current.AddMonths(1), built again from the updated fields.
@@ -322,8 +320,7 @@ namespace GARTEZO
                         }
                     }
                     // This works like Lab1's block, for the second cell. The blocks that follow
-                    // differ only in the cell and the number compared with j + offset. Some of
-                    // those numbers are written in hex, e.g. 0x10 = 16 and 0x2a = 42.
+                    // differ only in the cell and the number compared with j + offset.
                     if ((j + offset) == 2)
                     {
                         this.Lab2.Text = Convert.ToString((int)(j + 1)) + " ";
@@ -478,7 +475,7 @@ namespace GARTEZO
                             lab15.Text = lab15.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x10)
+                    if ((j + offset) == 16)
                     {
                         this.Lab16.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -489,7 +486,7 @@ namespace GARTEZO
                             lab16.Text = lab16.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x11)
+                    if ((j + offset) == 17)
                     {
                         this.Lab17.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -500,7 +497,7 @@ namespace GARTEZO
                             lab17.Text = lab17.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x12)
+                    if ((j + offset) == 18)
                     {
                         this.Lab18.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -511,7 +508,7 @@ namespace GARTEZO
                             lab18.Text = lab18.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x13)
+                    if ((j + offset) == 19)
                     {
                         this.Lab19.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -533,7 +530,7 @@ namespace GARTEZO
                             lab20.Text = lab20.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x15)
+                    if ((j + offset) == 21)
                     {
                         this.Lab21.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -544,7 +541,7 @@ namespace GARTEZO
                             lab21.Text = lab21.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x16)
+                    if ((j + offset) == 22)
                     {
                         this.Lab22.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -555,7 +552,7 @@ namespace GARTEZO
                             lab22.Text = lab22.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x17)
+                    if ((j + offset) == 23)
                     {
                         this.Lab23.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -566,7 +563,7 @@ namespace GARTEZO
                             lab23.Text = lab23.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x18)
+                    if ((j + offset) == 24)
                     {
                         this.Lab24.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -577,7 +574,7 @@ namespace GARTEZO
                             lab24.Text = lab24.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x19)
+                    if ((j + offset) == 25)
                     {
                         this.Lab25.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -588,7 +585,7 @@ namespace GARTEZO
                             lab25.Text = lab25.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x1a)
+                    if ((j + offset) == 26)
                     {
                         this.Lab26.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -599,7 +596,7 @@ namespace GARTEZO
                             lab26.Text = lab26.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x1b)
+                    if ((j + offset) == 27)
                     {
                         this.Lab27.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -610,7 +607,7 @@ namespace GARTEZO
                             lab27.Text = lab27.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x1c)
+                    if ((j + offset) == 28)
                     {
                         this.Lab28.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -621,7 +618,7 @@ namespace GARTEZO
                             lab28.Text = lab28.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x1d)
+                    if ((j + offset) == 29)
                     {
                         this.Lab29.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -643,7 +640,7 @@ namespace GARTEZO
                             lab30.Text = lab30.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x1f)
+                    if ((j + offset) == 31)
                     {
                         this.Lab31.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -654,7 +651,7 @@ namespace GARTEZO
                             lab31.Text = lab31.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x20)
+                    if ((j + offset) == 32)
                     {
                         this.Lab32.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -665,7 +662,7 @@ namespace GARTEZO
                             lab32.Text = lab32.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x21)
+                    if ((j + offset) == 33)
                     {
                         this.Lab33.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -676,7 +673,7 @@ namespace GARTEZO
                             lab33.Text = lab33.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x22)
+                    if ((j + offset) == 34)
                     {
                         this.Lab34.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -687,7 +684,7 @@ namespace GARTEZO
                             lab34.Text = lab34.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x23)
+                    if ((j + offset) == 35)
                     {
                         this.Lab35.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -698,7 +695,7 @@ namespace GARTEZO
                             lab35.Text = lab35.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x24)
+                    if ((j + offset) == 36)
                     {
                         this.Lab36.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -709,7 +706,7 @@ namespace GARTEZO
                             lab36.Text = lab36.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x25)
+                    if ((j + offset) == 37)
                     {
                         this.Lab37.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -720,7 +717,7 @@ namespace GARTEZO
                             lab37.Text = lab37.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x26)
+                    if ((j + offset) == 38)
                     {
                         this.Lab38.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -731,7 +728,7 @@ namespace GARTEZO
                             lab38.Text = lab38.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x27)
+                    if ((j + offset) == 39)
                     {
                         this.Lab39.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -753,7 +750,7 @@ namespace GARTEZO
                             lab40.Text = lab40.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x29)
+                    if ((j + offset) == 41)
                     {
                         this.Lab41.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
@@ -764,7 +761,7 @@ namespace GARTEZO
                             lab41.Text = lab41.Text + "(" + Convert.ToString((int)(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1)) + ")";
                         }
                     }
-                    if ((j + offset) == 0x2a)
+                    if ((j + offset) == 42)
                     {
                         this.Lab42.Text = Convert.ToString((int)(j + 1)) + " ";
                         if (doc.DocumentElement.ChildNodes[i].ChildNodes.Count > 1)
