@@ -311,12 +311,9 @@ namespace GARTEZO
                         {
                             this.Lab1.BackColor = System.Drawing.Color.Gray;
                             this.Lab1.ForeColor = System.Drawing.Color.Black;
-                            // The local points to the same Label object, so appending through it
-                            // changes Lab1 itself.
-                            Label lab1 = this.Lab1;
                             // The count shown is children minus one, since the first child of a
                             // day node is not a fix.
-                            lab1.Text = lab1.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab1.Text = this.Lab1.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     // This works like Lab1's block, for the second cell. The blocks that follow
@@ -328,8 +325,7 @@ namespace GARTEZO
                         {
                             this.Lab2.BackColor = System.Drawing.Color.Gray;
                             this.Lab2.ForeColor = System.Drawing.Color.Black;
-                            Label lab2 = this.Lab2;
-                            lab2.Text = lab2.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab2.Text = this.Lab2.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 3)
@@ -339,8 +335,7 @@ namespace GARTEZO
                         {
                             this.Lab3.BackColor = System.Drawing.Color.Gray;
                             this.Lab3.ForeColor = System.Drawing.Color.Black;
-                            Label lab3 = this.Lab3;
-                            lab3.Text = lab3.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab3.Text = this.Lab3.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 4)
@@ -350,8 +345,7 @@ namespace GARTEZO
                         {
                             this.Lab4.BackColor = System.Drawing.Color.Gray;
                             this.Lab4.ForeColor = System.Drawing.Color.Black;
-                            Label lab4 = this.Lab4;
-                            lab4.Text = lab4.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab4.Text = this.Lab4.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 5)
@@ -361,8 +355,7 @@ namespace GARTEZO
                         {
                             this.Lab5.BackColor = System.Drawing.Color.Gray;
                             this.Lab5.ForeColor = System.Drawing.Color.Black;
-                            Label lab5 = this.Lab5;
-                            lab5.Text = lab5.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab5.Text = this.Lab5.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 6)
@@ -372,8 +365,7 @@ namespace GARTEZO
                         {
                             this.Lab6.BackColor = System.Drawing.Color.Gray;
                             this.Lab6.ForeColor = System.Drawing.Color.Black;
-                            Label lab6 = this.Lab6;
-                            lab6.Text = lab6.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab6.Text = this.Lab6.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 7)
@@ -383,8 +375,7 @@ namespace GARTEZO
                         {
                             this.Lab7.BackColor = System.Drawing.Color.Gray;
                             this.Lab7.ForeColor = System.Drawing.Color.Black;
-                            Label lab7 = this.Lab7;
-                            lab7.Text = lab7.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab7.Text = this.Lab7.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 8)
@@ -394,8 +385,7 @@ namespace GARTEZO
                         {
                             this.Lab8.BackColor = System.Drawing.Color.Gray;
                             this.Lab8.ForeColor = System.Drawing.Color.Black;
-                            Label lab8 = this.Lab8;
-                            lab8.Text = lab8.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab8.Text = this.Lab8.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 9)
@@ -405,8 +395,7 @@ namespace GARTEZO
                         {
                             this.Lab9.BackColor = System.Drawing.Color.Gray;
                             this.Lab9.ForeColor = System.Drawing.Color.Black;
-                            Label lab9 = this.Lab9;
-                            lab9.Text = lab9.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab9.Text = this.Lab9.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 10)
@@ -416,8 +405,7 @@ namespace GARTEZO
                         {
                             this.Lab10.BackColor = System.Drawing.Color.Gray;
                             this.Lab10.ForeColor = System.Drawing.Color.Black;
-                            Label lab10 = this.Lab10;
-                            lab10.Text = lab10.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab10.Text = this.Lab10.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 11)
@@ -427,8 +415,7 @@ namespace GARTEZO
                         {
                             this.Lab11.BackColor = System.Drawing.Color.Gray;
                             this.Lab11.ForeColor = System.Drawing.Color.Black;
-                            Label lab11 = this.Lab11;
-                            lab11.Text = lab11.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab11.Text = this.Lab11.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 12)
@@ -438,8 +425,7 @@ namespace GARTEZO
                         {
                             this.Lab12.BackColor = System.Drawing.Color.Gray;
                             this.Lab12.ForeColor = System.Drawing.Color.Black;
-                            Label lab12 = this.Lab12;
-                            lab12.Text = lab12.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab12.Text = this.Lab12.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 13)
@@ -449,8 +435,7 @@ namespace GARTEZO
                         {
                             this.Lab13.BackColor = System.Drawing.Color.Gray;
                             this.Lab13.ForeColor = System.Drawing.Color.Black;
-                            Label lab13 = this.Lab13;
-                            lab13.Text = lab13.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab13.Text = this.Lab13.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 14)
@@ -460,8 +445,7 @@ namespace GARTEZO
                         {
                             this.Lab14.BackColor = System.Drawing.Color.Gray;
                             this.Lab14.ForeColor = System.Drawing.Color.Black;
-                            Label lab14 = this.Lab14;
-                            lab14.Text = lab14.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab14.Text = this.Lab14.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 15)
@@ -471,8 +455,7 @@ namespace GARTEZO
                         {
                             this.Lab15.BackColor = System.Drawing.Color.Gray;
                             this.Lab15.ForeColor = System.Drawing.Color.Black;
-                            Label lab15 = this.Lab15;
-                            lab15.Text = lab15.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab15.Text = this.Lab15.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 16)
@@ -482,8 +465,7 @@ namespace GARTEZO
                         {
                             this.Lab16.BackColor = System.Drawing.Color.Gray;
                             this.Lab16.ForeColor = System.Drawing.Color.Black;
-                            Label lab16 = this.Lab16;
-                            lab16.Text = lab16.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab16.Text = this.Lab16.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 17)
@@ -493,8 +475,7 @@ namespace GARTEZO
                         {
                             this.Lab17.BackColor = System.Drawing.Color.Gray;
                             this.Lab17.ForeColor = System.Drawing.Color.Black;
-                            Label lab17 = this.Lab17;
-                            lab17.Text = lab17.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab17.Text = this.Lab17.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 18)
@@ -504,8 +485,7 @@ namespace GARTEZO
                         {
                             this.Lab18.BackColor = System.Drawing.Color.Gray;
                             this.Lab18.ForeColor = System.Drawing.Color.Black;
-                            Label lab18 = this.Lab18;
-                            lab18.Text = lab18.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab18.Text = this.Lab18.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 19)
@@ -515,8 +495,7 @@ namespace GARTEZO
                         {
                             this.Lab19.BackColor = System.Drawing.Color.Gray;
                             this.Lab19.ForeColor = System.Drawing.Color.Black;
-                            Label lab19 = this.Lab19;
-                            lab19.Text = lab19.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab19.Text = this.Lab19.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 20)
@@ -526,8 +505,7 @@ namespace GARTEZO
                         {
                             this.Lab20.BackColor = System.Drawing.Color.Gray;
                             this.Lab20.ForeColor = System.Drawing.Color.Black;
-                            Label lab20 = this.Lab20;
-                            lab20.Text = lab20.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab20.Text = this.Lab20.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 21)
@@ -537,8 +515,7 @@ namespace GARTEZO
                         {
                             this.Lab21.BackColor = System.Drawing.Color.Gray;
                             this.Lab21.ForeColor = System.Drawing.Color.Black;
-                            Label lab21 = this.Lab21;
-                            lab21.Text = lab21.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab21.Text = this.Lab21.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 22)
@@ -548,8 +525,7 @@ namespace GARTEZO
                         {
                             this.Lab22.BackColor = System.Drawing.Color.Gray;
                             this.Lab22.ForeColor = System.Drawing.Color.Black;
-                            Label lab22 = this.Lab22;
-                            lab22.Text = lab22.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab22.Text = this.Lab22.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 23)
@@ -559,8 +535,7 @@ namespace GARTEZO
                         {
                             this.Lab23.BackColor = System.Drawing.Color.Gray;
                             this.Lab23.ForeColor = System.Drawing.Color.Black;
-                            Label lab23 = this.Lab23;
-                            lab23.Text = lab23.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab23.Text = this.Lab23.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 24)
@@ -570,8 +545,7 @@ namespace GARTEZO
                         {
                             this.Lab24.BackColor = System.Drawing.Color.Gray;
                             this.Lab24.ForeColor = System.Drawing.Color.Black;
-                            Label lab24 = this.Lab24;
-                            lab24.Text = lab24.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab24.Text = this.Lab24.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 25)
@@ -581,8 +555,7 @@ namespace GARTEZO
                         {
                             this.Lab25.BackColor = System.Drawing.Color.Gray;
                             this.Lab25.ForeColor = System.Drawing.Color.Black;
-                            Label lab25 = this.Lab25;
-                            lab25.Text = lab25.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab25.Text = this.Lab25.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 26)
@@ -592,8 +565,7 @@ namespace GARTEZO
                         {
                             this.Lab26.BackColor = System.Drawing.Color.Gray;
                             this.Lab26.ForeColor = System.Drawing.Color.Black;
-                            Label lab26 = this.Lab26;
-                            lab26.Text = lab26.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab26.Text = this.Lab26.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 27)
@@ -603,8 +575,7 @@ namespace GARTEZO
                         {
                             this.Lab27.BackColor = System.Drawing.Color.Gray;
                             this.Lab27.ForeColor = System.Drawing.Color.Black;
-                            Label lab27 = this.Lab27;
-                            lab27.Text = lab27.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab27.Text = this.Lab27.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 28)
@@ -614,8 +585,7 @@ namespace GARTEZO
                         {
                             this.Lab28.BackColor = System.Drawing.Color.Gray;
                             this.Lab28.ForeColor = System.Drawing.Color.Black;
-                            Label lab28 = this.Lab28;
-                            lab28.Text = lab28.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab28.Text = this.Lab28.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 29)
@@ -625,8 +595,7 @@ namespace GARTEZO
                         {
                             this.Lab29.BackColor = System.Drawing.Color.Gray;
                             this.Lab29.ForeColor = System.Drawing.Color.Black;
-                            Label lab29 = this.Lab29;
-                            lab29.Text = lab29.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab29.Text = this.Lab29.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 30)
@@ -636,8 +605,7 @@ namespace GARTEZO
                         {
                             this.Lab30.BackColor = System.Drawing.Color.Gray;
                             this.Lab30.ForeColor = System.Drawing.Color.Black;
-                            Label lab30 = this.Lab30;
-                            lab30.Text = lab30.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab30.Text = this.Lab30.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 31)
@@ -647,8 +615,7 @@ namespace GARTEZO
                         {
                             this.Lab31.BackColor = System.Drawing.Color.Gray;
                             this.Lab31.ForeColor = System.Drawing.Color.Black;
-                            Label lab31 = this.Lab31;
-                            lab31.Text = lab31.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab31.Text = this.Lab31.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 32)
@@ -658,8 +625,7 @@ namespace GARTEZO
                         {
                             this.Lab32.BackColor = System.Drawing.Color.Gray;
                             this.Lab32.ForeColor = System.Drawing.Color.Black;
-                            Label lab32 = this.Lab32;
-                            lab32.Text = lab32.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab32.Text = this.Lab32.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 33)
@@ -669,8 +635,7 @@ namespace GARTEZO
                         {
                             this.Lab33.BackColor = System.Drawing.Color.Gray;
                             this.Lab33.ForeColor = System.Drawing.Color.Black;
-                            Label lab33 = this.Lab33;
-                            lab33.Text = lab33.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab33.Text = this.Lab33.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 34)
@@ -680,8 +645,7 @@ namespace GARTEZO
                         {
                             this.Lab34.BackColor = System.Drawing.Color.Gray;
                             this.Lab34.ForeColor = System.Drawing.Color.Black;
-                            Label lab34 = this.Lab34;
-                            lab34.Text = lab34.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab34.Text = this.Lab34.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 35)
@@ -691,8 +655,7 @@ namespace GARTEZO
                         {
                             this.Lab35.BackColor = System.Drawing.Color.Gray;
                             this.Lab35.ForeColor = System.Drawing.Color.Black;
-                            Label lab35 = this.Lab35;
-                            lab35.Text = lab35.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab35.Text = this.Lab35.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 36)
@@ -702,8 +665,7 @@ namespace GARTEZO
                         {
                             this.Lab36.BackColor = System.Drawing.Color.Gray;
                             this.Lab36.ForeColor = System.Drawing.Color.Black;
-                            Label lab36 = this.Lab36;
-                            lab36.Text = lab36.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab36.Text = this.Lab36.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 37)
@@ -713,8 +675,7 @@ namespace GARTEZO
                         {
                             this.Lab37.BackColor = System.Drawing.Color.Gray;
                             this.Lab37.ForeColor = System.Drawing.Color.Black;
-                            Label lab37 = this.Lab37;
-                            lab37.Text = lab37.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab37.Text = this.Lab37.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 38)
@@ -724,8 +685,7 @@ namespace GARTEZO
                         {
                             this.Lab38.BackColor = System.Drawing.Color.Gray;
                             this.Lab38.ForeColor = System.Drawing.Color.Black;
-                            Label lab38 = this.Lab38;
-                            lab38.Text = lab38.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab38.Text = this.Lab38.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 39)
@@ -735,8 +695,7 @@ namespace GARTEZO
                         {
                             this.Lab39.BackColor = System.Drawing.Color.Gray;
                             this.Lab39.ForeColor = System.Drawing.Color.Black;
-                            Label lab39 = this.Lab39;
-                            lab39.Text = lab39.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab39.Text = this.Lab39.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 40)
@@ -746,8 +705,7 @@ namespace GARTEZO
                         {
                             this.Lab40.BackColor = System.Drawing.Color.Gray;
                             this.Lab40.ForeColor = System.Drawing.Color.Black;
-                            Label lab40 = this.Lab40;
-                            lab40.Text = lab40.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab40.Text = this.Lab40.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 41)
@@ -757,8 +715,7 @@ namespace GARTEZO
                         {
                             this.Lab41.BackColor = System.Drawing.Color.Gray;
                             this.Lab41.ForeColor = System.Drawing.Color.Black;
-                            Label lab41 = this.Lab41;
-                            lab41.Text = lab41.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab41.Text = this.Lab41.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                     if ((j + offset) == 42)
@@ -768,8 +725,7 @@ namespace GARTEZO
                         {
                             this.Lab42.BackColor = System.Drawing.Color.Gray;
                             this.Lab42.ForeColor = System.Drawing.Color.Black;
-                            Label lab42 = this.Lab42;
-                            lab42.Text = lab42.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
+                            this.Lab42.Text = this.Lab42.Text + "(" + Convert.ToString(doc.DocumentElement.ChildNodes[i].ChildNodes.Count - 1) + ")";
                         }
                     }
                 }
