@@ -602,9 +602,9 @@ namespace GARTEZO
                 // children after its first one, matching the count shown in the label.
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod1x = xmlFixDoc.CreateElement("HourMin");
+                    tod1x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod1x);
                 }
             }
             if (Lab2.BackColor == Color.Red)
@@ -636,9 +636,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod2x = xmlFixDoc.CreateElement("HourMin");
+                    tod2x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod2x);
                 }              
             }
             if (Lab3.BackColor == Color.Red)
@@ -670,9 +670,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod3x = xmlFixDoc.CreateElement("HourMin");
+                    tod3x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod3x);
                 }
 
             }
@@ -705,9 +705,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod4x = xmlFixDoc.CreateElement("HourMin");
+                    tod4x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod4x);
                 }
             }
             if (Lab5.BackColor == Color.Red)
@@ -738,9 +738,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod5x = xmlFixDoc.CreateElement("HourMin");
+                    tod5x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod5x);
                 }
             }
             if (Lab6.BackColor == Color.Red)
@@ -772,9 +772,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod6x = xmlFixDoc.CreateElement("HourMin");
+                    tod6x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod6x);
                 }
 
             }
@@ -807,9 +807,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod7x = xmlFixDoc.CreateElement("HourMin");
+                    tod7x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod7x);
                 }
             }
             if (Lab8.BackColor == Color.Red)
@@ -841,9 +841,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod8x = xmlFixDoc.CreateElement("HourMin");
+                    tod8x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod8x);
                 }
             }
             if (Lab9.BackColor == Color.Red)
@@ -874,9 +874,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod9x = xmlFixDoc.CreateElement("HourMin");
+                    tod9x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod9x);
                 }
 
             }
@@ -908,9 +908,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod10x = xmlFixDoc.CreateElement("HourMin");
+                    tod10x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod10x);
                 }     
             }
             if (Lab11.BackColor == Color.Red)
@@ -941,9 +941,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod11x = xmlFixDoc.CreateElement("HourMin");
+                    tod11x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod11x);
                 }
             }
             if (Lab12.BackColor == Color.Red)
@@ -974,9 +974,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod12x = xmlFixDoc.CreateElement("HourMin");
+                    tod12x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod12x);
                 }
 
             }
@@ -1008,9 +1008,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod13x = xmlFixDoc.CreateElement("HourMin");
+                    tod13x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod13x);
                 }
             }
             if (Lab14.BackColor == Color.Red)
@@ -1042,9 +1042,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod14x = xmlFixDoc.CreateElement("HourMin");
+                    tod14x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod14x);
                 }
             }
             if (Lab15.BackColor == Color.Red)
@@ -1076,9 +1076,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod15x = xmlFixDoc.CreateElement("HourMin");
+                    tod15x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod15x);
                 }
 
             }
@@ -1110,9 +1110,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod16x = xmlFixDoc.CreateElement("HourMin");
+                    tod16x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod16x);
                 }
             }
             if (Lab17.BackColor == Color.Red)
@@ -1143,9 +1143,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod17x = xmlFixDoc.CreateElement("HourMin");
+                    tod17x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod17x);
                 }
             }
             if (Lab18.BackColor == Color.Red)
@@ -1176,9 +1176,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod18x = xmlFixDoc.CreateElement("HourMin");
+                    tod18x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod18x);
                 }
             }
             if (Lab19.BackColor == Color.Red)
@@ -1209,9 +1209,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod19x = xmlFixDoc.CreateElement("HourMin");
+                    tod19x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod19x);
                 }
 
             }
@@ -1243,9 +1243,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod20x = xmlFixDoc.CreateElement("HourMin");
+                    tod20x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod20x);
                 }
             }
             if (Lab21.BackColor == Color.Red)
@@ -1276,9 +1276,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod21x = xmlFixDoc.CreateElement("HourMin");
+                    tod21x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod21x);
                 }              
             }
             if (Lab22.BackColor == Color.Red)
@@ -1309,9 +1309,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod22x = xmlFixDoc.CreateElement("HourMin");
+                    tod22x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod22x);
                 }
             }
             if (Lab23.BackColor == Color.Red)
@@ -1342,9 +1342,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod23x = xmlFixDoc.CreateElement("HourMin");
+                    tod23x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod23x);
                 }
             }
             if (Lab24.BackColor == Color.Red)
@@ -1375,9 +1375,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod24x = xmlFixDoc.CreateElement("HourMin");
+                    tod24x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod24x);
                 }
             }
             if (Lab25.BackColor == Color.Red)
@@ -1408,9 +1408,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod25x = xmlFixDoc.CreateElement("HourMin");
+                    tod25x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod25x);
                 }
             }
             if (Lab26.BackColor == Color.Red)
@@ -1441,9 +1441,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod26x = xmlFixDoc.CreateElement("HourMin");
+                    tod26x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod26x);
                 }
             }
             if (Lab27.BackColor == Color.Red)
@@ -1474,9 +1474,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod27x = xmlFixDoc.CreateElement("HourMin");
+                    tod27x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod27x);
                 }
             }
             if (Lab28.BackColor == Color.Red)
@@ -1508,9 +1508,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod28x = xmlFixDoc.CreateElement("HourMin");
+                    tod28x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod28x);
                 }            
             }
             if (Lab29.BackColor == Color.Red)
@@ -1543,9 +1543,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod29x = xmlFixDoc.CreateElement("HourMin");
+                    tod29x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod29x);
                 }
             }
             if (Lab30.BackColor == Color.Red)
@@ -1577,9 +1577,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod30x = xmlFixDoc.CreateElement("HourMin");
+                    tod30x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod30x);
                 }
             }
             if (Lab31.BackColor == Color.Red)
@@ -1611,9 +1611,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod31x = xmlFixDoc.CreateElement("HourMin");
+                    tod31x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod31x);
                 }
             }
             if (Lab32.BackColor == Color.Red)
@@ -1645,9 +1645,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod32x = xmlFixDoc.CreateElement("HourMin");
+                    tod32x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod32x);
                 }
             }
             if (Lab33.BackColor == Color.Red)
@@ -1678,9 +1678,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod33x = xmlFixDoc.CreateElement("HourMin");
+                    tod33x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod33x);
                 }
             }
             if (Lab34.BackColor == Color.Red)
@@ -1711,9 +1711,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod34x = xmlFixDoc.CreateElement("HourMin");
+                    tod34x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod34x);
                 }
             }
             if (Lab35.BackColor == Color.Red)
@@ -1745,9 +1745,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod35x = xmlFixDoc.CreateElement("HourMin");
+                    tod35x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod35x);
                 }
             }
             if (Lab36.BackColor == Color.Red)
@@ -1779,9 +1779,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod36x = xmlFixDoc.CreateElement("HourMin");
+                    tod36x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod36x);
                 }
             }
             if (Lab37.BackColor == Color.Red)
@@ -1813,9 +1813,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod37x = xmlFixDoc.CreateElement("HourMin");
+                    tod37x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod37x);
                 }
             }
             if (Lab38.BackColor == Color.Red)
@@ -1847,9 +1847,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod38x = xmlFixDoc.CreateElement("HourMin");
+                    tod38x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod38x);
                 }
             }
             if (Lab39.BackColor == Color.Red)
@@ -1880,9 +1880,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod39x = xmlFixDoc.CreateElement("HourMin");
+                    tod39x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod39x);
                 }
             }
             if (Lab40.BackColor == Color.Red)
@@ -1913,9 +1913,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod40x = xmlFixDoc.CreateElement("HourMin");
+                    tod40x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod40x);
                 }
             }
             if (Lab41.BackColor == Color.Red)
@@ -1946,9 +1946,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod41x = xmlFixDoc.CreateElement("HourMin");
+                    tod41x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod41x);
                 }
             }
             if (Lab42.BackColor == Color.Red)
@@ -1980,9 +1980,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
-                    tod.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
+                    XmlElement tod42x = xmlFixDoc.CreateElement("HourMin");
+                    tod42x.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod42x);
                 }
             }
 
