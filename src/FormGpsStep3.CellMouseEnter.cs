@@ -67,13 +67,13 @@ namespace GARTEZO
 
         /// <summary>
         /// Hover handler for Lab8. It does nothing outside drag mode. No mouse button has to be
-        /// held, because drag mode is latched by the right-click on Lab42. Every entry flips the
+        /// held, because drag mode is latched by a right-click on a day cell. Every entry flips the
         /// cell, so passing over the same cell twice in one drag leaves it as it started.
         /// </summary>
         private void Lab8_MouseEnter(object sender, EventArgs e)
         {
             // Outside drag mode, passing the pointer over a cell changes nothing. Cells are then
-            // changed only by clicks, and the only click handler here is the one on Lab42.
+            // changed only by clicks.
             if (IsDrag)
             {
                 // The Red test comes before the text test. A red cell is therefore always cleared,
