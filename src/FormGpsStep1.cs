@@ -163,14 +163,24 @@ namespace GARTEZO
             ShowOptions(Programs + "GpsProgram.xml");
         }
 
-        // One element a day from today for a year; the calendar keeps each day's first child.
+        // One element a day from today for a year; the calendar keeps each day's first child, the
+        // date. The calendar takes the first element as today, so a file written on an earlier day
+        // loses its past days and gains the new ones, keeping the fixes of the days it holds.
         private void FixSchedule()
         {
-            if (File.Exists(Programs + "GpsFixSchedule.xml"))
-                return;
             XmlDocument doc = new XmlDocument();
-            XmlNode days = doc.AppendChild(doc.CreateElement("FixSchedule"));
-            for (DateTime day = DateTime.Today; day < DateTime.Today.AddYears(1); day = day.AddDays(1))
+            XmlNode days;
+            if (File.Exists(Programs + "GpsFixSchedule.xml"))
+            {
+                doc.Load(Programs + "GpsFixSchedule.xml");
+                days = doc.DocumentElement;
+            }
+            else
+                days = doc.AppendChild(doc.CreateElement("FixSchedule"));
+            while (days.FirstChild != null && DateTime.Parse(days.FirstChild.FirstChild.InnerText, CultureInfo.InvariantCulture) < DateTime.Today)
+                days.RemoveChild(days.FirstChild);
+            DateTime next = days.LastChild == null ? DateTime.Today : DateTime.Parse(days.LastChild.FirstChild.InnerText, CultureInfo.InvariantCulture).AddDays(1);
+            for (DateTime day = next; day < DateTime.Today.AddYears(1); day = day.AddDays(1))
                 days.AppendChild(doc.CreateElement("Day")).AppendChild(doc.CreateElement("Date")).InnerText = day.ToString("yyyy-MM-dd");
             doc.Save(Programs + "GpsFixSchedule.xml");
         }

@@ -10,12 +10,14 @@ namespace GARTEZO
         {
             HelpStep3first help = new HelpStep3first();
             help.ShowDialog();
+            help.Dispose();
         }
 
         private void help2_Click(object sender, EventArgs e)
         {
             HelpStep3second help = new HelpStep3second();
             help.ShowDialog();
+            help.Dispose();
         }
 
         /// <summary>

@@ -43,6 +43,7 @@ namespace GARTEZO
         {
             HelpStep1sixth help = new HelpStep1sixth();
             help.ShowDialog();
+            help.Dispose();
         }
 
         /// <summary>

@@ -203,12 +203,15 @@ namespace GARTEZO
                 StreamReader sr = new StreamReader(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
                 //skip past the first line of gps txt since it is the headings
                 lastLine = "";
-                // The first line is the header. If the file is empty, the record loop below
-                // does not run.
+                // The first line is the header. An empty file is closed and reported, and no
+                // output is written.
                 lastLine = sr.ReadLine();
                 if (lastLine == null)
                 {
                     fileLocked = true;
+                    sr.Close();
+                    MessageBox.Show("File Conversion Error: the file is empty.", "Error");
+                    return;
                 }
 
                 // The output name is "O", then up to six characters of the input name from
@@ -513,6 +516,9 @@ namespace GARTEZO
                 if (lastLine == null)
                 {
                     fileLocked = true;
+                    sr.Close();
+                    MessageBox.Show("File Conversion Error: the file is empty.", "Error");
+                    return;
                 }
 
                 StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\O" + fileName.Substring(1, Math.Min(6, fileName.Length - 1)) + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".kml", false, Encoding.ASCII);
@@ -779,6 +785,9 @@ namespace GARTEZO
                 if (lastLine == null)
                 {
                     fileLocked = true;
+                    sr.Close();
+                    MessageBox.Show("File Conversion Error: the file is empty.", "Error");
+                    return;
                 }
 
                 StreamWriter sw = new StreamWriter(@"C:\GarvaRio, Inc.\GPS\O" + fileName.Substring(1, Math.Min(6, fileName.Length - 1)) + System.Convert.ToString(DateTime.Now.DayOfYear) + "-" + System.Convert.ToString(DateTime.Now.Hour) + System.Convert.ToString(DateTime.Now.Minute) + ".kml", false, Encoding.ASCII);

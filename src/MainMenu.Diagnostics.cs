@@ -43,7 +43,15 @@ namespace GARTEZO
 			gpsCom.DtrEnable = false;
 			gpsCom.RtsEnable = false;
 			gpsCom.Handshake = Handshake.None;
-			gpsCom.Open();
+			try
+			{
+				gpsCom.Open();
+			}
+			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+			{
+				MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
+				return;
+			}
 
 			while (counter < 10)
 			{
@@ -120,6 +128,8 @@ namespace GARTEZO
 			bool extendedLayout = false;
 			ModifyProgressBarColor.SetState(progressBar.ProgressBar, 1);
 			evttype = "0";//default event number
+			// Programming sets dialogdiagon before it calls this handler.
+			bool setByProgramming = dialogdiagon;
 			// dialogdiagon is set only by Yes on the confirmation dialog and is reset after each
 			// run, so every normal run asks again.
 			if(!dialogdiagon)
@@ -147,7 +157,16 @@ namespace GARTEZO
 					gpsCom.DtrEnable = false;
 					gpsCom.RtsEnable = false;
 					gpsCom.Handshake = Handshake.None;
-					gpsCom.Open();
+					try
+					{
+						gpsCom.Open();
+					}
+					catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+					{
+						MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
+						dialogdiagon = false;
+						return;
+					}
 					status.Visible = true;
 					progressBar.Value = 0;
 					// Counter codes: timeouts count up to 2 (no response), 3 means 'L' was
@@ -763,12 +782,14 @@ namespace GARTEZO
                                 labelProgress.Text = "";
                                 status.Visible = false;
                                 // The memory warning comes only after the results are shown and
-                                // the port is closed. Returning here resets dialogdiagon first, as
-                                // the end does, so the next run asks again.
+                                // the port is closed. Returning here puts dialogdiagon back as it
+                                // came: a run from the button resets it, as the end does, so the
+                                // next run asks again; programming set it, and it stays set, so
+                                // programming offers no retry after this warning.
                                 if (collarid.Length > 6)
                                 {
                                     MessageBox.Show("Warning! A device memory error has been encountered with the collar.\r\nCLOSE BelleVio and contact GALVEFEN for further instructions.");
-                                    dialogdiagon = false;
+                                    dialogdiagon = setByProgramming;
                                     return;
                                 }
                             }
@@ -835,7 +856,16 @@ namespace GARTEZO
                 gpsCom.Handshake = Handshake.None;
                 status.Visible = true;
                 progressBar.Value = 0;
-                gpsCom.Open();
+                try
+                {
+                    gpsCom.Open();
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                {
+                    MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
+                    status.Visible = false;
+                    return;
+                }
 				opengpscom = true;
                 status.Visible = true;
                 progressBar.Value = 0;
@@ -1068,14 +1098,21 @@ namespace GARTEZO
 
 		private void releaselock_Click(object sender, EventArgs e)
 		{
+			if (SerPort.Text == "")
+			{
+				MessageBox.Show("Choose a Serial Port to use!","Choose Port");
+				return;
+			}
 			ReleaseLock locked = new ReleaseLock(SerPort.Text);
 			locked.ShowDialog();
+			locked.Dispose();
 		}
 
 		private void Fawn_Click(object sender, EventArgs e)
 		{
 			Fawn fawned = new Fawn(SerPort.Text);
 			fawned.ShowDialog();
+			fawned.Dispose();
 		}
 	}
 }

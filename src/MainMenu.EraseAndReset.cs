@@ -145,6 +145,7 @@ namespace GARTEZO
 			}
 			Confirmation pformconfirm = new Confirmation();
 			pformconfirm.ShowDialog();
+			pformconfirm.Dispose();
 			if(pformconfirm.DialogResult != DialogResult.Yes) 
 				return;
 
@@ -156,7 +157,15 @@ namespace GARTEZO
 			gComPort.DtrEnable = false;
 			gComPort.RtsEnable =false;
             gComPort.Handshake = Handshake.None;
-            gComPort.Open();
+            try
+            {
+                gComPort.Open();
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
+                return;
+            }
 
 			MessageBox.Show("Please touch the magnet to the gps Collar to begin the erase.","Note");
 			int tryNo = 0;//try to communicate with the collar 10 times!
@@ -353,6 +362,7 @@ namespace GARTEZO
             }
             Confirmation pformconfirm = new Confirmation();
             pformconfirm.ShowDialog();
+            pformconfirm.Dispose();
             if (pformconfirm.DialogResult != DialogResult.Yes)
                 return;
 
@@ -362,7 +372,15 @@ namespace GARTEZO
             gComPort.DtrEnable = false;
             gComPort.RtsEnable = false;
             gComPort.Handshake = Handshake.None;
-            gComPort.Open();
+            try
+            {
+                gComPort.Open();
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
+                return;
+            }
 
             MessageBox.Show("Please touch the magnet to the gps Collar to begin the erase.", "Note");
             int tryNo = 0;//try to communicate with the collar 10 times!
@@ -649,7 +667,16 @@ namespace GARTEZO
 			// The reset link runs at 28800 baud. Timeouts are 30 ms, so 900 tries last roughly 27
 			// seconds of silence.
 			SerialPort gComPort = new SerialPort(SerPort.Text,28800);
-			gComPort.Open();
+			try
+			{
+				gComPort.Open();
+			}
+			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+			{
+				MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
+				RemoteReset.Enabled = true;
+				return;
+			}
 			gComPort.ReadTimeout = 30;
 			gComPort.WriteTimeout = 30;
 
@@ -709,6 +736,7 @@ namespace GARTEZO
 		{
 			HelpMainMenu hm = new HelpMainMenu();
 			hm.ShowDialog();
+			hm.Dispose();
 		}
 
 		/// <summary>

@@ -135,10 +135,12 @@ namespace GARTEZO
 					if (FrmData.DialogResult == DialogResult.OK || FrmData.DialogResult == DialogResult.Cancel)
 					{
 						this.Visible = true;
+						FrmData.Dispose();
 					}
 					if (FrmData.DialogResult == DialogResult.No)
 					{
 						this.Visible = true;
+						FrmData.Dispose();
 					}
 					if (FrmData.DialogResult == DialogResult.Yes)
 					{
@@ -164,7 +166,17 @@ namespace GARTEZO
 							collar.Handshake = Handshake.None;
 							this.status.Visible = true;
 							this.progressBar.Value = 0;
-							collar.Open();
+							// A port that is missing or in use is reported, as Download Data does.
+							try
+							{
+								collar.Open();
+							}
+							catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
+							{
+								MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
+								this.status.Visible = false;
+								return;
+							}
 							returner = 0;
 							while (returner < 10)
 							{
@@ -726,7 +738,8 @@ namespace GARTEZO
 											returner = collar.ReadByte();
 											echo = echo + System.Convert.ToString((returner - 48));
 
-
+											// Only an echo that matches to its last field sets ack again.
+											ack = false;
 											if (echo == vhfOnHourText) //check for receipt of VHF on hour first
 											{
 												try
@@ -1208,6 +1221,22 @@ namespace GARTEZO
 											}
 											Console.WriteLine(ex);
 										}
+									}
+								}
+
+								// An echo that differs after the VHF hours has no message of its own: it is
+								// reported here, and the port closed, as a differing VHF hour is.
+								if (!ack && collar.IsOpen)
+								{
+									this.labelProgress.Text = "";
+									this.status.Visible = false;
+									MessageBox.Show("Error on Program Options", "Error");
+									collar.Close();
+									Form tryAgain = new FrmTryAgain();
+									tryAgain.ShowDialog();
+									if (tryAgain.DialogResult == DialogResult.Yes)
+									{
+										idcheck = true;
 									}
 								}
 

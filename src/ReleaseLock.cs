@@ -114,7 +114,15 @@ namespace GARTEZO
                 /*
                 * Give it an half second to respond, then timeout, asking user to retry.
                 */
-                serial.Open();
+                try
+                {
+                    serial.Open();
+                }
+                catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
+                {
+                    MessageBox.Show("Unable to open " + SP + ": " + ex.Message, "Port Error");
+                    return false;
+                }
                 lblReLock.Text = "Swipe magnet to begin.";
                 lblReLock.Visible = true;
                 lblReLock.Refresh();

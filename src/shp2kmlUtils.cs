@@ -118,7 +118,9 @@ namespace GARTEZO
 
             // If the layer's projection is not the 4326 reference, a temporary
             // reprojected data source is created in 4326
-            if (source.GetLayerByIndex(0).GetSpatialRef() != spatialKML)
+            // A layer with no projection (no .prj file) has nothing to reproject from: its
+            // coordinates are taken as they are.
+            if (source.GetLayerByIndex(0).GetSpatialRef() != null && source.GetLayerByIndex(0).GetSpatialRef() != spatialKML)
             {
                 DataSource opened = source;
                 source = reprojectLayer(source);

@@ -9,7 +9,7 @@
 //   mono StandInCollar.exe --port <pty> --id 123456 --freq 150123
 //        [--fix "2025-11-30T14:30,45.5,-120.25"]... [--log <file>]
 //        [--byte k,v] [--per-frame 11] [--bad-end 1] [--lite 1] [--resend 1] [--polygon-reply 2]
-//        [--diagnostics-reply Z] [--release-reply ?] [--release-echo 123457]
+//        [--diagnostics-reply Z] [--release-reply ?] [--release-echo 123457] [--echo 12,9]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -48,6 +48,8 @@ namespace StandInCollar
 		static string releaseReply;
 		// --release-echo: the serial number a release or lock echoes instead of the ID.
 		static string releaseEcho;
+		// --echo k,c: character k of the program record's echo is sent as c instead.
+		static string echo = "";
 
 		static void Main(string[] args)
 		{
@@ -69,6 +71,7 @@ namespace StandInCollar
 				if (args[i] == "--diagnostics-reply") diagnosticsReply = args[i + 1];
 				if (args[i] == "--release-reply") releaseReply = args[i + 1];
 				if (args[i] == "--release-echo") releaseEcho = args[i + 1];
+				if (args[i] == "--echo") echo = args[i + 1];
 			}
 			if (portName == "" || id.Length != 6 || freq.Length != 6)
 			{
@@ -154,7 +157,9 @@ namespace StandInCollar
 				record = Read(51);
 			}
 			Log("RECORD A" + Encoding.ASCII.GetString(record));
-			port.Write(record, 0, 15);
+			byte[] echoed = (byte[])record.Clone();
+			if (echo != "") echoed[int.Parse(echo.Split(',')[0])] = (byte)echo.Split(',')[1][0];
+			port.Write(echoed, 0, 15);
 			if (record[46] == '5')
 			{
 				polygons = Read(1680);

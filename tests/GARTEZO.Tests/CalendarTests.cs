@@ -10,15 +10,21 @@ namespace GARTEZO.Tests
     public class CalendarTests
     {
         // The calendar needs GpsFixSchedule.xml: one element a day from today for a year, each
-        // holding a first child the calendar keeps.
-        static FormGpsStep3 Open()
+        // holding a first child the calendar keeps; first is the day of the first element.
+        static XmlDocument Write(DateTime first)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Ui.Programs("GpsFixSchedule.xml")));
             var doc = new XmlDocument();
             var root = doc.AppendChild(doc.CreateElement("FixSchedule"));
-            for (var d = DateTime.Today; d < DateTime.Today.AddYears(1); d = d.AddDays(1))
+            for (var d = first; d < first.AddYears(1); d = d.AddDays(1))
                 root.AppendChild(doc.CreateElement("Day")).AppendChild(doc.CreateElement("Date")).InnerText = d.ToString("yyyy-MM-dd");
             doc.Save(Ui.Programs("GpsFixSchedule.xml"));
+            return doc;
+        }
+
+        static FormGpsStep3 Open()
+        {
+            Write(DateTime.Today);
             var form = new FormGpsStep3();
             form.Show();
             return form;
@@ -83,6 +89,39 @@ namespace GARTEZO.Tests
                 Assert.Equal(new[] { "23:45" }, Fixes(0));
                 Assert.Equal(DateTime.Today.Day + " (1)", Ui.Get<Label>(form, cell).Text);
                 form.Close();
+            });
+        }
+
+        // The program screen kept a calendar written on an earlier day, whose first day the
+        // calendar takes as today: it is moved on to today with its fixes.
+        [Fact]
+        public void AnEarlierCalendarIsMovedOnToToday()
+        {
+            Ui.Run(() =>
+            {
+                var menu = Ui.StartMainMenu();
+                var doc = Write(DateTime.Today.AddDays(-100));
+                doc.DocumentElement.ChildNodes[100].AppendChild(doc.CreateElement("HourMin")).InnerText = "06:00";
+                doc.Save(Ui.Programs("GpsFixSchedule.xml"));
+                string label = null;
+                Ui.OnForm = f =>
+                {
+                    if (f is FormGpsStep1)
+                        f.BeginInvoke((Action)(() => { Ui.Call(f, "AddFixes_Click", f, EventArgs.Empty); f.DialogResult = DialogResult.No; }));
+                    else if (f is FormGpsStep3)
+                    {
+                        label = Ui.Get<Label>(f, TodayCell()).Text;
+                        f.Close();
+                    }
+                    else return false;
+                    return true;
+                };
+                Ui.Click(menu, "ProgramGpsCollar_Click");
+                Assert.Equal(DateTime.Today.Day + " (1)", label);
+                Assert.Equal(new[] { "06:00" }, Fixes(0));
+                doc.Load(Ui.Programs("GpsFixSchedule.xml"));
+                Assert.Equal((DateTime.Today.AddYears(1) - DateTime.Today).Days, doc.DocumentElement.ChildNodes.Count);
+                menu.Close();
             });
         }
 

@@ -154,13 +154,19 @@ namespace GARTEZO.Tests
             }, "--lite 1", Fixes[0], Fixes[1], Fixes[2]);
         }
 
-        // A missing (or busy) serial port is reported; the click had thrown.
+        // A missing (or busy) serial port is reported by every job; each click had thrown, and
+        // Release/Lock threw without a port too.
         [Fact]
-        public void DownloadFromAMissingPort()
+        public void EveryJobReportsAMissingPort()
         {
             Ui.Run(() =>
             {
                 var menu = Ui.StartMainMenu();
+                Ui.Get<ComboBox>(menu, "ProductModel").Text = "Iridium G5M-D";
+                Ui.Get<ComboBox>(menu, "SerPort").Text = "";
+                Ui.OnForm = f => f is ReleaseLock && (f.DialogResult = DialogResult.Cancel) == DialogResult.Cancel;
+                Ui.Click(menu, "Release/Lock Collar");
+                Assert.Contains("Choose Port: Choose a Serial Port to use!", Ui.Messages);
                 Ui.Get<ComboBox>(menu, "SerPort").Text = "/nonexistent/tty";
                 foreach (string model in new[] { "Iridium G2110E2", "Iridium LITE G2110L" })
                 {
@@ -168,7 +174,13 @@ namespace GARTEZO.Tests
                     Ui.OnForm = Answer<Download>("Download");
                     Ui.Click(menu, "Download Data");
                 }
-                Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("Port Error: Unable to open /nonexistent/tty")));
+                Ui.Get<ComboBox>(menu, "ProductModel").Text = "Iridium G5M-D";
+                Ui.OnForm = f => Answer<Confirmation>("Yes, Erase")(f) || Answer<DiagConfirmation>("Yes, Read Collar")(f)
+                    || f is FormGpsStep1 && (f.DialogResult = DialogResult.Yes) == DialogResult.Yes;
+                foreach (string job in new[] { "Erase Data/Program", "Diagnostics", "Test Port", "gps_Click", "RemoteReset_Click", "ProgramGpsCollar_Click" })
+                    Ui.Click(menu, job);
+                ReleaseLock(menu, "123456");
+                Assert.Equal(9, Ui.Messages.Count(m => m.StartsWith("Port Error: Unable to open /nonexistent/tty")));
                 menu.Close();
             });
         }

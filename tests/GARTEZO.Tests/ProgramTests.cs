@@ -114,6 +114,27 @@ namespace GARTEZO.Tests
                 });
         }
 
+        // A collar that echoes another satellite transmit interval was reported as programmed.
+        [Fact]
+        public void ADifferentEchoIsAnError()
+        {
+            using (var collar = new Collar("--id", "123456", "--freq", "150123", "--echo", "12,9"))
+                Ui.Run(() =>
+                {
+                    bool tryAgain = false;
+                    Program(collar.Port, f =>
+                    {
+                        if (f is FormGpsStep1) Later(f, "Program Collar");
+                        else if (f is FrmTryAgain) tryAgain = (f.DialogResult = DialogResult.No) == DialogResult.No;
+                        else return SaveAs(f, "Echo");
+                        return true;
+                    });
+                    Assert.Contains("Error: Error on Program Options", Ui.Messages);
+                    Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("Upload Successful"));
+                    Assert.True(tryAgain);
+                });
+        }
+
         // The program screen's window close button gives Cancel.
         [Fact]
         public void ClosingTheProgramScreenShowsTheMainMenuAgain()
@@ -248,6 +269,15 @@ namespace GARTEZO.Tests
             Ui.Run(() => Program("none", GeoFencing("Main Menu", texts, "many")));
             Assert.Equal(10, texts.Count);
             Assert.StartsWith("37.1, -122.5\n", texts[0]);
+            // Without its .prj the shapefile's coordinates (here UTM) are taken as they are; it threw.
+            texts.Clear();
+            Ui.Run(() =>
+            {
+                var answer = GeoFencing("Main Menu", texts, "many");
+                File.Delete("many.prj");
+                Program("none", answer);
+            });
+            Assert.Equal(10, texts.Count);
         }
 
         [Fact]
