@@ -128,10 +128,10 @@ namespace GARTEZO
 			bool extendedLayout = false;
 			ModifyProgressBarColor.SetState(progressBar.ProgressBar, 1);
 			evttype = "0";//default event number
-			// Programming sets dialogdiagon before it calls this handler.
+			// Programming sets dialogdiagon before it calls this handler, which then asks nothing.
 			bool setByProgramming = dialogdiagon;
-			// dialogdiagon is set only by Yes on the confirmation dialog and is reset after each
-			// run, so every normal run asks again.
+			// Otherwise dialogdiagon is set only by Yes on the confirmation dialog and is reset
+			// after each run, so every normal run asks again.
 			if(!dialogdiagon)
 			{
 				DiagConfirmation cfrm = new DiagConfirmation();
