@@ -68,7 +68,7 @@ namespace GARTEZO
 				string sched3LastFix = "00";
 				string alternateFixIntervalMinutes = "000";
 				string durationAlternateFixIntervalHours = "00";
-				bool idcheck = true;
+				bool programAgain = true;
 
 				if (SerPort.Text == "")
 				{
@@ -146,11 +146,11 @@ namespace GARTEZO
 					{
 						FrmData.Dispose();
 						// Each pass through this loop is one whole attempt on one collar. It
-						// repeats only when a later step sets idcheck back to true, which happens
+						// repeats only when a later step sets programAgain back to true, which happens
 						// when the user answers Yes on FrmTryAgain or frmMoreCollars.
-						while (idcheck)
+						while (programAgain)
 						{
-							idcheck = false;
+							programAgain = false;
 							this.Visible = true; //need to bring the mainmenu window to the user when the collar program works
 
 							// State 1 sets the normal bar colour. Error paths set state 2.
@@ -345,7 +345,7 @@ namespace GARTEZO
 								tryAgain.ShowDialog();
 								if (tryAgain.DialogResult == DialogResult.Yes)
 								{
-									idcheck = true;
+									programAgain = true;
 								}
 								collar.Close();
 							}
@@ -362,7 +362,7 @@ namespace GARTEZO
 								tryAgain.ShowDialog();
 								if (tryAgain.DialogResult == DialogResult.Yes)
 								{
-									idcheck = true;
+									programAgain = true;
 								}
 								collar.Close();
 							}
@@ -376,7 +376,7 @@ namespace GARTEZO
 								tryAgain.ShowDialog();
 								if (tryAgain.DialogResult == DialogResult.Yes)
 								{
-									idcheck = true;
+									programAgain = true;
 								}
 								collar.Close();
 							}
@@ -389,7 +389,7 @@ namespace GARTEZO
 								tryAgain.ShowDialog();
 								if (tryAgain.DialogResult == DialogResult.Yes)
 								{
-									idcheck = true;
+									programAgain = true;
 								}
 								collar.Close();
 							}
@@ -436,7 +436,7 @@ namespace GARTEZO
 									tryAgain.ShowDialog();
 									if (tryAgain.DialogResult == DialogResult.Yes)
 									{
-										idcheck = true;
+										programAgain = true;
 									}
 									collar.Close();
 								}
@@ -929,7 +929,7 @@ namespace GARTEZO
 																												tryAgain.ShowDialog();
 																												if (tryAgain.DialogResult == DialogResult.Yes)
 																												{
-																													idcheck = true;
+																													programAgain = true;
 																												}
 																												collar.Close();
 																												this.labelProgress.Text = "";
@@ -976,7 +976,7 @@ namespace GARTEZO
 																										tryAgain.ShowDialog();
 																										if (tryAgain.DialogResult == DialogResult.Yes)
 																										{
-																											idcheck = true;
+																											programAgain = true;
 																										}
 																										collar.Close();
 																									}
@@ -998,7 +998,7 @@ namespace GARTEZO
 																								if (dialogdiagon)
 																								{
 																									dialogdiagon = false;
-																									// This break leaves the while (idcheck) loop, so
+																									// This break leaves the while (programAgain) loop, so
 																									// when the diagnostic runs, no retry is offered.
 																									break;
 																								}
@@ -1007,7 +1007,7 @@ namespace GARTEZO
 																							tryAgain.ShowDialog();
 																							if (tryAgain.DialogResult == DialogResult.Yes)
 																							{
-																								idcheck = true;
+																								programAgain = true;
 																							}
 																							Console.WriteLine(ex);
 																						}
@@ -1034,7 +1034,7 @@ namespace GARTEZO
 																					tryAgain.ShowDialog();
 																					if (tryAgain.DialogResult == DialogResult.Yes)
 																					{
-																						idcheck = true;
+																						programAgain = true;
 																					}
 																					Console.WriteLine(ex);
 																				}
@@ -1061,7 +1061,7 @@ namespace GARTEZO
 																			tryAgain.ShowDialog();
 																			if (tryAgain.DialogResult == DialogResult.Yes)
 																			{
-																				idcheck = true;
+																				programAgain = true;
 																			}
 																			Console.WriteLine(ex);
 																		}
@@ -1088,7 +1088,7 @@ namespace GARTEZO
 																	tryAgain.ShowDialog();
 																	if (tryAgain.DialogResult == DialogResult.Yes)
 																	{
-																		idcheck = true;
+																		programAgain = true;
 																	}
 																	Console.WriteLine(ex);
 																}
@@ -1115,7 +1115,7 @@ namespace GARTEZO
 															tryAgain.ShowDialog();
 															if (tryAgain.DialogResult == DialogResult.Yes)
 															{
-																idcheck = true;
+																programAgain = true;
 															}
 															Console.WriteLine(ex);
 														}
@@ -1141,7 +1141,7 @@ namespace GARTEZO
 														tryAgain.ShowDialog();
 														if (tryAgain.DialogResult == DialogResult.Yes)
 														{
-															idcheck = true;
+															programAgain = true;
 														}
 													}
 												}
@@ -1166,7 +1166,7 @@ namespace GARTEZO
 													tryAgain.ShowDialog();
 													if (tryAgain.DialogResult == DialogResult.Yes)
 													{
-														idcheck = true;
+														programAgain = true;
 													}
 													Console.WriteLine(ex);
 												}
@@ -1192,7 +1192,7 @@ namespace GARTEZO
 												tryAgain.ShowDialog();
 												if (tryAgain.DialogResult == DialogResult.Yes)
 												{
-													idcheck = true;
+													programAgain = true;
 												}
 											}
 										}
@@ -1217,7 +1217,7 @@ namespace GARTEZO
 											tryAgain.ShowDialog();
 											if (tryAgain.DialogResult == DialogResult.Yes)
 											{
-												idcheck = true;
+												programAgain = true;
 											}
 											Console.WriteLine(ex);
 										}
@@ -1236,7 +1236,7 @@ namespace GARTEZO
 									tryAgain.ShowDialog();
 									if (tryAgain.DialogResult == DialogResult.Yes)
 									{
-										idcheck = true;
+										programAgain = true;
 									}
 								}
 
@@ -1319,7 +1319,7 @@ namespace GARTEZO
 														moreCollars.ShowDialog();
 														if (moreCollars.DialogResult == DialogResult.Yes)
 														{
-															idcheck = true;
+															programAgain = true;
 														}
 														collar.Close();
 														this.labelProgress.Text = "";
@@ -1333,7 +1333,7 @@ namespace GARTEZO
 														tryAgain.ShowDialog();
 														if (tryAgain.DialogResult == DialogResult.Yes)
 														{
-															idcheck = true;
+															programAgain = true;
 														}
 														this.labelProgress.Text = "";
 														this.status.Visible = false;
@@ -1348,7 +1348,7 @@ namespace GARTEZO
 													tryAgain.ShowDialog();
 													if (tryAgain.DialogResult == DialogResult.Yes)
 													{
-														idcheck = true;
+														programAgain = true;
 													}
 													this.labelProgress.Text = "";
 													this.status.Visible = false;
@@ -1363,7 +1363,7 @@ namespace GARTEZO
 												tryAgain.ShowDialog();
 												if (tryAgain.DialogResult == DialogResult.Yes)
 												{
-													idcheck = true;
+													programAgain = true;
 												}
 												this.labelProgress.Text = "";
 												this.status.Visible = false;
@@ -1378,7 +1378,7 @@ namespace GARTEZO
 											tryAgain.ShowDialog();
 											if (tryAgain.DialogResult == DialogResult.Yes)
 											{
-												idcheck = true;
+												programAgain = true;
 											}
 											this.labelProgress.Text = "";
 											this.status.Visible = false;
@@ -1393,7 +1393,7 @@ namespace GARTEZO
 										tryAgain.ShowDialog();
 										if (tryAgain.DialogResult == DialogResult.Yes)
 										{
-											idcheck = true;
+											programAgain = true;
 										}
 										this.labelProgress.Text = "";
 										this.status.Visible = false;
