@@ -396,8 +396,8 @@ namespace GARTEZO
 
 							if (returner == 11)
 							{
-								XmlDocument xmlSitesDoc = new XmlDocument();
-								xmlSitesDoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
+								XmlDocument xmlProgramDoc = new XmlDocument();
+								xmlProgramDoc.Load(@"C:\GarvaRio, Inc.\GPS\GPS_COLLAR_PROGRAMS\GpsProgram.xml");
 
 								this.labelProgress.Text = "Preparing Upload to GPS Collar " + collarId;
 								this.labelProgress.Visible = true;
@@ -1302,7 +1302,7 @@ namespace GARTEZO
 														}
 
 														//Write a xml file for the collars coodinate settings
-														writeCollarxmlFile(xmlSitesDoc, collarId, collarFrequency);
+														writeCollarxmlFile(xmlProgramDoc, collarId, collarFrequency);
 
 														// The bar is stepped by 10 until it reaches 100, so
 														// a successful run always shows a full bar.
