@@ -121,9 +121,6 @@ namespace GARTEZO
 					xtw.Flush();
 					xtw.Close();
 
-					// jday is two-digit year plus zero-padded day of year. For example, 2024 day 5
-					// gives "24005".
-					string jday = System.DateTime.Today.Year.ToString().Substring(2, 2) + System.DateTime.Today.DayOfYear.ToString("000");
 					Form FrmData = new FormGpsStep1(this.gpsCollarID.Text, this.ProductModel.Text);
 
 					this.Visible = false;
