@@ -601,8 +601,8 @@ namespace GARTEZO
 
 											// The resend repeats the record without the leading
 											// "A". The mapping blocks are re-run, but by then the
-											// values are already codes, so auto-position and
-											// text-mail test their codes here.
+											// values are already codes, so activity and
+											// break-off test their codes here.
 											if (returner == 77) // programming error fixed by resending
 											{
 												collar.Write(vhfOnHourText);
@@ -798,7 +798,7 @@ namespace GARTEZO
 																			returner = collar.ReadChar();
 																			echo = echo + System.Convert.ToString((returner - 48));
 																			// Three single-digit flags are echoed together. For
-																			// example, auto-position "1", beep "2" and text-mail
+																			// example, activity "1", beep "2" and break-off
 																			// "0" must come back as "120".
 																			if (echo == activity + mortalitySetting + breakOffOnLowBattery)
 																			{
