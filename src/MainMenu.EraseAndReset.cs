@@ -137,7 +137,7 @@ namespace GARTEZO
 				MessageBox.Show("Choose a Serial Port to use!","Choose Port");
 				return;
 			}
-			// Every model here but the G2110E2 sends the frequency and offset boxes as numbers.
+			// Every model here but the G2110E2 sends the frequency and crystal frequency boxes as numbers.
 			if (ProductModel.Text != "Iridium G2110E2" && !(double.TryParse(Frequency.Text, out _) && double.TryParse(axSemXFr.Text, out _)))
 			{
 				MessageBox.Show("Enter the frequency and offset as numbers!","Frequency");
@@ -208,12 +208,12 @@ namespace GARTEZO
                     {
                         // new iridium L-Band frequency programing
                         double frequency = Convert.ToDouble(Frequency.Text);
-                        double offset = Convert.ToDouble(axSemXFr.Text);
+                        double xtalFrequency = Convert.ToDouble(axSemXFr.Text);
                         string hexFreqString;
-                        if (frequency != 0 && offset != 0)
+                        if (frequency != 0 && xtalFrequency != 0)
                         {
-                            frequency = frequency / offset;
-                            // The frequency is scaled by 2^24 over the offset and rounded by
+                            frequency = frequency / xtalFrequency;
+                            // The frequency is scaled by 2^24 over the crystal frequency and rounded by
                             // adding .5 before Floor. For example, 150 over 10 gives 15 × 16777216
                             // = 251658240, which is written as 0F000000.
                             frequency = frequency * 16777216 + .5;
@@ -224,11 +224,11 @@ namespace GARTEZO
                         }
                         else
                         {
-                            // A zero frequency or zero offset would divide by zero or give zero,
+                            // A zero frequency or zero crystal frequency would divide by zero or give zero,
                             // so a fixed word is sent instead.
                             hexFreqString = "07bc0000";
                         }
-                        // The command, frequency word, offset text and 1-based VHF selection are
+                        // The command, frequency word, crystal frequency text and 1-based VHF selection are
                         // written back to back in this order.
                         gComPort.Write(strGPSToWrite + "E2A");
                         gComPort.Write(hexFreqString);
