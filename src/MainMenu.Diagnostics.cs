@@ -120,7 +120,7 @@ namespace GARTEZO
 			string evthours = "";
 			string freq = "";
 			string collarid = "";
-			string strength = "";
+			string vhfPowerLevel = "";
 			string freqscale = "";
 			string vhfindex = "";
 			
@@ -301,7 +301,7 @@ namespace GARTEZO
                                 if (freq == "-38")
                                 {
                                     extendedLayout = true;
-                                    strength = Convert.ToString((byte)gpsCom.ReadChar() - 48);
+                                    vhfPowerLevel = Convert.ToString((byte)gpsCom.ReadChar() - 48);
                                     freq = "";
                                     for (int s = 0; s < 4; s = s + 1)
                                     {
@@ -433,7 +433,7 @@ namespace GARTEZO
                                 programmed = true;
                                 if(extendedLayout)
                                 {
-                                   report = report + "VHF Power: Level " + strength + ". \r\n";
+                                   report = report + "VHF Power: Level " + vhfPowerLevel + ". \r\n";
                                 }
                                 // Two 0xFF bytes give 255 - 48 = 207 each, so "207207" in both
                                 // hour fields is the pattern taken as an unprogrammed collar.
