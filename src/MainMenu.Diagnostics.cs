@@ -29,7 +29,7 @@ namespace GARTEZO
 			SerialPort gpsCom;
 			int counter = 0;
 			int data;
-			string version = "";
+			string wildlinkVersion = "";
 			if (SerPort.Text == "")
 			{
 				MessageBox.Show("Choose a Serial Port to use!","Choose Port");
@@ -66,10 +66,10 @@ namespace GARTEZO
 						// "000" survives only if reading the first version digit times out. The
 						// catch then still counts the link as established (counter 11) and shows
 						// version "000".
-						version = "000";
-						version = ((gpsCom.ReadChar()) - 48).ToString();
-						version = version + ((gpsCom.ReadChar()) - 48).ToString();
-						version = version + ((gpsCom.ReadChar()) - 48).ToString();
+						wildlinkVersion = "000";
+						wildlinkVersion = ((gpsCom.ReadChar()) - 48).ToString();
+						wildlinkVersion = wildlinkVersion + ((gpsCom.ReadChar()) - 48).ToString();
+						wildlinkVersion = wildlinkVersion + ((gpsCom.ReadChar()) - 48).ToString();
 						gpsCom.DiscardOutBuffer();
 						gpsCom.ReadTimeout = 1000;
 						gpsCom.WriteTimeout = 500;
@@ -85,7 +85,7 @@ namespace GARTEZO
                 catch (System.TimeoutException)
                 {
 					counter++;
-					if (version == "000") 
+					if (wildlinkVersion == "000") 
 					{
 						gpsCom.DiscardOutBuffer();
 						gpsCom.ReadTimeout = 1000;
@@ -102,7 +102,7 @@ namespace GARTEZO
             }
             if (counter == 11)
             {
-                MessageBox.Show("Communication was successful with the wildlink (version " + version + ")", "Success");
+                MessageBox.Show("Communication was successful with the wildlink (version " + wildlinkVersion + ")", "Success");
 				gpsCom.Close();            
             }
 		}
