@@ -25,18 +25,18 @@ namespace GARTEZO
             string lastLine;
             string fileName = "";
             string Minute = "0";
-            string holdit, mons, monthName;
+            string holdit, previousText, monthName;
             string latText, lonText;
-            int Year, Day, i, Hour;
+            int Year, Day, blockNumber, Hour;
             string mins = "";
             string secs = "";
             string jd;
-            int md = 0;
-            int i1;
-            int md4s;
+            int dayOfMonth = 0;
+            int dotIndex;
+            int driftMinutes, driftSeconds;
             ulong altitude = 0;
-            int eyar = 0;
-            int Min = 0;
+            int daysSinceStart = 0;
+            int daysBeforeMonth = 0;
             DataConversion myDataConversion = new DataConversion();
             int Conversion = 0;
             int formatOut = 0;
@@ -253,7 +253,7 @@ namespace GARTEZO
                 while (fileLocked == false)
                 {
                     lastLine = "";
-                    mons = holdit;
+                    previousText = holdit;
                     lastLine = sr.ReadLine();
 
                     //if we reach the end of the file, write the last lines, close the reader, close the writer
@@ -281,34 +281,34 @@ namespace GARTEZO
                             Day = Convert.ToInt16(lastLine.Substring(3, 3));
                             // The day-of-year is turned into a month name and day of month for the
                             // description.
-                            md = getDayOfMonthFromJday(Day, Year);
+                            dayOfMonth = getDayOfMonthFromJday(Day, Year);
                             monthName = getMonthFromJday(Day, Year);
                             Hour = Convert.ToInt16(lastLine.Substring(7, 2));
                             Minute = lastLine.Substring(10, 2);
-                            i = Convert.ToInt16(lastLine.Substring(22, 5));
-                            i1 = lastLine.Substring(40, 10).IndexOf(".");
-                            double p;
+                            blockNumber = Convert.ToInt16(lastLine.Substring(22, 5));
+                            dotIndex = lastLine.Substring(40, 10).IndexOf(".");
+                            double longitude;
                             // Longitude: if the first '.' in the 10-character slice is the fourth
                             // character, the three characters before it are degrees and the seven
                             // after it, divided by 10000, are minutes. Otherwise the 7 characters
                             // from 43 are read as minutes.
-                            if ((lastLine.Substring(43, 1) == ".") && (i1 == 3))
+                            if ((lastLine.Substring(43, 1) == ".") && (dotIndex == 3))
                             {
-                                p = Convert.ToDouble(lastLine.Substring(44, 7)) / 10000;
-                                p = p / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+                                longitude = Convert.ToDouble(lastLine.Substring(44, 7)) / 10000;
+                                longitude = longitude / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
 
                             }
                             else
                             {
-                                p = Convert.ToDouble(lastLine.Substring(43, 7));
+                                longitude = Convert.ToDouble(lastLine.Substring(43, 7));
 
-                                p = p / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+                                longitude = longitude / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
                             }
                             double latitude;
-                            i1 = lastLine.Substring(28, 9).IndexOf(".");
+                            dotIndex = lastLine.Substring(28, 9).IndexOf(".");
                             // Latitude has two degree digits. For example, "45" with minutes
                             // "30.1234" gives 45 + 30.1234 / 60 = 45.502057.
-                            if ((lastLine.Substring(30, 1) == ".") && (i1 == 2))
+                            if ((lastLine.Substring(30, 1) == ".") && (dotIndex == 2))
                             {
                                 latitude = Convert.ToDouble(lastLine.Substring(31, 7)) / 10000;
                                 latitude = latitude / 60 + Convert.ToDouble(lastLine.Substring(28, 2));
@@ -324,8 +324,8 @@ namespace GARTEZO
                             holdit = holdit + @"<Placemark>" + "\r\n";
 
                             holdit = holdit + @"<description>";
-                            holdit = holdit + "block #" + i.ToString() + "\r\n";
-                            holdit = holdit + "yr:" + Year.ToString() + " month:" + monthName + " day:" + md.ToString() + "\r\n";
+                            holdit = holdit + "block #" + blockNumber.ToString() + "\r\n";
+                            holdit = holdit + "yr:" + Year.ToString() + " month:" + monthName + " day:" + dayOfMonth.ToString() + "\r\n";
                             holdit = holdit + "hr:" + Hour.ToString() + " mn:" + Minute + "\r\n";
                             // The hemisphere letter becomes the sign of the value. A letter other
                             // than N/S or E/W leaves that line out of the description.
@@ -339,11 +339,11 @@ namespace GARTEZO
                             }
                             if (lastLine.Substring(51, 1) == "W")
                             {
-                                holdit = holdit + "long:-" + p.ToString() + "</description>" + "\r\n";
+                                holdit = holdit + "long:-" + longitude.ToString() + "</description>" + "\r\n";
                             }
                             if (lastLine.Substring(51, 1) == "E")
                             {
-                                holdit = holdit + "long:+" + p.ToString() + "</description>" + "\r\n";
+                                holdit = holdit + "long:+" + longitude.ToString() + "</description>" + "\r\n";
                             }
 
                             // A Camera element is added only when the altitude from the dialog is
@@ -362,11 +362,11 @@ namespace GARTEZO
                                 }
                                 if (lastLine.Substring(51, 1) == "W")
                                 {
-                                    holdit = holdit + "<longitude>-" + p.ToString() + "</longitude>" + "\r\n";
+                                    holdit = holdit + "<longitude>-" + longitude.ToString() + "</longitude>" + "\r\n";
                                 }
                                 if (lastLine.Substring(51, 1) == "E")
                                 {
-                                    holdit = holdit + "<longitude>+" + p.ToString() + "</longitude>" + "\r\n";
+                                    holdit = holdit + "<longitude>+" + longitude.ToString() + "</longitude>" + "\r\n";
                                 }
 
                                 holdit = holdit + "<altitude>" + altitude.ToString() + "</altitude>" + "\r\n";
@@ -397,7 +397,7 @@ namespace GARTEZO
                             }
                             // double.ToString follows the current culture, so a comma decimal
                             // separator would end up inside the comma-separated coordinates.
-                            holdit = holdit + p.ToString() + ",";
+                            holdit = holdit + longitude.ToString() + ",";
 
                             //put in a plus or minus here as opposed to for formatOut==1
                             if (lastLine.Substring(38, 1) == "S")
@@ -425,11 +425,11 @@ namespace GARTEZO
 
                             Year = Convert.ToInt16(lastLine.Substring(0, 2));
                             Day = Convert.ToInt16(lastLine.Substring(3, 3));
-                            md = getDayOfMonthFromJday(Day, Year);
+                            dayOfMonth = getDayOfMonthFromJday(Day, Year);
                             monthName = getMonthFromJday(Day, Year);
                             Hour = Convert.ToInt16(lastLine.Substring(7, 2));
                             Minute = lastLine.Substring(10, 2);
-                            i = Convert.ToInt16(lastLine.Substring(22, 5));
+                            blockNumber = Convert.ToInt16(lastLine.Substring(22, 5));
 
                             // Signed decimal degrees: when the sign character is present, it is
                             // included in the slice (11 characters for longitude, 10 for
@@ -456,8 +456,8 @@ namespace GARTEZO
                             holdit = holdit + @"<Placemark>" + "\r\n";
 
                             holdit = holdit + @"<description>";
-                            holdit = holdit + "block #" + i.ToString() + "\r\n";
-                            holdit = holdit + "yr:" + Year.ToString() + " month:" + monthName + " day:" + md.ToString() + "\r\n";
+                            holdit = holdit + "block #" + blockNumber.ToString() + "\r\n";
+                            holdit = holdit + "yr:" + Year.ToString() + " month:" + monthName + " day:" + dayOfMonth.ToString() + "\r\n";
                             holdit = holdit + "hr:" + Hour.ToString() + " mn:" + Minute + "\r\n";
                             holdit = holdit + @"lat:" + latText + "\r\n";
                             holdit = holdit + @"long:" + lonText + "</description>" + "\r\n";
@@ -550,7 +550,7 @@ namespace GARTEZO
                 while (fileLocked == false)
                 {
                     lastLine = "";
-                    mons = holdit;
+                    previousText = holdit;
                     lastLine = sr.ReadLine();
 
                     //if we reach the end of the file, write the last lines, close the reader, close the writer
@@ -578,24 +578,24 @@ namespace GARTEZO
                             Day = Convert.ToInt16(lastLine.Substring(3, 3));
                             Hour = Convert.ToInt16(lastLine.Substring(7, 2));
                             Minute = lastLine.Substring(10, 2);
-                            i = Convert.ToInt16(lastLine.Substring(22, 5));
-                            i1 = lastLine.Substring(40, 10).IndexOf(".");
-                            double p;
-                            if ((lastLine.Substring(43, 1) == ".") && (i1 == 3))
+                            blockNumber = Convert.ToInt16(lastLine.Substring(22, 5));
+                            dotIndex = lastLine.Substring(40, 10).IndexOf(".");
+                            double longitude;
+                            if ((lastLine.Substring(43, 1) == ".") && (dotIndex == 3))
                             {
-                                p = Convert.ToDouble(lastLine.Substring(44, 7)) / 10000;
-                                p = p / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+                                longitude = Convert.ToDouble(lastLine.Substring(44, 7)) / 10000;
+                                longitude = longitude / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
 
                             }
                             else
                             {
-                                p = Convert.ToDouble(lastLine.Substring(43, 7));
+                                longitude = Convert.ToDouble(lastLine.Substring(43, 7));
 
-                                p = p / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+                                longitude = longitude / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
                             }
                             double latitude;
-                            i1 = lastLine.Substring(28, 9).IndexOf(".");
-                            if ((lastLine.Substring(30, 1) == ".") && (i1 == 2))
+                            dotIndex = lastLine.Substring(28, 9).IndexOf(".");
+                            if ((lastLine.Substring(30, 1) == ".") && (dotIndex == 2))
                             {
                                 latitude = Convert.ToDouble(lastLine.Substring(31, 7)) / 10000;
                                 latitude = latitude / 60 + Convert.ToDouble(lastLine.Substring(28, 2));
@@ -612,7 +612,7 @@ namespace GARTEZO
                             holdit = holdit + @"<Placemark>" + "\r\n";
 
                             holdit = holdit + @"<description>";
-                            holdit = holdit + "block #" + i.ToString() + "\r\n";
+                            holdit = holdit + "block #" + blockNumber.ToString() + "\r\n";
                             holdit = holdit + "yr:" + Year.ToString() + " jd:" + Day.ToString() + "\r\n";
                             holdit = holdit + "hr:" + Hour.ToString() + " mn:" + Minute + "\r\n";
                             if (lastLine.Substring(38, 1) == "S")
@@ -625,11 +625,11 @@ namespace GARTEZO
                             }
                             if (lastLine.Substring(51, 1) == "W")
                             {
-                                holdit = holdit + "long:-" + p.ToString() + "</description>" + "\r\n";
+                                holdit = holdit + "long:-" + longitude.ToString() + "</description>" + "\r\n";
                             }
                             if (lastLine.Substring(51, 1) == "E")
                             {
-                                holdit = holdit + "long:+" + p.ToString() + "</description>" + "\r\n";
+                                holdit = holdit + "long:+" + longitude.ToString() + "</description>" + "\r\n";
                             }
 
                             if (altitude > 0)
@@ -645,11 +645,11 @@ namespace GARTEZO
                                 }
                                 if (lastLine.Substring(51, 1) == "W")
                                 {
-                                    holdit = holdit + "<longitude>-" + p.ToString() + "</longitude>" + "\r\n";
+                                    holdit = holdit + "<longitude>-" + longitude.ToString() + "</longitude>" + "\r\n";
                                 }
                                 if (lastLine.Substring(51, 1) == "E")
                                 {
-                                    holdit = holdit + "<longitude>+" + p.ToString() + "</longitude>" + "\r\n";
+                                    holdit = holdit + "<longitude>+" + longitude.ToString() + "</longitude>" + "\r\n";
                                 }
 
                                 holdit = holdit + "<altitude>" + altitude.ToString() + "</altitude>" + "\r\n";
@@ -676,7 +676,7 @@ namespace GARTEZO
                             {
                                 holdit = holdit + "+";
                             }
-                            holdit = holdit + p.ToString() + ",";
+                            holdit = holdit + longitude.ToString() + ",";
 
                             //put in a plus or minus here as opposed to for formatOut==1
                             if (lastLine.Substring(38, 1) == "S")
@@ -705,7 +705,7 @@ namespace GARTEZO
                             Day = Convert.ToInt16(lastLine.Substring(3, 3));
                             Hour = Convert.ToInt16(lastLine.Substring(7, 2));
                             Minute = lastLine.Substring(10, 2);
-                            i = Convert.ToInt16(lastLine.Substring(22, 5));
+                            blockNumber = Convert.ToInt16(lastLine.Substring(22, 5));
 
                             if ((lastLine.Substring(39, 1) == "-"))
                             {
@@ -729,7 +729,7 @@ namespace GARTEZO
                             holdit = holdit + @"<Placemark>" + "\r\n";
 
                             holdit = holdit + @"<description>";
-                            holdit = holdit + "block #" + i.ToString() + "\r\n";
+                            holdit = holdit + "block #" + blockNumber.ToString() + "\r\n";
                             holdit = holdit + "yr:" + Year.ToString() + " jd:" + Day.ToString() + "\r\n";
                             holdit = holdit + "hr:" + Hour.ToString() + " mn:" + Minute + "\r\n";
                             holdit = holdit + @"lat:" + latText + "\r\n";
@@ -812,10 +812,10 @@ namespace GARTEZO
                 while (fileLocked == false)
                 {
                     lastLine = "";
-                    // mons keeps the previous iteration's holdit. After the first point is
+                    // previousText keeps the previous iteration's holdit. After the first point is
                     // written, holdit is never empty again, so every later point is preceded by a
                     // space.
-                    mons = holdit;
+                    previousText = holdit;
                     lastLine = sr.ReadLine();
 
                     //if we reach the end of the file, write the last lines, close the reader, close the writer
@@ -853,23 +853,23 @@ namespace GARTEZO
                         if ((lastLine.Substring(38, 1) == "S" || (lastLine.Substring(38, 1) == "N")))
                         {
                             //put a space here if not first run
-                            if (mons != "")
+                            if (previousText != "")
                             {
                                 holdit = holdit + " ";
                             }
-                            double horizontal;
-                            int isDecimal = lastLine.Substring(40, 10).IndexOf(".");
-                            if ((lastLine.Substring(43, 1) == ".") && (isDecimal == 3))
+                            double longitude;
+                            dotIndex = lastLine.Substring(40, 10).IndexOf(".");
+                            if ((lastLine.Substring(43, 1) == ".") && (dotIndex == 3))
                             {
-                                horizontal = Convert.ToDouble(lastLine.Substring(44, 7)) / 10000;
-                                horizontal = horizontal / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+                                longitude = Convert.ToDouble(lastLine.Substring(44, 7)) / 10000;
+                                longitude = longitude / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
 
                             }
                             else
                             {
-                                horizontal = Convert.ToDouble(lastLine.Substring(43, 7));
+                                longitude = Convert.ToDouble(lastLine.Substring(43, 7));
 
-                                horizontal = horizontal / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
+                                longitude = longitude / 60 + Convert.ToDouble(lastLine.Substring(40, 3));
                             }
                             //put in a plus or minus here as opposed to for formatOut==1
                             if (lastLine.Substring(51, 1) == "W")
@@ -878,11 +878,11 @@ namespace GARTEZO
                                 // for east or north.
                                 holdit = holdit + "-";
                             }
-                            holdit = holdit + horizontal.ToString() + ",";
+                            holdit = holdit + longitude.ToString() + ",";
 
                             double latitude;
-                            isDecimal = lastLine.Substring(28, 9).IndexOf(".");
-                            if ((lastLine.Substring(30, 1) == ".") && (isDecimal == 2))
+                            dotIndex = lastLine.Substring(28, 9).IndexOf(".");
+                            if ((lastLine.Substring(30, 1) == ".") && (dotIndex == 2))
                             {
                                 latitude = Convert.ToDouble(lastLine.Substring(31, 7)) / 10000;
                                 latitude = latitude / 60 + Convert.ToDouble(lastLine.Substring(28, 2));
@@ -910,7 +910,7 @@ namespace GARTEZO
                         else //lat is not S or N
                         {
                             //put a space here if not first run
-                            if (mons != "")
+                            if (previousText != "")
                             {
                                 holdit = holdit + " ";
                             }
@@ -952,8 +952,8 @@ namespace GARTEZO
                 sw.Write("\r\n");
                 // The minutes and seconds from the dialog are the drift per day. Both are parsed
                 // as Int16, so they must be whole numbers.
-                md4s = Convert.ToInt16(mins);
-                md = Convert.ToInt16(secs);
+                driftMinutes = Convert.ToInt16(mins);
+                driftSeconds = Convert.ToInt16(secs);
                 while (fileLocked==false)
                 {
                     lastLine = sr.ReadLine();
@@ -982,15 +982,15 @@ namespace GARTEZO
 
                         // Records on or before the start date give 0 or less and are copied
                         // unchanged.
-                        eyar = Convert.ToInt16(Math.Floor(fixDate.Subtract(startDate).TotalDays));
+                        daysSinceStart = Convert.ToInt16(Math.Floor(fixDate.Subtract(startDate).TotalDays));
 
-                        if (eyar > 0)
+                        if (daysSinceStart > 0)
                         {
                             holdit = lastLine;
                             // The correction grows with the number of days. For example, 1 min and
                             // 30 s per day over 10 days adds 10 min + 300 s = 15 min.
-                            fixDate = currCalendar.AddMinutes(fixDate, md4s * eyar);
-                            fixDate = currCalendar.AddSeconds(fixDate, md * eyar);
+                            fixDate = currCalendar.AddMinutes(fixDate, driftMinutes * daysSinceStart);
+                            fixDate = currCalendar.AddSeconds(fixDate, driftSeconds * daysSinceStart);
                             jd = System.Convert.ToString(fixDate.Year).Substring(2, 2);
                             // A day below 10 passes both tests and gets two zeros, so the day of
                             // year is always three digits.
@@ -1151,69 +1151,69 @@ namespace GARTEZO
                             isleapyear = true;
                         }
 
-                        Min = 0;
+                        daysBeforeMonth = 0;
                         jd = "01";
                         //if leap year
                         if (isleapyear == true)
                         {
 
                             // Each test overwrites the one before it, so the last boundary the day
-                            // passes decides the month. Min is the number of days before that
+                            // passes decides the month. daysBeforeMonth is the number of days before that
                             // month. For example, day 60 in a regular year gives month 03, day 1;
                             // in a leap year it gives month 02, day 29.
                             if (Day > 31)
                             {
-                                Min = 31;
+                                daysBeforeMonth = 31;
                                 jd = "02";
                             }
                             if (Day > 60)
                             {
-                                Min = 60;
+                                daysBeforeMonth = 60;
                                 jd = "03";
                             }
                             if (Day > 91)
                             {
-                                Min = 91;
+                                daysBeforeMonth = 91;
                                 jd = "04";
                             }
                             if (Day > 121)
                             {
-                                Min = 121;
+                                daysBeforeMonth = 121;
                                 jd = "05";
                             }
                             if (Day > 152)
                             {
-                                Min = 152;
+                                daysBeforeMonth = 152;
                                 jd = "06";
                             }
                             if (Day > 182)
                             {
-                                Min = 182;
+                                daysBeforeMonth = 182;
                                 jd = "07";
                             }
                             if (Day > 213)
                             {
-                                Min = 213;
+                                daysBeforeMonth = 213;
                                 jd = "08";
                             }
                             if (Day > 244)
                             {
-                                Min = 244;
+                                daysBeforeMonth = 244;
                                 jd = "09";
                             }
                             if (Day > 274)
                             {
-                                Min = 274;
+                                daysBeforeMonth = 274;
                                 jd = "10";
                             }
                             if (Day > 305)
                             {
-                                Min = 305;
+                                daysBeforeMonth = 305;
                                 jd = "11";
                             }
                             if (Day > 335)
                             {
-                                Min = 335;
+                                daysBeforeMonth = 335;
                                 jd = "12";
                             }
                         }
@@ -1224,68 +1224,68 @@ namespace GARTEZO
 
                             if (Day > 31)
                             {
-                                Min = 31;
+                                daysBeforeMonth = 31;
                                 jd = "02";
                             }
                             if (Day > 59)
                             {
-                                Min = 59;
+                                daysBeforeMonth = 59;
                                 jd = "03";
                             }
                             if (Day > 90)
                             {
-                                Min = 90;
+                                daysBeforeMonth = 90;
                                 jd = "04";
                             }
                             if (Day > 120)
                             {
-                                Min = 120;
+                                daysBeforeMonth = 120;
                                 jd = "05";
                             }
                             if (Day > 151)
                             {
-                                Min = 151;
+                                daysBeforeMonth = 151;
                                 jd = "06";
                             }
                             if (Day > 181)
                             {
-                                Min = 181;
+                                daysBeforeMonth = 181;
                                 jd = "07";
                             }
                             if (Day > 212)
                             {
-                                Min = 212;
+                                daysBeforeMonth = 212;
                                 jd = "08";
                             }
                             if (Day > 243)
                             {
-                                Min = 243;
+                                daysBeforeMonth = 243;
                                 jd = "09";
                             }
                             if (Day > 273)
                             {
-                                Min = 273;
+                                daysBeforeMonth = 273;
                                 jd = "10";
                             }
                             if (Day > 304)
                             {
-                                Min = 304;
+                                daysBeforeMonth = 304;
                                 jd = "11";
                             }
                             if (Day > 334)
                             {
-                                Min = 334;
+                                daysBeforeMonth = 334;
                                 jd = "12";
                             }
                         }
                         // The year is written without padding (05 becomes "5"), while the day of
                         // month is padded to two digits.
                         jd = Convert.ToString(Year) + "," + jd + ",";
-                        if ((Day - Min) < 10)
+                        if ((Day - daysBeforeMonth) < 10)
                         {
                             jd = jd + "0";
                         }
-                        jd = collarID + "," + jd + System.Convert.ToString(Day - Min) + ",";
+                        jd = collarID + "," + jd + System.Convert.ToString(Day - daysBeforeMonth) + ",";
                         sw.Write(jd);
                         sw.Write(lastLine);
                         sw.Write("\r\n");
@@ -1334,7 +1334,7 @@ namespace GARTEZO
                             isleapyear = true;
                         }
 
-                        Min = 0;
+                        daysBeforeMonth = 0;
                         jd = "01";
                         //if leap year
                         if (isleapyear == true)
@@ -1342,57 +1342,57 @@ namespace GARTEZO
 
                             if (Day > 31)
                             {
-                                Min = 31;
+                                daysBeforeMonth = 31;
                                 jd = "02";
                             }
                             if (Day > 60)
                             {
-                                Min = 60;
+                                daysBeforeMonth = 60;
                                 jd = "03";
                             }
                             if (Day > 91)
                             {
-                                Min = 91;
+                                daysBeforeMonth = 91;
                                 jd = "04";
                             }
                             if (Day > 121)
                             {
-                                Min = 121;
+                                daysBeforeMonth = 121;
                                 jd = "05";
                             }
                             if (Day > 152)
                             {
-                                Min = 152;
+                                daysBeforeMonth = 152;
                                 jd = "06";
                             }
                             if (Day > 182)
                             {
-                                Min = 182;
+                                daysBeforeMonth = 182;
                                 jd = "07";
                             }
                             if (Day > 213)
                             {
-                                Min = 213;
+                                daysBeforeMonth = 213;
                                 jd = "08";
                             }
                             if (Day > 244)
                             {
-                                Min = 244;
+                                daysBeforeMonth = 244;
                                 jd = "09";
                             }
                             if (Day > 274)
                             {
-                                Min = 274;
+                                daysBeforeMonth = 274;
                                 jd = "10";
                             }
                             if (Day > 305)
                             {
-                                Min = 305;
+                                daysBeforeMonth = 305;
                                 jd = "11";
                             }
                             if (Day > 335)
                             {
-                                Min = 335;
+                                daysBeforeMonth = 335;
                                 jd = "12";
                             }
                         }
@@ -1403,66 +1403,66 @@ namespace GARTEZO
 
                             if (Day > 31)
                             {
-                                Min = 31;
+                                daysBeforeMonth = 31;
                                 jd = "02";
                             }
                             if (Day > 59)
                             {
-                                Min = 59;
+                                daysBeforeMonth = 59;
                                 jd = "03";
                             }
                             if (Day > 90)
                             {
-                                Min = 90;
+                                daysBeforeMonth = 90;
                                 jd = "04";
                             }
                             if (Day > 120)
                             {
-                                Min = 120;
+                                daysBeforeMonth = 120;
                                 jd = "05";
                             }
                             if (Day > 151)
                             {
-                                Min = 151;
+                                daysBeforeMonth = 151;
                                 jd = "06";
                             }
                             if (Day > 181)
                             {
-                                Min = 181;
+                                daysBeforeMonth = 181;
                                 jd = "07";
                             }
                             if (Day > 212)
                             {
-                                Min = 212;
+                                daysBeforeMonth = 212;
                                 jd = "08";
                             }
                             if (Day > 243)
                             {
-                                Min = 243;
+                                daysBeforeMonth = 243;
                                 jd = "09";
                             }
                             if (Day > 273)
                             {
-                                Min = 273;
+                                daysBeforeMonth = 273;
                                 jd = "10";
                             }
                             if (Day > 304)
                             {
-                                Min = 304;
+                                daysBeforeMonth = 304;
                                 jd = "11";
                             }
                             if (Day > 334)
                             {
-                                Min = 334;
+                                daysBeforeMonth = 334;
                                 jd = "12";
                             }
                         }
                         jd = Convert.ToString(Year) + "," + jd + ",";
-                        if ((Day - Min) < 10)
+                        if ((Day - daysBeforeMonth) < 10)
                         {
                             jd = jd + "0";
                         }
-                        jd = jd + System.Convert.ToString(Day - Min) + ",";
+                        jd = jd + System.Convert.ToString(Day - daysBeforeMonth) + ",";
                         sw.Write(jd);
                         sw.Write(lastLine);
                         sw.Write("\r\n");
@@ -1490,34 +1490,34 @@ namespace GARTEZO
 
             if (fileLocked==false && Conversion==0)
             {
-                string[] theText = File.ReadAllLines(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
-                ArrayList all = new ArrayList();
-                int[] TheNum;
+                string[] textLines = File.ReadAllLines(@"C:\GarvaRio, Inc.\GPS\" + fileName + ".txt");
+                ArrayList rows = new ArrayList();
+                int[] row;
 
-                int j, r;
+                int rowIndex, j, r;
                 bool breakout;
-                foreach (string strings in theText)
+                foreach (string textLine in textLines)
                 {
                     // A row made entirely of 255 values is skipped, so those rows never reach the
-                    // record decoder and do not count towards the row index i1.
-                    if (strings != "255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,")
+                    // record decoder and do not count towards rowIndex.
+                    if (textLine != "255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,255,")
                     {
                         // Each row ends with a trailing comma, which is cut off before splitting.
                         // Otherwise the last element would be empty and Convert.ToInt32 would
                         // throw on it.
-                        TheNum = (from sub in strings.Substring(0, strings.Length - 1)
+                        row = (from sub in textLine.Substring(0, textLine.Length - 1)
                                   .Split(',')
                                   select Convert.ToInt32(sub)).ToArray();
-                        all.Add(TheNum);
+                        rows.Add(row);
                     }
                 }
-                // i1 is the row index into all, j is the column within that row, and r is the
+                // rowIndex is the index into rows, j is the column within that row, and r is the
                 // field position within the current 32-byte record.
-                i1 = 0;
+                rowIndex = 0;
                 j = 0;
                 r = 0;
                 // A file with no records writes the legend alone.
-                breakout = all.Count == 0;
+                breakout = rows.Count == 0;
                 // The file is opened in append mode, so a second run in the same minute adds
                 // another legend line and its rows to the same file. "hh" is the 12-hour clock, so
                 // runs twelve hours apart on the same day also share a name.
@@ -1542,25 +1542,25 @@ namespace GARTEZO
                     streamWriter.Write(legend);
                     streamWriter.Write("\r\n");
                     // Each record is 32 byte values, and rows are also 32 values, but the field
-                    // counter r and the row counter i1/j advance separately, so a record is read
+                    // counter r and the row counter rowIndex/j advance separately, so a record is read
                     // across a row boundary whenever j wraps to 0 before r does.
                     while (breakout==false)
                     {
-                        TheNum = (int[])all[i1];
+                        row = (int[])rows[rowIndex];
                         jd = "";
                         string type = "";
-                        int dateFlag = 0;
-                        int Latdiv = 0;
-                        int Latmod = 0;
-                        int val1 = 0;
-                        float latexp1 = 0;
-                        float latexp2 = 0;
-                        float latexp3 = 0;
-                        float latexp4 = 0;
-                        float latexp5 = 0;
-                        float latexp6 = 0;
-                        float latexp7 = 0;
-                        int[] val5 = new int[4]; //temp arr for detection date bytes;
+                        int signBit = 0;
+                        int degrees = 0;
+                        int fraction = 0;
+                        int blockHigh = 0;
+                        float exponentHigh = 0;
+                        float exponentLow = 0;
+                        float mantissaHigh = 0;
+                        float mantissaMid = 0;
+                        float mantissaLow = 0;
+                        float latitude = 0;
+                        float longitude = 0;
+                        int[] dateBytes = new int[4]; //temp arr for detection date bytes;
                         string[] resultDate = new string[4];//temp arr for date formatting(one array element per segment)
                         try
                         {
@@ -1571,12 +1571,12 @@ namespace GARTEZO
                                     // Every field value passes through Convert.ToByte, so a value
                                     // outside 0..255 in the text throws here and is reported as
                                     // "Data Error" by the inner catch.
-                                    int valByte = Convert.ToByte(TheNum[j]);//must keep as int, formating func expects an array of ints
+                                    int valByte = Convert.ToByte(row[j]);//must keep as int, formating func expects an array of ints
                                     switch (r)
                                     {
                                         //Do Date[0]
                                         case 0:
-                                            // Date bytes are collected in val5 and are only
+                                            // Date bytes are collected in dateBytes and are only
                                             // interpreted when all four are present at case 3.
                                             // This byte is lifted by 256 when below 203 before it
                                             // is stored.
@@ -1584,21 +1584,21 @@ namespace GARTEZO
                                             {
                                                 valByte = valByte + 256;
                                             }
-                                            val5[r] = valByte;
+                                            dateBytes[r] = valByte;
                                             break;//don't append, later functions will handle
                                                   //do date [1] [2];
                                         case 1:
                                         case 2:
-                                            val5[r] = Convert.ToByte(TheNum[j]);//must keep as int, formating func expects an array of ints
+                                            dateBytes[r] = Convert.ToByte(row[j]);//must keep as int, formating func expects an array of ints
                                             break;//don't append, later functions will handle
                                                   //do date [3], process FourBytesDate
                                         case 3:
-                                            val5[r] = Convert.ToByte(TheNum[j]);
+                                            dateBytes[r] = Convert.ToByte(row[j]);
                                             // isFourBytesDate supplies the start of jd. The slices
                                             // at the write step read year from 0-1, day of year
                                             // from 2-4, hour from 5-6 and minute from 7-8, so it
                                             // must add exactly nine characters.
-                                            if (isFourBytesDate(val5, ref resultDate))
+                                            if (isFourBytesDate(dateBytes, ref resultDate))
                                             {
                                                 jd = jd + string.Join("", resultDate);
                                             }
@@ -1616,7 +1616,7 @@ namespace GARTEZO
                                             // position 9. Any byte not listed leaves type empty,
                                             // and the throw below sends the record to the "Data
                                             // Error" path.
-                                            switch (Convert.ToByte(TheNum[j]))//type of fix
+                                            switch (Convert.ToByte(row[j]))//type of fix
                                             {
                                                 case 192:
                                                     type = "2";
@@ -1645,110 +1645,110 @@ namespace GARTEZO
                                             // This field is always two characters wide: values
                                             // above 99 are written as "00", so the slice jd 10-11
                                             // stays aligned.
-                                            if (Convert.ToByte(TheNum[j]) > 99)
+                                            if (Convert.ToByte(row[j]) > 99)
                                             {
                                                 jd = jd + "00";
                                             }
                                             else
                                             {
-                                                jd = jd + Convert.ToByte(TheNum[j]).ToString("00");
+                                                jd = jd + Convert.ToByte(row[j]).ToString("00");
                                             }
                                             break;
                                         case 6:
                                             // For type codes "0" and "3", a 255 placeholder is
                                             // zeroed first, so it prints as "+00" instead of
                                             // "-175".
-                                            if (Convert.ToByte(TheNum[j]) == 255)
+                                            if (Convert.ToByte(row[j]) == 255)
                                             {
                                                 if ((type == "0") || (type == "3"))
                                                 {
-                                                    TheNum[j] = 0;
+                                                    row[j] = 0;
                                                 }
                                             }
                                             // This field is always a sign plus two digits (jd
                                             // 12-14). Values up to 80 are written with "+", and
                                             // larger ones are written with "-" and 80 subtracted,
                                             // e.g. 85 gives "-05".
-                                            if (Convert.ToByte(TheNum[j]) < 81)
+                                            if (Convert.ToByte(row[j]) < 81)
                                             {
-                                                jd = jd + "+" + Convert.ToByte(TheNum[j]).ToString("00");
+                                                jd = jd + "+" + Convert.ToByte(row[j]).ToString("00");
                                             }
                                             else
                                             {
-                                                jd = jd + "-" + (Convert.ToByte(TheNum[j]) - 80).ToString("00");
+                                                jd = jd + "-" + (Convert.ToByte(row[j]) - 80).ToString("00");
                                             }
                                             break;
                                         case 7:
-                                            if (Convert.ToByte(TheNum[j]) == 255)
+                                            if (Convert.ToByte(row[j]) == 255)
                                             {
                                                 if ((type == "0") || (type == "3"))
                                                 {
-                                                    TheNum[j] = 0;
+                                                    row[j] = 0;
                                                 }
                                             }
                                             // Bytes 7 and 8 form a big-endian 16-bit number,
                                             // written as five digits at jd 15-19. For example, 1
                                             // and 44 give 256 + 44 = 300, written as "00300".
-                                            val1 = Convert.ToByte(TheNum[j]) * 256;
+                                            blockHigh = Convert.ToByte(row[j]) * 256;
                                             break;
                                         case 8:
-                                            if (Convert.ToByte(TheNum[j]) == 255)
+                                            if (Convert.ToByte(row[j]) == 255)
                                             {
                                                 if ((type == "0") || (type == "3"))
                                                 {
-                                                    TheNum[j] = 0;
+                                                    row[j] = 0;
                                                 }
                                             }
-                                            jd = jd + (val1 + Convert.ToByte(TheNum[j])).ToString("00000");
+                                            jd = jd + (blockHigh + Convert.ToByte(row[j])).ToString("00000");
                                             break;
                                         case 9:
                                             // From here on, a 255 byte is zeroed for every type
                                             // except "2". This makes placeholder coordinates and
                                             // counters of non-2D/3D records print as zeros.
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
                                             // The top bit of this byte is the coordinate's sign
-                                            // (dateFlag 128 means south/west), and the low 7 bits
+                                            // (signBit 128 means south/west), and the low 7 bits
                                             // are the upper part of the exponent.
-                                            latexp1 = (Convert.ToByte(TheNum[j])) & 127;
-                                            dateFlag = Convert.ToByte((Convert.ToByte(TheNum[j])) & 128);
+                                            exponentHigh = (Convert.ToByte(row[j])) & 127;
+                                            signBit = Convert.ToByte((Convert.ToByte(row[j])) & 128);
                                             break;
                                         case 10:
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
                                             // The top bit of this byte is the lowest exponent bit,
                                             // and the low 7 bits start the mantissa.
-                                            latexp2 = (Convert.ToByte(TheNum[j])) & 128;
-                                            latexp3 = (Convert.ToByte(TheNum[j])) & 127;
+                                            exponentLow = (Convert.ToByte(row[j])) & 128;
+                                            mantissaHigh = (Convert.ToByte(row[j])) & 127;
                                             break;
                                         case 11:
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
-                                            latexp4 = (Convert.ToByte(TheNum[j]));
+                                            mantissaMid = (Convert.ToByte(row[j]));
                                             break;
                                         case 12:
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
-                                            latexp5 = (Convert.ToByte(TheNum[j]));
+                                            mantissaLow = (Convert.ToByte(row[j]));
                                             // This rebuilds an IEEE 754 single-precision value
-                                            // from its four bytes: exponent = 2*latexp1 + top bit
+                                            // from its four bytes: exponent = 2*exponentHigh + top bit
                                             // of the second byte - 127, and mantissa = 1 + (23
-                                            // bits)/2^23. For example, latexp1 63, second byte 128
+                                            // bits)/2^23. For example, exponentHigh 63, second byte 128
                                             // and the rest 0 give 2^0 * 1 = 1.0. The sign is
-                                            // handled separately through dateFlag.
-                                            latexp6 = Convert.ToSingle((1 + (latexp3 + (latexp4 + (latexp5 / 256)) / 256) / 128) * (Math.Pow(2, ((latexp1 * 2) + (latexp2 / 128) - 127))));
+                                            // handled separately through signBit.
+                                            latitude = Convert.ToSingle((1 + (mantissaHigh + (mantissaMid + (mantissaLow / 256)) / 256) / 128) * (Math.Pow(2, ((exponentHigh * 2) + (exponentLow / 128) - 127))));
                                             // The stored value is scaled by one million. After
                                             // this division, the integer part is the degrees and
                                             // the fraction carries the rest.
-                                            latexp6 = latexp6 / 1000000;
+                                            latitude = latitude / 1000000;
                                             if (formatOut == 1)
                                             {
                                                 // With formatOut 1, latitude is written as 2 degree
@@ -1756,28 +1756,28 @@ namespace GARTEZO
                                                 // letter, so it fills jd 20-28. For example,
                                                 // 45.301234 becomes "45301234N", and the write step
                                                 // shows it as "4530.1234,N".
-                                                Latdiv = Convert.ToInt16(Math.Floor(Math.Abs(latexp6)));
+                                                degrees = Convert.ToInt16(Math.Floor(Math.Abs(latitude)));
 
-                                                jd = jd + Latdiv.ToString("00");
+                                                jd = jd + degrees.ToString("00");
 
-                                                Latmod = Convert.ToInt32(Math.Floor((Math.Abs(latexp6) - Latdiv) * 1000000));
+                                                fraction = Convert.ToInt32(Math.Floor((Math.Abs(latitude) - degrees) * 1000000));
 
-                                                jd = jd + Latmod.ToString("000000");
+                                                jd = jd + fraction.ToString("000000");
 
                                                 // A zero coordinate gets '0' in the letter slot
                                                 // instead of N/S, which keeps the field nine
                                                 // characters wide.
-                                                if ((Latdiv == 0) && (Latmod == 0))
+                                                if ((degrees == 0) && (fraction == 0))
                                                 {
                                                     jd = jd + '0';
                                                 }
                                                 else
                                                 {
-                                                    if (dateFlag == 128)
+                                                    if (signBit == 128)
                                                     {
                                                         jd = jd + 'S';
                                                     }
-                                                    if (dateFlag == 0)
+                                                    if (signBit == 0)
                                                     {
                                                         jd = jd + 'N';
                                                     }
@@ -1788,17 +1788,17 @@ namespace GARTEZO
                                                 // Convert.ToInt32 rounds, so any magnitude below 0.5
                                                 // degree gets "0" here instead of a sign. The field
                                                 // width is unchanged either way.
-                                                if (Convert.ToInt32(latexp6) == 0)
+                                                if (Convert.ToInt32(latitude) == 0)
                                                 {
                                                     jd = jd + "0";
                                                 }
                                                 else
                                                 {
-                                                    if (dateFlag == 128)
+                                                    if (signBit == 128)
                                                     {
                                                         jd = jd + "-";
                                                     }
-                                                    if (dateFlag == 0)
+                                                    if (signBit == 0)
                                                     {
                                                         jd = jd + "+";
                                                     }
@@ -1807,78 +1807,78 @@ namespace GARTEZO
                                                 // With formatOut 2, latitude is a sign plus 2 + 6
                                                 // digits (jd 20-28). The write step puts the decimal
                                                 // point after the third character.
-                                                Latdiv = Convert.ToInt16(Math.Floor(Math.Abs(latexp6)));
-                                                jd = jd + Latdiv.ToString("00");
+                                                degrees = Convert.ToInt16(Math.Floor(Math.Abs(latitude)));
+                                                jd = jd + degrees.ToString("00");
                                                 // With formatOut 2, the six fraction digits are
                                                 // taken as minutes/100 and turned into decimal
                                                 // degrees. For example, 45.301234 gives 0.301234 *
                                                 // 100 / 60 = 0.502057, so the output is roughly
                                                 // "+45502056". Float precision can move the last
                                                 // digit.
-                                                latexp6 = ((Math.Abs(latexp6) - Latdiv) * 100) / 60;
-                                                latexp6 = latexp6 * 1000000;
-                                                Latmod = Convert.ToInt32(Math.Floor(latexp6));
+                                                latitude = ((Math.Abs(latitude) - degrees) * 100) / 60;
+                                                latitude = latitude * 1000000;
+                                                fraction = Convert.ToInt32(Math.Floor(latitude));
 
-                                                jd = jd + Latmod.ToString("000000");
+                                                jd = jd + fraction.ToString("000000");
                                             }
                                             break;
                                         case 13:
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
                                             // The longitude bytes are decoded the same way as
                                             // latitude bytes 9-12, and the sign bit again sets
-                                            // dateFlag.
-                                            latexp1 = (Convert.ToByte(TheNum[j])) & 127;
-                                            dateFlag = Convert.ToByte((Convert.ToByte(TheNum[j])) & 128);
+                                            // signBit.
+                                            exponentHigh = (Convert.ToByte(row[j])) & 127;
+                                            signBit = Convert.ToByte((Convert.ToByte(row[j])) & 128);
                                             break;
                                         case 14:
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
-                                            latexp2 = (Convert.ToByte(TheNum[j])) & 128;
-                                            latexp3 = (Convert.ToByte(TheNum[j])) & 127;
+                                            exponentLow = (Convert.ToByte(row[j])) & 128;
+                                            mantissaHigh = (Convert.ToByte(row[j])) & 127;
                                             break;
                                         case 15:
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
-                                            latexp4 = (Convert.ToByte(TheNum[j]));
+                                            mantissaMid = (Convert.ToByte(row[j]));
                                             break;
                                         case 16:
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
-                                            latexp5 = (Convert.ToByte(TheNum[j]));
-                                            latexp7 = Convert.ToSingle((1 + (latexp3 + (latexp4 + (latexp5 / 256)) / 256) / 128) * (Math.Pow(2, ((latexp1 * 2) + (latexp2 / 128) - 127))));
-                                            latexp7 = latexp7 / 1000000;
+                                            mantissaLow = (Convert.ToByte(row[j]));
+                                            longitude = Convert.ToSingle((1 + (mantissaHigh + (mantissaMid + (mantissaLow / 256)) / 256) / 128) * (Math.Pow(2, ((exponentHigh * 2) + (exponentLow / 128) - 127))));
+                                            longitude = longitude / 1000000;
                                             if (formatOut == 1)
                                             {
-                                                Latdiv = Convert.ToInt16(Math.Floor(Math.Abs(latexp7)));
+                                                degrees = Convert.ToInt16(Math.Floor(Math.Abs(longitude)));
                                                 // Longitude degrees are three digits wide, so the
                                                 // formatOut 1 field is 3 + 6 + 1 letter = ten
                                                 // characters (jd 29-38). For example, 120.5 E
                                                 // becomes "120500000E".
-                                                jd = jd + Latdiv.ToString("000");
-                                                Latmod = Convert.ToInt32(Math.Floor((Math.Abs(latexp7) - Latdiv) * 1000000));
-                                                jd = jd + Latmod.ToString("000000");
+                                                jd = jd + degrees.ToString("000");
+                                                fraction = Convert.ToInt32(Math.Floor((Math.Abs(longitude) - degrees) * 1000000));
+                                                jd = jd + fraction.ToString("000000");
 
-                                                if ((Latdiv == 0) && (Latmod == 0))
+                                                if ((degrees == 0) && (fraction == 0))
                                                 {
                                                     jd = jd + '0';
                                                 }
                                                 else
                                                 {
 
-                                                    if (dateFlag == 128)
+                                                    if (signBit == 128)
                                                     {
                                                         jd = jd + 'W';
                                                     }
-                                                    if (dateFlag == 0)
+                                                    if (signBit == 0)
                                                     {
                                                         jd = jd + 'E';
                                                     }
@@ -1887,64 +1887,64 @@ namespace GARTEZO
                                             if (formatOut == 2)
                                             {
 
-                                                if (Convert.ToInt32(latexp7) == 0)
+                                                if (Convert.ToInt32(longitude) == 0)
                                                 {
                                                     jd = jd + "0";
                                                 }
                                                 else
                                                 {
-                                                    if (dateFlag == 128)
+                                                    if (signBit == 128)
                                                     {
                                                         jd = jd + "-";
                                                     }
-                                                    if (dateFlag == 0)
+                                                    if (signBit == 0)
                                                     {
                                                         jd = jd + "+";
                                                     }
                                                 }
-                                                Latdiv = Convert.ToInt16(Math.Floor(Math.Abs(latexp7)));
+                                                degrees = Convert.ToInt16(Math.Floor(Math.Abs(longitude)));
                                                 // With formatOut 2, longitude is a sign plus 3 + 6
                                                 // digits (jd 29-38). Keeping this width is what
                                                 // makes the fixed slices at the write step line up.
-                                                jd = jd + Latdiv.ToString("000");
-                                                latexp7 = ((Math.Abs(latexp7) - Latdiv) * 100) / 60;
-                                                latexp7 = latexp7 * 1000000;
-                                                Latmod = Convert.ToInt32(Math.Floor(latexp7));
-                                                jd = jd + Latmod.ToString("000000");
+                                                jd = jd + degrees.ToString("000");
+                                                longitude = ((Math.Abs(longitude) - degrees) * 100) / 60;
+                                                longitude = longitude * 1000000;
+                                                fraction = Convert.ToInt32(Math.Floor(longitude));
+                                                jd = jd + fraction.ToString("000000");
                                             }
                                             break;
                                         case 17:
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
                                             // Fields 17-19 are written zero-padded to 3, 2 and 3
                                             // digits (jd 39-41, 42-43, 44-46).
-                                            jd = jd + Convert.ToByte(TheNum[j]).ToString("000");
+                                            jd = jd + Convert.ToByte(row[j]).ToString("000");
                                             break;
                                         case 18:
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
-                                            jd = jd + Convert.ToByte(TheNum[j]).ToString("00");
+                                            jd = jd + Convert.ToByte(row[j]).ToString("00");
                                             break;
                                         case 19:
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
-                                            jd = jd + Convert.ToByte(TheNum[j]).ToString("000");
+                                            jd = jd + Convert.ToByte(row[j]).ToString("000");
                                             break;
                                         case 20:
-                                            if (((Convert.ToByte(TheNum[j])) == 255) && (type != "2"))
+                                            if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
-                                                TheNum[j] = 0;
+                                                row[j] = 0;
                                             }
                                             // This last field is written unpadded. The write step
                                             // takes only one character (jd 47), so a value of 10
                                             // or more is cut to its first digit.
-                                            jd = jd + Convert.ToByte(TheNum[j]).ToString();
+                                            jd = jd + Convert.ToByte(row[j]).ToString();
                                             break;
                                     }
                                 }
@@ -1966,12 +1966,12 @@ namespace GARTEZO
                                 j = j % 32; 
                                 if (j == 0)
                                 {
-                                    i1 += 1;
-                                    if(i1 == all.Count)//end reading
+                                    rowIndex += 1;
+                                    if(rowIndex == rows.Count)//end reading
                                     {
                                         breakout = true;
                                     }
-                                    else TheNum = (int[])all[i1];
+                                    else row = (int[])rows[rowIndex];
                                 }
                                 r += 1;
                                 r %= 32;
