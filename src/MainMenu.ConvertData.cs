@@ -30,7 +30,7 @@ namespace GARTEZO
             int Year, Day, blockNumber, Hour;
             string mins = "";
             string secs = "";
-            string jd;
+            string jd, dateColumns, recordText;
             int dayOfMonth = 0;
             int dotIndex;
             int driftMinutes, driftSeconds;
@@ -1152,7 +1152,7 @@ namespace GARTEZO
                         }
 
                         daysBeforeMonth = 0;
-                        jd = "01";
+                        dateColumns = "01";
                         //if leap year
                         if (isleapyear == true)
                         {
@@ -1164,57 +1164,57 @@ namespace GARTEZO
                             if (Day > 31)
                             {
                                 daysBeforeMonth = 31;
-                                jd = "02";
+                                dateColumns = "02";
                             }
                             if (Day > 60)
                             {
                                 daysBeforeMonth = 60;
-                                jd = "03";
+                                dateColumns = "03";
                             }
                             if (Day > 91)
                             {
                                 daysBeforeMonth = 91;
-                                jd = "04";
+                                dateColumns = "04";
                             }
                             if (Day > 121)
                             {
                                 daysBeforeMonth = 121;
-                                jd = "05";
+                                dateColumns = "05";
                             }
                             if (Day > 152)
                             {
                                 daysBeforeMonth = 152;
-                                jd = "06";
+                                dateColumns = "06";
                             }
                             if (Day > 182)
                             {
                                 daysBeforeMonth = 182;
-                                jd = "07";
+                                dateColumns = "07";
                             }
                             if (Day > 213)
                             {
                                 daysBeforeMonth = 213;
-                                jd = "08";
+                                dateColumns = "08";
                             }
                             if (Day > 244)
                             {
                                 daysBeforeMonth = 244;
-                                jd = "09";
+                                dateColumns = "09";
                             }
                             if (Day > 274)
                             {
                                 daysBeforeMonth = 274;
-                                jd = "10";
+                                dateColumns = "10";
                             }
                             if (Day > 305)
                             {
                                 daysBeforeMonth = 305;
-                                jd = "11";
+                                dateColumns = "11";
                             }
                             if (Day > 335)
                             {
                                 daysBeforeMonth = 335;
-                                jd = "12";
+                                dateColumns = "12";
                             }
                         }
 
@@ -1225,68 +1225,68 @@ namespace GARTEZO
                             if (Day > 31)
                             {
                                 daysBeforeMonth = 31;
-                                jd = "02";
+                                dateColumns = "02";
                             }
                             if (Day > 59)
                             {
                                 daysBeforeMonth = 59;
-                                jd = "03";
+                                dateColumns = "03";
                             }
                             if (Day > 90)
                             {
                                 daysBeforeMonth = 90;
-                                jd = "04";
+                                dateColumns = "04";
                             }
                             if (Day > 120)
                             {
                                 daysBeforeMonth = 120;
-                                jd = "05";
+                                dateColumns = "05";
                             }
                             if (Day > 151)
                             {
                                 daysBeforeMonth = 151;
-                                jd = "06";
+                                dateColumns = "06";
                             }
                             if (Day > 181)
                             {
                                 daysBeforeMonth = 181;
-                                jd = "07";
+                                dateColumns = "07";
                             }
                             if (Day > 212)
                             {
                                 daysBeforeMonth = 212;
-                                jd = "08";
+                                dateColumns = "08";
                             }
                             if (Day > 243)
                             {
                                 daysBeforeMonth = 243;
-                                jd = "09";
+                                dateColumns = "09";
                             }
                             if (Day > 273)
                             {
                                 daysBeforeMonth = 273;
-                                jd = "10";
+                                dateColumns = "10";
                             }
                             if (Day > 304)
                             {
                                 daysBeforeMonth = 304;
-                                jd = "11";
+                                dateColumns = "11";
                             }
                             if (Day > 334)
                             {
                                 daysBeforeMonth = 334;
-                                jd = "12";
+                                dateColumns = "12";
                             }
                         }
                         // The year is written without padding (05 becomes "5"), while the day of
                         // month is padded to two digits.
-                        jd = Convert.ToString(Year) + "," + jd + ",";
+                        dateColumns = Convert.ToString(Year) + "," + dateColumns + ",";
                         if ((Day - daysBeforeMonth) < 10)
                         {
-                            jd = jd + "0";
+                            dateColumns = dateColumns + "0";
                         }
-                        jd = collarID + "," + jd + System.Convert.ToString(Day - daysBeforeMonth) + ",";
-                        sw.Write(jd);
+                        dateColumns = collarID + "," + dateColumns + System.Convert.ToString(Day - daysBeforeMonth) + ",";
+                        sw.Write(dateColumns);
                         sw.Write(lastLine);
                         sw.Write("\r\n");
                         holdit = "";
@@ -1335,7 +1335,7 @@ namespace GARTEZO
                         }
 
                         daysBeforeMonth = 0;
-                        jd = "01";
+                        dateColumns = "01";
                         //if leap year
                         if (isleapyear == true)
                         {
@@ -1343,57 +1343,57 @@ namespace GARTEZO
                             if (Day > 31)
                             {
                                 daysBeforeMonth = 31;
-                                jd = "02";
+                                dateColumns = "02";
                             }
                             if (Day > 60)
                             {
                                 daysBeforeMonth = 60;
-                                jd = "03";
+                                dateColumns = "03";
                             }
                             if (Day > 91)
                             {
                                 daysBeforeMonth = 91;
-                                jd = "04";
+                                dateColumns = "04";
                             }
                             if (Day > 121)
                             {
                                 daysBeforeMonth = 121;
-                                jd = "05";
+                                dateColumns = "05";
                             }
                             if (Day > 152)
                             {
                                 daysBeforeMonth = 152;
-                                jd = "06";
+                                dateColumns = "06";
                             }
                             if (Day > 182)
                             {
                                 daysBeforeMonth = 182;
-                                jd = "07";
+                                dateColumns = "07";
                             }
                             if (Day > 213)
                             {
                                 daysBeforeMonth = 213;
-                                jd = "08";
+                                dateColumns = "08";
                             }
                             if (Day > 244)
                             {
                                 daysBeforeMonth = 244;
-                                jd = "09";
+                                dateColumns = "09";
                             }
                             if (Day > 274)
                             {
                                 daysBeforeMonth = 274;
-                                jd = "10";
+                                dateColumns = "10";
                             }
                             if (Day > 305)
                             {
                                 daysBeforeMonth = 305;
-                                jd = "11";
+                                dateColumns = "11";
                             }
                             if (Day > 335)
                             {
                                 daysBeforeMonth = 335;
-                                jd = "12";
+                                dateColumns = "12";
                             }
                         }
 
@@ -1404,66 +1404,66 @@ namespace GARTEZO
                             if (Day > 31)
                             {
                                 daysBeforeMonth = 31;
-                                jd = "02";
+                                dateColumns = "02";
                             }
                             if (Day > 59)
                             {
                                 daysBeforeMonth = 59;
-                                jd = "03";
+                                dateColumns = "03";
                             }
                             if (Day > 90)
                             {
                                 daysBeforeMonth = 90;
-                                jd = "04";
+                                dateColumns = "04";
                             }
                             if (Day > 120)
                             {
                                 daysBeforeMonth = 120;
-                                jd = "05";
+                                dateColumns = "05";
                             }
                             if (Day > 151)
                             {
                                 daysBeforeMonth = 151;
-                                jd = "06";
+                                dateColumns = "06";
                             }
                             if (Day > 181)
                             {
                                 daysBeforeMonth = 181;
-                                jd = "07";
+                                dateColumns = "07";
                             }
                             if (Day > 212)
                             {
                                 daysBeforeMonth = 212;
-                                jd = "08";
+                                dateColumns = "08";
                             }
                             if (Day > 243)
                             {
                                 daysBeforeMonth = 243;
-                                jd = "09";
+                                dateColumns = "09";
                             }
                             if (Day > 273)
                             {
                                 daysBeforeMonth = 273;
-                                jd = "10";
+                                dateColumns = "10";
                             }
                             if (Day > 304)
                             {
                                 daysBeforeMonth = 304;
-                                jd = "11";
+                                dateColumns = "11";
                             }
                             if (Day > 334)
                             {
                                 daysBeforeMonth = 334;
-                                jd = "12";
+                                dateColumns = "12";
                             }
                         }
-                        jd = Convert.ToString(Year) + "," + jd + ",";
+                        dateColumns = Convert.ToString(Year) + "," + dateColumns + ",";
                         if ((Day - daysBeforeMonth) < 10)
                         {
-                            jd = jd + "0";
+                            dateColumns = dateColumns + "0";
                         }
-                        jd = jd + System.Convert.ToString(Day - daysBeforeMonth) + ",";
-                        sw.Write(jd);
+                        dateColumns = dateColumns + System.Convert.ToString(Day - daysBeforeMonth) + ",";
+                        sw.Write(dateColumns);
                         sw.Write(lastLine);
                         sw.Write("\r\n");
                         holdit = "";
@@ -1547,7 +1547,7 @@ namespace GARTEZO
                     while (breakout==false)
                     {
                         row = (int[])rows[rowIndex];
-                        jd = "";
+                        recordText = "";
                         string type = "";
                         int signBit = 0;
                         int degrees = 0;
@@ -1594,25 +1594,25 @@ namespace GARTEZO
                                                   //do date [3], process FourBytesDate
                                         case 3:
                                             dateBytes[r] = Convert.ToByte(row[j]);
-                                            // isFourBytesDate supplies the start of jd. The slices
+                                            // isFourBytesDate supplies the start of recordText. The slices
                                             // at the write step read year from 0-1, day of year
                                             // from 2-4, hour from 5-6 and minute from 7-8, so it
                                             // must add exactly nine characters.
                                             if (isFourBytesDate(dateBytes, ref resultDate))
                                             {
-                                                jd = jd + string.Join("", resultDate);
+                                                recordText = recordText + string.Join("", resultDate);
                                             }
                                             else//signal real failure
                                             {
                                                 // r is set to -1 so that the r += 1 below lands on
-                                                // 0. That ends this record at once, and because jd
+                                                // 0. That ends this record at once, and because recordText
                                                 // is still empty, no line is written for it.
                                                 r = -1;
                                             }
                                             break;
                                         case 4:
                                             type = "";
-                                            // The fix byte becomes a one-character type code at jd
+                                            // The fix byte becomes a one-character type code at recordText
                                             // position 9. Any byte not listed leaves type empty,
                                             // and the throw below sends the record to the "Data
                                             // Error" path.
@@ -1639,19 +1639,19 @@ namespace GARTEZO
                                             }
                                             if (type == "")
                                                 throw new Exception();
-                                            jd = jd + type;
+                                            recordText = recordText + type;
                                             break;
                                         case 5:
                                             // This field is always two characters wide: values
-                                            // above 99 are written as "00", so the slice jd 10-11
+                                            // above 99 are written as "00", so the slice recordText 10-11
                                             // stays aligned.
                                             if (Convert.ToByte(row[j]) > 99)
                                             {
-                                                jd = jd + "00";
+                                                recordText = recordText + "00";
                                             }
                                             else
                                             {
-                                                jd = jd + Convert.ToByte(row[j]).ToString("00");
+                                                recordText = recordText + Convert.ToByte(row[j]).ToString("00");
                                             }
                                             break;
                                         case 6:
@@ -1665,17 +1665,17 @@ namespace GARTEZO
                                                     row[j] = 0;
                                                 }
                                             }
-                                            // This field is always a sign plus two digits (jd
+                                            // This field is always a sign plus two digits (recordText
                                             // 12-14). Values up to 80 are written with "+", and
                                             // larger ones are written with "-" and 80 subtracted,
                                             // e.g. 85 gives "-05".
                                             if (Convert.ToByte(row[j]) < 81)
                                             {
-                                                jd = jd + "+" + Convert.ToByte(row[j]).ToString("00");
+                                                recordText = recordText + "+" + Convert.ToByte(row[j]).ToString("00");
                                             }
                                             else
                                             {
-                                                jd = jd + "-" + (Convert.ToByte(row[j]) - 80).ToString("00");
+                                                recordText = recordText + "-" + (Convert.ToByte(row[j]) - 80).ToString("00");
                                             }
                                             break;
                                         case 7:
@@ -1687,7 +1687,7 @@ namespace GARTEZO
                                                 }
                                             }
                                             // Bytes 7 and 8 form a big-endian 16-bit number,
-                                            // written as five digits at jd 15-19. For example, 1
+                                            // written as five digits at recordText 15-19. For example, 1
                                             // and 44 give 256 + 44 = 300, written as "00300".
                                             blockHigh = Convert.ToByte(row[j]) * 256;
                                             break;
@@ -1699,7 +1699,7 @@ namespace GARTEZO
                                                     row[j] = 0;
                                                 }
                                             }
-                                            jd = jd + (blockHigh + Convert.ToByte(row[j])).ToString("00000");
+                                            recordText = recordText + (blockHigh + Convert.ToByte(row[j])).ToString("00000");
                                             break;
                                         case 9:
                                             // From here on, a 255 byte is zeroed for every type
@@ -1753,33 +1753,33 @@ namespace GARTEZO
                                             {
                                                 // With formatOut 1, latitude is written as 2 degree
                                                 // digits, 6 digits of fraction and one hemisphere
-                                                // letter, so it fills jd 20-28. For example,
+                                                // letter, so it fills recordText 20-28. For example,
                                                 // 45.301234 becomes "45301234N", and the write step
                                                 // shows it as "4530.1234,N".
                                                 degrees = Convert.ToInt16(Math.Floor(Math.Abs(latitude)));
 
-                                                jd = jd + degrees.ToString("00");
+                                                recordText = recordText + degrees.ToString("00");
 
                                                 fraction = Convert.ToInt32(Math.Floor((Math.Abs(latitude) - degrees) * 1000000));
 
-                                                jd = jd + fraction.ToString("000000");
+                                                recordText = recordText + fraction.ToString("000000");
 
                                                 // A zero coordinate gets '0' in the letter slot
                                                 // instead of N/S, which keeps the field nine
                                                 // characters wide.
                                                 if ((degrees == 0) && (fraction == 0))
                                                 {
-                                                    jd = jd + '0';
+                                                    recordText = recordText + '0';
                                                 }
                                                 else
                                                 {
                                                     if (signBit == 128)
                                                     {
-                                                        jd = jd + 'S';
+                                                        recordText = recordText + 'S';
                                                     }
                                                     if (signBit == 0)
                                                     {
-                                                        jd = jd + 'N';
+                                                        recordText = recordText + 'N';
                                                     }
                                                 }
                                             }
@@ -1790,25 +1790,25 @@ namespace GARTEZO
                                                 // width is unchanged either way.
                                                 if (Convert.ToInt32(latitude) == 0)
                                                 {
-                                                    jd = jd + "0";
+                                                    recordText = recordText + "0";
                                                 }
                                                 else
                                                 {
                                                     if (signBit == 128)
                                                     {
-                                                        jd = jd + "-";
+                                                        recordText = recordText + "-";
                                                     }
                                                     if (signBit == 0)
                                                     {
-                                                        jd = jd + "+";
+                                                        recordText = recordText + "+";
                                                     }
                                                 }
 
                                                 // With formatOut 2, latitude is a sign plus 2 + 6
-                                                // digits (jd 20-28). The write step puts the decimal
+                                                // digits (recordText 20-28). The write step puts the decimal
                                                 // point after the third character.
                                                 degrees = Convert.ToInt16(Math.Floor(Math.Abs(latitude)));
-                                                jd = jd + degrees.ToString("00");
+                                                recordText = recordText + degrees.ToString("00");
                                                 // With formatOut 2, the six fraction digits are
                                                 // taken as minutes/100 and turned into decimal
                                                 // degrees. For example, 45.301234 gives 0.301234 *
@@ -1819,7 +1819,7 @@ namespace GARTEZO
                                                 latitude = latitude * 1000000;
                                                 fraction = Convert.ToInt32(Math.Floor(latitude));
 
-                                                jd = jd + fraction.ToString("000000");
+                                                recordText = recordText + fraction.ToString("000000");
                                             }
                                             break;
                                         case 13:
@@ -1861,26 +1861,26 @@ namespace GARTEZO
                                                 degrees = Convert.ToInt16(Math.Floor(Math.Abs(longitude)));
                                                 // Longitude degrees are three digits wide, so the
                                                 // formatOut 1 field is 3 + 6 + 1 letter = ten
-                                                // characters (jd 29-38). For example, 120.5 E
+                                                // characters (recordText 29-38). For example, 120.5 E
                                                 // becomes "120500000E".
-                                                jd = jd + degrees.ToString("000");
+                                                recordText = recordText + degrees.ToString("000");
                                                 fraction = Convert.ToInt32(Math.Floor((Math.Abs(longitude) - degrees) * 1000000));
-                                                jd = jd + fraction.ToString("000000");
+                                                recordText = recordText + fraction.ToString("000000");
 
                                                 if ((degrees == 0) && (fraction == 0))
                                                 {
-                                                    jd = jd + '0';
+                                                    recordText = recordText + '0';
                                                 }
                                                 else
                                                 {
 
                                                     if (signBit == 128)
                                                     {
-                                                        jd = jd + 'W';
+                                                        recordText = recordText + 'W';
                                                     }
                                                     if (signBit == 0)
                                                     {
-                                                        jd = jd + 'E';
+                                                        recordText = recordText + 'E';
                                                     }
                                                 }
                                             }
@@ -1889,28 +1889,28 @@ namespace GARTEZO
 
                                                 if (Convert.ToInt32(longitude) == 0)
                                                 {
-                                                    jd = jd + "0";
+                                                    recordText = recordText + "0";
                                                 }
                                                 else
                                                 {
                                                     if (signBit == 128)
                                                     {
-                                                        jd = jd + "-";
+                                                        recordText = recordText + "-";
                                                     }
                                                     if (signBit == 0)
                                                     {
-                                                        jd = jd + "+";
+                                                        recordText = recordText + "+";
                                                     }
                                                 }
                                                 degrees = Convert.ToInt16(Math.Floor(Math.Abs(longitude)));
                                                 // With formatOut 2, longitude is a sign plus 3 + 6
-                                                // digits (jd 29-38). Keeping this width is what
+                                                // digits (recordText 29-38). Keeping this width is what
                                                 // makes the fixed slices at the write step line up.
-                                                jd = jd + degrees.ToString("000");
+                                                recordText = recordText + degrees.ToString("000");
                                                 longitude = ((Math.Abs(longitude) - degrees) * 100) / 60;
                                                 longitude = longitude * 1000000;
                                                 fraction = Convert.ToInt32(Math.Floor(longitude));
-                                                jd = jd + fraction.ToString("000000");
+                                                recordText = recordText + fraction.ToString("000000");
                                             }
                                             break;
                                         case 17:
@@ -1919,22 +1919,22 @@ namespace GARTEZO
                                                 row[j] = 0;
                                             }
                                             // Fields 17-19 are written zero-padded to 3, 2 and 3
-                                            // digits (jd 39-41, 42-43, 44-46).
-                                            jd = jd + Convert.ToByte(row[j]).ToString("000");
+                                            // digits (recordText 39-41, 42-43, 44-46).
+                                            recordText = recordText + Convert.ToByte(row[j]).ToString("000");
                                             break;
                                         case 18:
                                             if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
                                                 row[j] = 0;
                                             }
-                                            jd = jd + Convert.ToByte(row[j]).ToString("00");
+                                            recordText = recordText + Convert.ToByte(row[j]).ToString("00");
                                             break;
                                         case 19:
                                             if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
                                             {
                                                 row[j] = 0;
                                             }
-                                            jd = jd + Convert.ToByte(row[j]).ToString("000");
+                                            recordText = recordText + Convert.ToByte(row[j]).ToString("000");
                                             break;
                                         case 20:
                                             if (((Convert.ToByte(row[j])) == 255) && (type != "2"))
@@ -1942,18 +1942,18 @@ namespace GARTEZO
                                                 row[j] = 0;
                                             }
                                             // This last field is written unpadded. The write step
-                                            // takes only one character (jd 47), so a value of 10
+                                            // takes only one character (recordText 47), so a value of 10
                                             // or more is cut to its first digit.
-                                            jd = jd + Convert.ToByte(row[j]).ToString();
+                                            recordText = recordText + Convert.ToByte(row[j]).ToString();
                                             break;
                                     }
                                 }
                                 catch (Exception)
                                 {
-                                    // On any error inside a field, jd is cleared and j and r are
+                                    // On any error inside a field, recordText is cleared and j and r are
                                     // set to 31. The increments below then wrap both to 0, so
                                     // decoding moves to the next row and starts a fresh record.
-                                    jd = "";
+                                    recordText = "";
                                     lastLine = "";
                                     j = 31;
                                     r = 31;
@@ -1978,20 +1978,20 @@ namespace GARTEZO
                                 if (r == 0)
                                 {
                                     // A record is written only when r has wrapped to 0 after field
-                                    // 31. An empty jd means the record failed or was cut short.
-                                    if (jd != "")
+                                    // 31. An empty recordText means the record failed or was cut short.
+                                    if (recordText != "")
                                     {
                                         // The two-digit year is taken as 2000-2099. myCal does the
                                         // calendar arithmetic, so a day-of-year past the year's
                                         // end rolls into the next year.
-                                        DateTime tryOutBegin = new DateTime(Convert.ToInt16(jd.Substring(0, 2)) + 2000, 1, 1, myCal);
-                                        tryOutBegin = myCal.AddDays(tryOutBegin, Convert.ToInt16(jd.Substring(2, 3)) - 1);
-                                        tryOutBegin = myCal.AddHours(tryOutBegin, Convert.ToInt16(jd.Substring(5, 2)));
+                                        DateTime tryOutBegin = new DateTime(Convert.ToInt16(recordText.Substring(0, 2)) + 2000, 1, 1, myCal);
+                                        tryOutBegin = myCal.AddDays(tryOutBegin, Convert.ToInt16(recordText.Substring(2, 3)) - 1);
+                                        tryOutBegin = myCal.AddHours(tryOutBegin, Convert.ToInt16(recordText.Substring(5, 2)));
                                         // The hour is moved by minus the GMT offset from the
                                         // dialog, so year, day of year and hour can all change,
                                         // e.g. day 001 hour 02 with offset 5 becomes the previous
                                         // year's last day at hour 21. The minute still comes from
-                                        // the unshifted jd.
+                                        // the unshifted recordText.
                                         tryOutBegin = myCal.AddHours(tryOutBegin, myGMTOffset * -1);
                                         lastLine = tryOutBegin.ToString("yy");
 
@@ -2004,10 +2004,10 @@ namespace GARTEZO
                                         if (type != "0") 
                                         {
                                             
-                                            // A well-formed record makes jd exactly 48 characters
+                                            // A well-formed record makes recordText exactly 48 characters
                                             // (0-47). Anything shorter than 46 is written as "Data
                                             // Error".
-                                            if (jd.Length > 45)
+                                            if (recordText.Length > 45)
                                             {
                                                 //year
                                                 line = line + lastLine.Substring(0, 2) + ',';
@@ -2016,39 +2016,39 @@ namespace GARTEZO
                                                 //hour
                                                 line = line + lastLine.Substring(5, 2) + ',';
                                                 // Minute, type, the two-digit field, the signed
-                                                // field and the block number are copied from jd
+                                                // field and the block number are copied from recordText
                                                 // without change.
-                                                line = line + jd.Substring(7, 2) + ',';
-                                                line = line + jd.Substring(9, 1) + ',';
-                                                line = line + jd.Substring(10, 2) + ',';
-                                                line = line + jd.Substring(12, 3) + ',';
-                                                line = line + jd.Substring(15, 5) + ',';
+                                                line = line + recordText.Substring(7, 2) + ',';
+                                                line = line + recordText.Substring(9, 1) + ',';
+                                                line = line + recordText.Substring(10, 2) + ',';
+                                                line = line + recordText.Substring(12, 3) + ',';
+                                                line = line + recordText.Substring(15, 5) + ',';
                                                 if (formatOut == 1)//accept DM lat from gps
                                                 {
                                                     // With formatOut 1, the coordinates are printed as
                                                     // ddmm.mmmm and dddmm.mmmm, each followed by its
                                                     // hemisphere letter as a separate column.
-                                                    line = line + jd.Substring(20, 4) + '.' + jd.Substring(24, 4) + ',';
-                                                    line = line + jd.Substring(28, 1) + ',';
-                                                    line = line + jd.Substring(29, 5) + '.' + jd.Substring(34, 4) + ',';
-                                                    line = line + jd.Substring(38, 1) + ',';
+                                                    line = line + recordText.Substring(20, 4) + '.' + recordText.Substring(24, 4) + ',';
+                                                    line = line + recordText.Substring(28, 1) + ',';
+                                                    line = line + recordText.Substring(29, 5) + '.' + recordText.Substring(34, 4) + ',';
+                                                    line = line + recordText.Substring(38, 1) + ',';
                                                 }
                                                 if (formatOut == 2)//accept degrees lat from gps
                                                 {
                                                     // With formatOut 2, the sign and degrees are the
                                                     // first 3 (or 4) characters and the six decimals
                                                     // follow the point.
-                                                    line = line + jd.Substring(20, 3) + '.' + jd.Substring(23, 6) + ',';
-                                                    line = line + jd.Substring(29, 4) + '.' + jd.Substring(33, 6) + ',';
+                                                    line = line + recordText.Substring(20, 3) + '.' + recordText.Substring(23, 6) + ',';
+                                                    line = line + recordText.Substring(29, 4) + '.' + recordText.Substring(33, 6) + ',';
                                                 }
                                                 // The 3-digit field 17 is printed with one decimal
                                                 // place, e.g. "015" becomes "01.5".
-                                                line = line + jd.Substring(39, 2) + '.' + jd.Substring(41, 1) + ',';
+                                                line = line + recordText.Substring(39, 2) + '.' + recordText.Substring(41, 1) + ',';
                                                 //write num sats field
-                                                line = line + jd.Substring(42, 2) + ',';
+                                                line = line + recordText.Substring(42, 2) + ',';
                                                 //write fix time field
-                                                line = line + jd.Substring(44, 3) + ',';
-                                                line = line + jd.Substring(47, 1) + "\r\n";
+                                                line = line + recordText.Substring(44, 3) + ',';
+                                                line = line + recordText.Substring(47, 1) + "\r\n";
                                             }
                                             else
                                             {
@@ -2056,14 +2056,14 @@ namespace GARTEZO
                                             }
                                         }
                                         streamWriter.Write(line);
-                                        jd = "";
+                                        recordText = "";
                                     }
                                 }
                             }
                         }
                         catch (Exception)
                         {
-                            // Any exception outside a single field, such as a bad date in jd, is
+                            // Any exception outside a single field, such as a bad date in recordText, is
                             // written as "Data Error" for that record, and the loop goes on with
                             // the next one.
                             streamWriter.Write("Data Error\r\n");
