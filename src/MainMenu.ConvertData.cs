@@ -1984,20 +1984,20 @@ namespace GARTEZO
                                         // The two-digit year is taken as 2000-2099. myCal does the
                                         // calendar arithmetic, so a day-of-year past the year's
                                         // end rolls into the next year.
-                                        DateTime tryOutBegin = new DateTime(Convert.ToInt16(recordText.Substring(0, 2)) + 2000, 1, 1, myCal);
-                                        tryOutBegin = myCal.AddDays(tryOutBegin, Convert.ToInt16(recordText.Substring(2, 3)) - 1);
-                                        tryOutBegin = myCal.AddHours(tryOutBegin, Convert.ToInt16(recordText.Substring(5, 2)));
+                                        DateTime fixDate = new DateTime(Convert.ToInt16(recordText.Substring(0, 2)) + 2000, 1, 1, myCal);
+                                        fixDate = myCal.AddDays(fixDate, Convert.ToInt16(recordText.Substring(2, 3)) - 1);
+                                        fixDate = myCal.AddHours(fixDate, Convert.ToInt16(recordText.Substring(5, 2)));
                                         // The hour is moved by minus the GMT offset from the
                                         // dialog, so year, day of year and hour can all change,
                                         // e.g. day 001 hour 02 with offset 5 becomes the previous
                                         // year's last day at hour 21. The minute still comes from
                                         // the unshifted recordText.
-                                        tryOutBegin = myCal.AddHours(tryOutBegin, myGMTOffset * -1);
-                                        lastLine = tryOutBegin.ToString("yy");
+                                        fixDate = myCal.AddHours(fixDate, myGMTOffset * -1);
+                                        lastLine = fixDate.ToString("yy");
 
-                                        lastLine = lastLine + tryOutBegin.DayOfYear.ToString("000");
+                                        lastLine = lastLine + fixDate.DayOfYear.ToString("000");
 
-                                        lastLine = lastLine + tryOutBegin.Hour.ToString("00");
+                                        lastLine = lastLine + fixDate.Hour.ToString("00");
                                         
                                         String line = "";
                                         // Records with type code "0" produce no output line.
