@@ -43,7 +43,7 @@ namespace GARTEZO
 				bool OpenPort = false;
 				string OutputText;
 				string TimeStamp;
-				string ColarIDString = "";
+				string CollarIDString = "";
 				int TryCount = 0;
 				int CoordinateFormat = 0;
 				byte YearDayByte;
@@ -163,12 +163,12 @@ namespace GARTEZO
 											// text. A non-digit character yields a negative or
 											// multi-digit piece, because the subtraction is not
 											// range-checked.
-											ColarIDString = Convert.ToString(Serial.ReadChar() - 48);
-											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
 											Reply = Serial.ReadChar();
 											// SubState is set to the "bad ID" code first. It is
 											// promoted to 926 only when the trailing confirmation
@@ -234,7 +234,7 @@ namespace GARTEZO
 							if (SubState == 930) { MessageBox.Show("Communication Attempt Ended", "Aborting Attempt"); Serial.Close(); }
 							if (SubState == 929) { Serial.Close(); }
 							if (SubState == 928) { MessageBox.Show("Error in Collar ID!", "Communication Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
-							if (SubState == 927) { MessageBox.Show("No Fixed Schedule Data Stored in GPS Collar " + ColarIDString, "Download Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
+							if (SubState == 927) { MessageBox.Show("No Fixed Schedule Data Stored in GPS Collar " + CollarIDString, "Download Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 							if (SubState == 926)
 							{
 								Serial.ReadTimeout = 60000;
@@ -243,10 +243,10 @@ namespace GARTEZO
 								// or the constructor throws. The name uses the collar ID, "_FS_",
 								// the day of year and hour+minute without padding. For example,
 								// day 32 at 9:05 gives "32-95".
-								StreamWriter OutputFile = new StreamWriter("C:\\GarvaRio, Inc.\\GPS\\D" + ColarIDString + "_FS_" + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
+								StreamWriter OutputFile = new StreamWriter("C:\\GarvaRio, Inc.\\GPS\\D" + CollarIDString + "_FS_" + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
 								while (!Done)
 								{
-									labelProgress.Text = "Downloading Blocks from GPS Collar " + ColarIDString;
+									labelProgress.Text = "Downloading Blocks from GPS Collar " + CollarIDString;
 									labelProgress.Visible = true;
 									progressBar.Visible = true;
 									Refresh();
@@ -285,7 +285,7 @@ namespace GARTEZO
 													// underlying FileStream while it is still open. The
 													// writer is closed after the frame has been decoded,
 													// so that the last frame is still written.
-													MessageBox.Show("GPS Collar " + ColarIDString + ", Download Complete.\r\n\r\nYou can find your file in the location:\r\n" + ((FileStream)OutputFile.BaseStream).Name, "GPS Download");
+													MessageBox.Show("GPS Collar " + CollarIDString + ", Download Complete.\r\n\r\nYou can find your file in the location:\r\n" + ((FileStream)OutputFile.BaseStream).Name, "GPS Download");
 													Serial.Close();
 													labelProgress.Text = "";
 													status.Visible = false;
@@ -293,7 +293,7 @@ namespace GARTEZO
 												if (Reply == 252)
 												{
 													Done = true;
-													MessageBox.Show("GPS Collar " + ColarIDString + ", Download Errored", "Transmit Error");
+													MessageBox.Show("GPS Collar " + CollarIDString + ", Download Errored", "Transmit Error");
 													Serial.Close();
 													OutputFile.Close();
 													labelProgress.Text = "";
@@ -479,7 +479,7 @@ namespace GARTEZO
 													{
 														if (!Done)
 														{
-															MessageBox.Show("Error Downloading from GPS Collar " + ColarIDString, "Timeout Error");
+															MessageBox.Show("Error Downloading from GPS Collar " + CollarIDString, "Timeout Error");
 															OutputFile.Close();
 															Done = true;
 															labelProgress.Text = "";
@@ -489,7 +489,7 @@ namespace GARTEZO
 													}
 													catch (Exception)
 													{
-														MessageBox.Show("Error Downloading from GPS Collar " + ColarIDString, "Unknown Error");
+														MessageBox.Show("Error Downloading from GPS Collar " + CollarIDString, "Unknown Error");
 														OutputFile.Close();
 														Done = true;
 														labelProgress.Text = "";
@@ -517,7 +517,7 @@ namespace GARTEZO
 									{
 										if (!Done)
 										{
-											MessageBox.Show("Error Downloading from GPS Collar " + ColarIDString, "Timeout Error");
+											MessageBox.Show("Error Downloading from GPS Collar " + CollarIDString, "Timeout Error");
 											OutputFile.Close();
 											Done = true;
 											labelProgress.Text = "";
@@ -528,7 +528,7 @@ namespace GARTEZO
 									catch (Exception Ex)
 									{
 										MessageBox.Show(Ex.Message);
-										MessageBox.Show("Error Downloading from GPS Collar " + ColarIDString, "Unknown Error");
+										MessageBox.Show("Error Downloading from GPS Collar " + CollarIDString, "Unknown Error");
 										OutputFile.Close();
 										Done = true;
 										labelProgress.Text = "";
@@ -582,12 +582,12 @@ namespace GARTEZO
 											{
 												HourOffset = -1 * (HourOffset - 50);
 											}
-											ColarIDString = Convert.ToString(Serial.ReadChar() - 48);
-											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-											ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+											CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
 											Reply = Serial.ReadChar();
 											SubState = 928;
 											if (Reply == 77)
@@ -638,18 +638,18 @@ namespace GARTEZO
 							if (SubState == 930) { MessageBox.Show("Communication Attempt Ended", "Aborting Attempt"); Serial.Close(); }
 							if (SubState == 929) { Serial.Close(); }
 							if (SubState == 928) { MessageBox.Show("Error in Collar ID!", "Communication Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
-							if (SubState == 927) { MessageBox.Show("No Variable Schedule Data Stored in GPS Collar " + ColarIDString, "Download Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
+							if (SubState == 927) { MessageBox.Show("No Variable Schedule Data Stored in GPS Collar " + CollarIDString, "Download Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 							if (SubState == 926)
 							{
 								Serial.ReadTimeout = 60000;
 								Serial.WriteTimeout = 60000;
 								// The VS file name uses "_VS_" in place of "_FS_". Otherwise it
 								// follows the same folder and timestamp rules as the FS file.
-								StreamWriter OutputFile = new StreamWriter("C:\\GarvaRio, Inc.\\GPS\\D" + ColarIDString + "_VS_" + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
+								StreamWriter OutputFile = new StreamWriter("C:\\GarvaRio, Inc.\\GPS\\D" + CollarIDString + "_VS_" + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
 								OutputFile.Write("Year,JulianDay,Hour,Minute,Status,Activity,Temperature,BlockNumber,Latitude,Longitude,HDOP,NumSats,FixTime,2D/3D\r\n");
 								while (!Done)
 								{
-									labelProgress.Text = "Downloading Blocks from GPS Collar " + ColarIDString;
+									labelProgress.Text = "Downloading Blocks from GPS Collar " + CollarIDString;
 									labelProgress.Visible = true;
 									progressBar.Visible = true;
 									Refresh();
@@ -678,7 +678,7 @@ namespace GARTEZO
 												if (Reply == 253)
 												{
 													Done = true;
-													MessageBox.Show("GPS Collar " + ColarIDString + ", Download Complete", "GPS Download");
+													MessageBox.Show("GPS Collar " + CollarIDString + ", Download Complete", "GPS Download");
 													Serial.Close();
 													labelProgress.Text = "";
 													status.Visible = false;
@@ -686,7 +686,7 @@ namespace GARTEZO
 												if (Reply == 252)
 												{
 													Done = true;
-													MessageBox.Show("GPS Collar " + ColarIDString + ", Download Errored", "Transmit Error");
+													MessageBox.Show("GPS Collar " + CollarIDString + ", Download Errored", "Transmit Error");
 													Serial.Close();
 													OutputFile.Close();
 													labelProgress.Text = "";
@@ -1084,7 +1084,7 @@ namespace GARTEZO
 													{
 														if (!Done)
 														{
-															MessageBox.Show("Error Downloading from GPS Collar " + ColarIDString, "Timeout Error");
+															MessageBox.Show("Error Downloading from GPS Collar " + CollarIDString, "Timeout Error");
 															OutputFile.Close();
 															Done = true;
 															labelProgress.Text = "";
@@ -1099,7 +1099,7 @@ namespace GARTEZO
 														// even if the writer was already closed.
 														if (!Done)
 														{
-															MessageBox.Show("Error Downloading from GPS Collar " + ColarIDString, "Unknown Error");
+															MessageBox.Show("Error Downloading from GPS Collar " + CollarIDString, "Unknown Error");
 														}
 														OutputFile.Close();
 														Done = true;
@@ -1126,7 +1126,7 @@ namespace GARTEZO
 									{
 										if (!Done)
 										{
-											MessageBox.Show("Error Downloading from GPS Collar " + ColarIDString, "Timeout Error");
+											MessageBox.Show("Error Downloading from GPS Collar " + CollarIDString, "Timeout Error");
 											OutputFile.Close();
 											Done = true;
 											labelProgress.Text = "";
@@ -1136,7 +1136,7 @@ namespace GARTEZO
 									}
 									catch (Exception)
 									{
-										MessageBox.Show("Error Downloading from GPS Collar " + ColarIDString, "Unknown Error");
+										MessageBox.Show("Error Downloading from GPS Collar " + CollarIDString, "Unknown Error");
 										OutputFile.Close();
 										Done = true;
 										labelProgress.Text = "";
@@ -1168,7 +1168,7 @@ namespace GARTEZO
 				string RecordText;
 				bool Done = false;
 				string OutputText;
-				string ColarIDString = "";
+				string CollarIDString = "";
 				int MaxBlocks, MaxLengthBytes;
 				string FileTag = "";
 				string FixType = "";
@@ -1242,12 +1242,12 @@ namespace GARTEZO
 									{
 										HourOffset = -1 * (HourOffset - 50);
 									}
-									ColarIDString = Convert.ToString(Serial.ReadChar() - 48);
-									ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-									ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-									ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-									ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
-									ColarIDString = ColarIDString + Convert.ToString(Serial.ReadChar() - 48);
+									CollarIDString = Convert.ToString(Serial.ReadChar() - 48);
+									CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+									CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+									CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+									CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
+									CollarIDString = CollarIDString + Convert.ToString(Serial.ReadChar() - 48);
 									Reply = Serial.ReadChar();
 									SubState = 28;
 									if (Reply == 77)
@@ -1321,7 +1321,7 @@ namespace GARTEZO
 					if (SubState == 30) { MessageBox.Show("Communication Attempt Ended", "Aborting Attempt"); Serial.Close(); }
 					if (SubState == 29) { Serial.Close(); }
 					if (SubState == 28) { MessageBox.Show("Error in Collar ID!", "Communication Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
-					if (SubState == 27) { MessageBox.Show("No Data Stored in GPS Collar " + ColarIDString, "Download Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
+					if (SubState == 27) { MessageBox.Show("No Data Stored in GPS Collar " + CollarIDString, "Download Error"); Serial.Close(); labelProgress.Text = ""; status.Visible = false; }
 					if (SubState == 26)
 					{
 						// Lite frames are 64 bytes read into Data[1..64], because the loop bound
@@ -1332,10 +1332,10 @@ namespace GARTEZO
 						MaxLengthBytes = 30;
 						RecordBytes = 60;
 						FileTag = "_FS_";
-						StreamWriter OutputFile = new StreamWriter("C:\\GarvaRio, Inc.\\GPS\\D" + ColarIDString + FileTag + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
+						StreamWriter OutputFile = new StreamWriter("C:\\GarvaRio, Inc.\\GPS\\D" + CollarIDString + FileTag + Convert.ToString(DateTime.Now.DayOfYear) + "-" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + ".txt", false, System.Text.Encoding.ASCII);
 						while (!Done)
 						{
-							labelProgress.Text = "Downloading Blocks from GPS Collar " + ColarIDString;
+							labelProgress.Text = "Downloading Blocks from GPS Collar " + CollarIDString;
 							labelProgress.Visible = true;
 							progressBar.Visible = true;
 							Refresh();
@@ -1355,7 +1355,7 @@ namespace GARTEZO
 								if (Data[60] == 254 && Data[59] == 254 && Data[58] == 254)
 								{
 									Done = true;
-									MessageBox.Show("GPS Collar " + ColarIDString + ", Download Complete", "GPS Download");
+									MessageBox.Show("GPS Collar " + CollarIDString + ", Download Complete", "GPS Download");
 									Serial.Close();
 									labelProgress.Text = "";
 									status.Visible = false;
@@ -1510,7 +1510,7 @@ namespace GARTEZO
 								{
 									if (!Done)
 									{
-										MessageBox.Show("Error Downloading from GPS Collar " + ColarIDString, "Timeout Error");
+										MessageBox.Show("Error Downloading from GPS Collar " + CollarIDString, "Timeout Error");
 										OutputFile.Close();
 										Done = true;
 										labelProgress.Text = "";
@@ -1523,7 +1523,7 @@ namespace GARTEZO
 							{
 								if (!Done)
 								{
-									MessageBox.Show("Error Downloading from GPS Collar " + ColarIDString, "Timeout Error");
+									MessageBox.Show("Error Downloading from GPS Collar " + CollarIDString, "Timeout Error");
 									OutputFile.Close();
 									Done = true;
 									labelProgress.Text = "";
