@@ -444,7 +444,7 @@ namespace GARTEZO
 																		// rest of this frame.
 																		RecordText = "";
 																		OutputText = "";
-																		Field = 23;
+																		Field = RecordLength;
 																		Record = 11;
 																		OutputFile.Write("Data Error\r\n");
 																	}
