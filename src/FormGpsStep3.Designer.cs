@@ -10,7 +10,7 @@ namespace GARTEZO
     {
         private int year, month;   // the month on show
         private bool IsDrag;       // right-click drag-select mode
-        private Button All1, All2, All3, All4, ApplyChanges, EraseAll, NextMonth, PrevMonth;
+        private Button All00, All15, All30, All45, ApplyChanges, EraseAll, NextMonth, PrevMonth;
         private Button Continue, Stress, WipeFixes, help1, help2;
         private CheckBox All, d00, d01, d02, d03, d04, d05, d06;
         private CheckBox d07, d08, d09, d10, d11, d12, d13, d14;
@@ -198,10 +198,10 @@ namespace GARTEZO
                 this.Sat = new System.Windows.Forms.Label();
                 this.NextMonth = new System.Windows.Forms.Button();
                 this.PrevMonth = new System.Windows.Forms.Button();
-                this.All1 = new System.Windows.Forms.Button();
-                this.All2 = new System.Windows.Forms.Button();
-                this.All4 = new System.Windows.Forms.Button();
-                this.All3 = new System.Windows.Forms.Button();
+                this.All00 = new System.Windows.Forms.Button();
+                this.All15 = new System.Windows.Forms.Button();
+                this.All45 = new System.Windows.Forms.Button();
+                this.All30 = new System.Windows.Forms.Button();
                 this.ApplyChanges = new System.Windows.Forms.Button();
                 this.Note1 = new System.Windows.Forms.Label();
                 this.Note2 = new System.Windows.Forms.Label();
@@ -1998,53 +1998,53 @@ namespace GARTEZO
                 this.PrevMonth.UseVisualStyleBackColor = false;
                 this.PrevMonth.Click += new System.EventHandler(this.PrevMonth_Click);
                 // 
-                // All1
+                // All00
                 // 
-                this.All1.BackColor = System.Drawing.Color.Cyan;
-                this.All1.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                this.All1.Location = new System.Drawing.Point(34, 451);
-                this.All1.Name = "All1";
-                this.All1.Size = new System.Drawing.Size(35, 23);
-                this.All1.TabIndex = 280;
-                this.All1.Text = "All";
-                this.All1.UseVisualStyleBackColor = false;
-                this.All1.Click += new System.EventHandler(this.All1_Click);
+                this.All00.BackColor = System.Drawing.Color.Cyan;
+                this.All00.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.All00.Location = new System.Drawing.Point(34, 451);
+                this.All00.Name = "All00";
+                this.All00.Size = new System.Drawing.Size(35, 23);
+                this.All00.TabIndex = 280;
+                this.All00.Text = "All";
+                this.All00.UseVisualStyleBackColor = false;
+                this.All00.Click += new System.EventHandler(this.All00_Click);
                 // 
-                // All2
+                // All15
                 // 
-                this.All2.BackColor = System.Drawing.Color.Cyan;
-                this.All2.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                this.All2.Location = new System.Drawing.Point(112, 451);
-                this.All2.Name = "All2";
-                this.All2.Size = new System.Drawing.Size(35, 23);
-                this.All2.TabIndex = 281;
-                this.All2.Text = "All";
-                this.All2.UseVisualStyleBackColor = false;
-                this.All2.Click += new System.EventHandler(this.All2_Click);
+                this.All15.BackColor = System.Drawing.Color.Cyan;
+                this.All15.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.All15.Location = new System.Drawing.Point(112, 451);
+                this.All15.Name = "All15";
+                this.All15.Size = new System.Drawing.Size(35, 23);
+                this.All15.TabIndex = 281;
+                this.All15.Text = "All";
+                this.All15.UseVisualStyleBackColor = false;
+                this.All15.Click += new System.EventHandler(this.All15_Click);
                 // 
-                // All4
+                // All45
                 // 
-                this.All4.BackColor = System.Drawing.Color.Cyan;
-                this.All4.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                this.All4.Location = new System.Drawing.Point(269, 451);
-                this.All4.Name = "All4";
-                this.All4.Size = new System.Drawing.Size(35, 23);
-                this.All4.TabIndex = 283;
-                this.All4.Text = "All";
-                this.All4.UseVisualStyleBackColor = false;
-                this.All4.Click += new System.EventHandler(this.All4_Click);
+                this.All45.BackColor = System.Drawing.Color.Cyan;
+                this.All45.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.All45.Location = new System.Drawing.Point(269, 451);
+                this.All45.Name = "All45";
+                this.All45.Size = new System.Drawing.Size(35, 23);
+                this.All45.TabIndex = 283;
+                this.All45.Text = "All";
+                this.All45.UseVisualStyleBackColor = false;
+                this.All45.Click += new System.EventHandler(this.All45_Click);
                 // 
-                // All3
+                // All30
                 // 
-                this.All3.BackColor = System.Drawing.Color.Cyan;
-                this.All3.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                this.All3.Location = new System.Drawing.Point(191, 451);
-                this.All3.Name = "All3";
-                this.All3.Size = new System.Drawing.Size(35, 23);
-                this.All3.TabIndex = 282;
-                this.All3.Text = "All";
-                this.All3.UseVisualStyleBackColor = false;
-                this.All3.Click += new System.EventHandler(this.All3_Click);
+                this.All30.BackColor = System.Drawing.Color.Cyan;
+                this.All30.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.All30.Location = new System.Drawing.Point(191, 451);
+                this.All30.Name = "All30";
+                this.All30.Size = new System.Drawing.Size(35, 23);
+                this.All30.TabIndex = 282;
+                this.All30.Text = "All";
+                this.All30.UseVisualStyleBackColor = false;
+                this.All30.Click += new System.EventHandler(this.All30_Click);
                 // 
                 // ApplyChanges
                 // 
@@ -2165,10 +2165,10 @@ namespace GARTEZO
                 this.Controls.Add(this.Note2);
                 this.Controls.Add(this.Note1);
                 this.Controls.Add(this.ApplyChanges);
-                this.Controls.Add(this.All4);
-                this.Controls.Add(this.All3);
-                this.Controls.Add(this.All2);
-                this.Controls.Add(this.All1);
+                this.Controls.Add(this.All45);
+                this.Controls.Add(this.All30);
+                this.Controls.Add(this.All15);
+                this.Controls.Add(this.All00);
                 this.Controls.Add(this.PrevMonth);
                 this.Controls.Add(this.NextMonth);
                 this.Controls.Add(this.Sat);

@@ -20,11 +20,11 @@ namespace GARTEZO
 
         //Zum Ändern der 1. Selektionsspalte
         /// <summary>
-        /// The all1_ click.
+        /// The all00_ click.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The event args.</param>
-        private void All1_Click(object sender, EventArgs e)
+        private void All00_Click(object sender, EventArgs e)
         {
             // Only d00 decides the direction. If it is ticked, the whole column of 24 boxes is
             // cleared; otherwise all 24 are ticked. A partly ticked column therefore becomes
@@ -92,13 +92,13 @@ namespace GARTEZO
 
         //Zum Ändern der 2. Selektionsspalte
         /// <summary>
-        /// The all2_ click.
+        /// The all15_ click.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The event args.</param>
-        private void All2_Click(object sender, EventArgs e)
+        private void All15_Click(object sender, EventArgs e)
         {
-            // Same rule as All1_Click for the second column, with d0015 as the deciding box. The
+            // Same rule as All00_Click for the second column, with d0015 as the deciding box. The
             // columns are independent, so changing this one leaves the other three as they are.
             if (d0015.Checked)
             {
@@ -158,13 +158,13 @@ namespace GARTEZO
 
         //Zum Ändern der 3. Selektionsspalte
         /// <summary>
-        /// The all3_ click.
+        /// The all30_ click.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The event args.</param>
-        private void All3_Click(object sender, EventArgs e)
+        private void All30_Click(object sender, EventArgs e)
         {
-            // Same rule as All1_Click for the third column, with d0030 as the deciding box. The
+            // Same rule as All00_Click for the third column, with d0030 as the deciding box. The
             // other columns are not touched.
             if (d0030.Checked)
             {
@@ -224,13 +224,13 @@ namespace GARTEZO
 
         //Zum Ändern der 4. Selektionsspalte
         /// <summary>
-        /// The all4_ click.
+        /// The all45_ click.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The event args.</param>
-        private void All4_Click(object sender, EventArgs e)
+        private void All45_Click(object sender, EventArgs e)
         {
-            // Same rule as All1_Click for the fourth column, with d0045 as the deciding box. With
+            // Same rule as All00_Click for the fourth column, with d0045 as the deciding box. With
             // four columns of 24 boxes, there are 96 boxes in all.
             if (d0045.Checked)
             {
