@@ -52,10 +52,10 @@ namespace GARTEZO
 						numDays = 366;
 					}
 					
-					XmlDocument xmlDoc3 = new XmlDocument();
+					XmlDocument xmlDoc = new XmlDocument();
 					// The file is loaded before any label is touched. If the file is missing or
 					// cannot be parsed, the exception is thrown while the grid is still unchanged.
-					xmlDoc3.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
+					xmlDoc.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
 					
 					// Red back color marks a day the user selected. Any other color leaves both
 					// the cell and its schedule entries alone.
@@ -93,9 +93,9 @@ namespace GARTEZO
 						// each RemoveChild. Counting down keeps every remaining index valid. The
 						// loop stops before index 0, so a day's first child always stays. A day
 						// with zero or one child is left as it is.
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}
 					
@@ -118,9 +118,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}
 					
@@ -140,9 +140,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}
 					
@@ -162,9 +162,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}
 					
@@ -184,9 +184,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -206,9 +206,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -228,9 +228,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -250,9 +250,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -272,9 +272,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -294,9 +294,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -316,9 +316,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}										
 					
@@ -338,9 +338,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -360,9 +360,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -382,9 +382,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -404,9 +404,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -426,9 +426,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -448,9 +448,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -470,9 +470,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -492,9 +492,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 										
@@ -514,9 +514,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -536,9 +536,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -558,9 +558,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -580,9 +580,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -602,9 +602,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -624,9 +624,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -646,9 +646,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -668,9 +668,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}										
 					
@@ -690,9 +690,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -712,9 +712,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -734,9 +734,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -756,9 +756,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -778,9 +778,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -800,9 +800,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -822,9 +822,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -844,9 +844,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -866,9 +866,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -888,9 +888,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}										
 					
@@ -910,9 +910,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -932,9 +932,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -954,9 +954,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -976,9 +976,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}										
 					
@@ -1001,9 +1001,9 @@ namespace GARTEZO
 							start = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc3.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc3.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
 						}						
 					}					
 					
@@ -1011,7 +1011,7 @@ namespace GARTEZO
 					// Writes back to the same path it was loaded from, and only if every marked
 					// cell above was handled without throwing. Removals are held in memory until
 					// this call.
-					xmlDoc3.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");		
+					xmlDoc.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");		
 				}
 
 				/// <summary>
@@ -1020,16 +1020,16 @@ namespace GARTEZO
 				/// </summary>
 				private void EraseAll_Click(object sender, EventArgs e)
 				{
-					XmlDocument xmlDoc3 = new XmlDocument();
-					xmlDoc3.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
-					foreach (XmlNode day in xmlDoc3.DocumentElement.ChildNodes)
+					XmlDocument xmlDoc = new XmlDocument();
+					xmlDoc.Load("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
+					foreach (XmlNode day in xmlDoc.DocumentElement.ChildNodes)
 					{
 						for (int m = day.ChildNodes.Count - 1; m > 0; m--)
 						{
 							day.RemoveChild(day.ChildNodes[m]);
 						}
 					}
-					xmlDoc3.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
+					xmlDoc.Save("C:\\GarvaRio, Inc.\\GPS\\GPS_COLLAR_PROGRAMS\\GpsFixSchedule.xml");
 
 					// The cells are named Lab1 to Lab42; a blank one shows no day.
 					for (int n = 1; n <= 42; n++)
