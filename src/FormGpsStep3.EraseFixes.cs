@@ -21,7 +21,7 @@ namespace GARTEZO
 					// Sunday at 0, so a month that starts on a Sunday gives 1 and one that starts
 					// on a Saturday gives 7.
 					int wkdaynum;
-					int start;
+					int fileindex;
 					// Number of day elements the computed index is wrapped and clamped into. Every
 					// cell below keeps its index in 0..numDays-1 with this value.
 					int numDays = 365;
@@ -71,31 +71,31 @@ namespace GARTEZO
 						// equals 1 - 1 - DayOfWeek. Index 0 is therefore today. Example: the 1st
 						// is a Wednesday (wkdaynum 4) and today is the 10th. Lab14 gives (15th - 10th)
 						// - 4 = 1, which is tomorrow, the 11th.
-						start = (fixDate.AddDays(1).Subtract(DateTime.Today).Days) - wkdaynum;
+						fileindex = (fixDate.AddDays(1).Subtract(DateTime.Today).Days) - wkdaynum;
 						// Dates before today wrap once by numDays. Continuing the example, Lab4
 						// (the 1st) gives (5th - 10th) - 4 = -9, which becomes -9 + 365 = 356.
 						// Yesterday maps to numDays - 1. The single addition only brings values of
 						// -numDays or more into range.
-						if (start < 0)
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
 						// Dates numDays or more days ahead all collapse onto the last index.
 						// Several marked cells can therefore share one day element. After the
 						// first of them has been trimmed, the next finds only one child and
 						// removes nothing.
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
 						// Walks backward because ChildNodes is a live list that closes up after
 						// each RemoveChild. Counting down keeps every remaining index valid. The
 						// loop stops before index 0, so a day's first child always stays. A day
 						// with zero or one child is left as it is.
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}
 					
@@ -108,19 +108,19 @@ namespace GARTEZO
 						Lab2.ForeColor = Color.Yellow;
 						Lab2.Text = Lab2.Text.Substring(0, Lab2.Text.IndexOf(" ") + 1);
 						
-						start = (fixDate.AddDays(2).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(2).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}
 					
@@ -130,19 +130,19 @@ namespace GARTEZO
 						Lab3.ForeColor = Color.Yellow;
 						Lab3.Text = Lab3.Text.Substring(0, Lab3.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(3).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(3).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}
 					
@@ -152,19 +152,19 @@ namespace GARTEZO
 						Lab4.ForeColor = Color.Yellow;
 						Lab4.Text = Lab4.Text.Substring(0, Lab4.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(4).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(4).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}
 					
@@ -174,19 +174,19 @@ namespace GARTEZO
 						Lab5.ForeColor = Color.Yellow;
 						Lab5.Text = Lab5.Text.Substring(0, Lab5.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(5).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(5).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -196,19 +196,19 @@ namespace GARTEZO
 						Lab6.ForeColor = Color.Yellow;
 						Lab6.Text = Lab6.Text.Substring(0, Lab6.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(6).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(6).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -218,19 +218,19 @@ namespace GARTEZO
 						Lab7.ForeColor = Color.Yellow;
 						Lab7.Text = Lab7.Text.Substring(0, Lab7.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(7).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(7).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -240,19 +240,19 @@ namespace GARTEZO
 						Lab8.ForeColor = Color.Yellow;
 						Lab8.Text = Lab8.Text.Substring(0, Lab8.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(8).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(8).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -262,19 +262,19 @@ namespace GARTEZO
 						Lab9.ForeColor = Color.Yellow;
 						Lab9.Text = Lab9.Text.Substring(0, Lab9.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(9).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(9).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -284,19 +284,19 @@ namespace GARTEZO
 						Lab10.ForeColor = Color.Yellow;
 						Lab10.Text = Lab10.Text.Substring(0, Lab10.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(10).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(10).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -306,19 +306,19 @@ namespace GARTEZO
 						Lab11.ForeColor = Color.Yellow;
 						Lab11.Text = Lab11.Text.Substring(0, Lab11.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(11).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(11).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}										
 					
@@ -328,19 +328,19 @@ namespace GARTEZO
 						Lab12.ForeColor = Color.Yellow;
 						Lab12.Text = Lab12.Text.Substring(0, Lab12.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(12).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(12).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -350,19 +350,19 @@ namespace GARTEZO
 						Lab13.ForeColor = Color.Yellow;
 						Lab13.Text = Lab13.Text.Substring(0, Lab13.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(13).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(13).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -372,19 +372,19 @@ namespace GARTEZO
 						Lab14.ForeColor = Color.Yellow;
 						Lab14.Text = Lab14.Text.Substring(0, Lab14.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(14).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(14).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -394,19 +394,19 @@ namespace GARTEZO
 						Lab15.ForeColor = Color.Yellow;
 						Lab15.Text = Lab15.Text.Substring(0, Lab15.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(15).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(15).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -416,19 +416,19 @@ namespace GARTEZO
 						Lab16.ForeColor = Color.Yellow;
 						Lab16.Text = Lab16.Text.Substring(0, Lab16.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(16).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(16).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -438,19 +438,19 @@ namespace GARTEZO
 						Lab17.ForeColor = Color.Yellow;
 						Lab17.Text = Lab17.Text.Substring(0, Lab17.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(17).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(17).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -460,19 +460,19 @@ namespace GARTEZO
 						Lab18.ForeColor = Color.Yellow;
 						Lab18.Text = Lab18.Text.Substring(0, Lab18.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(18).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(18).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -482,19 +482,19 @@ namespace GARTEZO
 						Lab19.ForeColor = Color.Yellow;
 						Lab19.Text = Lab19.Text.Substring(0, Lab19.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(19).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(19).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 										
@@ -504,19 +504,19 @@ namespace GARTEZO
 						Lab20.ForeColor = Color.Yellow;
 						Lab20.Text = Lab20.Text.Substring(0, Lab20.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(20).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(20).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -526,19 +526,19 @@ namespace GARTEZO
 						Lab21.ForeColor = Color.Yellow;
 						Lab21.Text = Lab21.Text.Substring(0, Lab21.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(21).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(21).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -548,19 +548,19 @@ namespace GARTEZO
 						Lab22.ForeColor = Color.Yellow;
 						Lab22.Text = Lab22.Text.Substring(0, Lab22.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(22).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(22).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -570,19 +570,19 @@ namespace GARTEZO
 						Lab23.ForeColor = Color.Yellow;
 						Lab23.Text = Lab23.Text.Substring(0, Lab23.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(23).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(23).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -592,19 +592,19 @@ namespace GARTEZO
 						Lab24.ForeColor = Color.Yellow;
 						Lab24.Text = Lab24.Text.Substring(0, Lab24.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(24).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(24).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -614,19 +614,19 @@ namespace GARTEZO
 						Lab25.ForeColor = Color.Yellow;
 						Lab25.Text = Lab25.Text.Substring(0, Lab25.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(25).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(25).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -636,19 +636,19 @@ namespace GARTEZO
 						Lab26.ForeColor = Color.Yellow;
 						Lab26.Text = Lab26.Text.Substring(0, Lab26.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(26).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(26).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -658,19 +658,19 @@ namespace GARTEZO
 						Lab27.ForeColor = Color.Yellow;
 						Lab27.Text = Lab27.Text.Substring(0, Lab27.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(27).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(27).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}										
 					
@@ -680,19 +680,19 @@ namespace GARTEZO
 						Lab28.ForeColor = Color.Yellow;
 						Lab28.Text = Lab28.Text.Substring(0, Lab28.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(28).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(28).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -702,19 +702,19 @@ namespace GARTEZO
 						Lab29.ForeColor = Color.Yellow;
 						Lab29.Text = Lab29.Text.Substring(0, Lab29.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(29).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(29).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -724,19 +724,19 @@ namespace GARTEZO
 						Lab30.ForeColor = Color.Yellow;
 						Lab30.Text = Lab30.Text.Substring(0, Lab30.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(30).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(30).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -746,19 +746,19 @@ namespace GARTEZO
 						Lab31.ForeColor = Color.Yellow;
 						Lab31.Text = Lab31.Text.Substring(0, Lab31.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(31).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(31).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -768,19 +768,19 @@ namespace GARTEZO
 						Lab32.ForeColor = Color.Yellow;
 						Lab32.Text = Lab32.Text.Substring(0, Lab32.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(32).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(32).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -790,19 +790,19 @@ namespace GARTEZO
 						Lab33.ForeColor = Color.Yellow;
 						Lab33.Text = Lab33.Text.Substring(0, Lab33.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(33).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(33).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -812,19 +812,19 @@ namespace GARTEZO
 						Lab34.ForeColor = Color.Yellow;
 						Lab34.Text = Lab34.Text.Substring(0, Lab34.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(34).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(34).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -834,19 +834,19 @@ namespace GARTEZO
 						Lab35.ForeColor = Color.Yellow;
 						Lab35.Text = Lab35.Text.Substring(0, Lab35.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(35).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(35).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -856,19 +856,19 @@ namespace GARTEZO
 						Lab36.ForeColor = Color.Yellow;
 						Lab36.Text = Lab36.Text.Substring(0, Lab36.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(36).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(36).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -878,19 +878,19 @@ namespace GARTEZO
 						Lab37.ForeColor = Color.Yellow;
 						Lab37.Text = Lab37.Text.Substring(0, Lab37.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(37).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(37).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}										
 					
@@ -900,19 +900,19 @@ namespace GARTEZO
 						Lab38.ForeColor = Color.Yellow;
 						Lab38.Text = Lab38.Text.Substring(0, Lab38.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(38).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(38).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -922,19 +922,19 @@ namespace GARTEZO
 						Lab39.ForeColor = Color.Yellow;
 						Lab39.Text = Lab39.Text.Substring(0, Lab39.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(39).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(39).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -944,19 +944,19 @@ namespace GARTEZO
 						Lab40.ForeColor = Color.Yellow;
 						Lab40.Text = Lab40.Text.Substring(0, Lab40.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(40).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(40).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
@@ -966,19 +966,19 @@ namespace GARTEZO
 						Lab41.ForeColor = Color.Yellow;
 						Lab41.Text = Lab41.Text.Substring(0, Lab41.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(41).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(41).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}										
 					
@@ -991,19 +991,19 @@ namespace GARTEZO
 						Lab42.ForeColor = Color.Yellow;
 						Lab42.Text = Lab42.Text.Substring(0, Lab42.Text.IndexOf(" ") + 1);
 
-						start = (fixDate.AddDays(42).Subtract(DateTime.Today).Days) - wkdaynum;
-						if (start < 0)
+						fileindex = (fixDate.AddDays(42).Subtract(DateTime.Today).Days) - wkdaynum;
+						if (fileindex < 0)
 						{
-							start += numDays;
+							fileindex += numDays;
 						}
-						if (start > (numDays - 1))
+						if (fileindex > (numDays - 1))
 						{
-							start = (numDays - 1);
+							fileindex = (numDays - 1);
 						}
 						
-						for (int m = xmlDoc.DocumentElement.ChildNodes[start].ChildNodes.Count - 1; m > 0; m--)
+						for (int m = xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes.Count - 1; m > 0; m--)
 						{
-							xmlDoc.DocumentElement.ChildNodes[start].RemoveChild(xmlDoc.DocumentElement.ChildNodes[start].ChildNodes[m]);
+							xmlDoc.DocumentElement.ChildNodes[fileindex].RemoveChild(xmlDoc.DocumentElement.ChildNodes[fileindex].ChildNodes[m]);
 						}						
 					}					
 					
