@@ -602,9 +602,9 @@ namespace GARTEZO
                 // children after its first one, matching the count shown in the label.
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod1x = xmlFixDoc.CreateElement("HourMin");
-                    tod1x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod1x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab2.BackColor == Color.Red)
@@ -636,9 +636,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod2x = xmlFixDoc.CreateElement("HourMin");
-                    tod2x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod2x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }              
             }
             if (Lab3.BackColor == Color.Red)
@@ -670,9 +670,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod3x = xmlFixDoc.CreateElement("HourMin");
-                    tod3x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod3x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
 
             }
@@ -705,9 +705,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod4x = xmlFixDoc.CreateElement("HourMin");
-                    tod4x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod4x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab5.BackColor == Color.Red)
@@ -738,9 +738,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod5x = xmlFixDoc.CreateElement("HourMin");
-                    tod5x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod5x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab6.BackColor == Color.Red)
@@ -772,9 +772,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod6x = xmlFixDoc.CreateElement("HourMin");
-                    tod6x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod6x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
 
             }
@@ -807,9 +807,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod7x = xmlFixDoc.CreateElement("HourMin");
-                    tod7x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod7x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab8.BackColor == Color.Red)
@@ -841,9 +841,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod8x = xmlFixDoc.CreateElement("HourMin");
-                    tod8x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod8x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab9.BackColor == Color.Red)
@@ -874,9 +874,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod9x = xmlFixDoc.CreateElement("HourMin");
-                    tod9x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod9x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
 
             }
@@ -908,9 +908,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod10x = xmlFixDoc.CreateElement("HourMin");
-                    tod10x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod10x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }     
             }
             if (Lab11.BackColor == Color.Red)
@@ -941,9 +941,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod11x = xmlFixDoc.CreateElement("HourMin");
-                    tod11x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod11x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab12.BackColor == Color.Red)
@@ -974,9 +974,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod12x = xmlFixDoc.CreateElement("HourMin");
-                    tod12x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod12x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
 
             }
@@ -1008,9 +1008,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod13x = xmlFixDoc.CreateElement("HourMin");
-                    tod13x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod13x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab14.BackColor == Color.Red)
@@ -1042,9 +1042,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod14x = xmlFixDoc.CreateElement("HourMin");
-                    tod14x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod14x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab15.BackColor == Color.Red)
@@ -1076,9 +1076,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod15x = xmlFixDoc.CreateElement("HourMin");
-                    tod15x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod15x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
 
             }
@@ -1110,9 +1110,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod16x = xmlFixDoc.CreateElement("HourMin");
-                    tod16x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod16x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab17.BackColor == Color.Red)
@@ -1143,9 +1143,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod17x = xmlFixDoc.CreateElement("HourMin");
-                    tod17x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod17x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab18.BackColor == Color.Red)
@@ -1176,9 +1176,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod18x = xmlFixDoc.CreateElement("HourMin");
-                    tod18x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod18x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab19.BackColor == Color.Red)
@@ -1209,9 +1209,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod19x = xmlFixDoc.CreateElement("HourMin");
-                    tod19x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod19x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
 
             }
@@ -1243,9 +1243,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod20x = xmlFixDoc.CreateElement("HourMin");
-                    tod20x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod20x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab21.BackColor == Color.Red)
@@ -1276,9 +1276,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod21x = xmlFixDoc.CreateElement("HourMin");
-                    tod21x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod21x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }              
             }
             if (Lab22.BackColor == Color.Red)
@@ -1309,9 +1309,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod22x = xmlFixDoc.CreateElement("HourMin");
-                    tod22x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod22x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab23.BackColor == Color.Red)
@@ -1342,9 +1342,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod23x = xmlFixDoc.CreateElement("HourMin");
-                    tod23x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod23x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab24.BackColor == Color.Red)
@@ -1375,9 +1375,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod24x = xmlFixDoc.CreateElement("HourMin");
-                    tod24x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod24x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab25.BackColor == Color.Red)
@@ -1408,9 +1408,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod25x = xmlFixDoc.CreateElement("HourMin");
-                    tod25x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod25x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab26.BackColor == Color.Red)
@@ -1441,9 +1441,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod26x = xmlFixDoc.CreateElement("HourMin");
-                    tod26x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod26x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab27.BackColor == Color.Red)
@@ -1474,9 +1474,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod27x = xmlFixDoc.CreateElement("HourMin");
-                    tod27x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod27x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab28.BackColor == Color.Red)
@@ -1508,9 +1508,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod28x = xmlFixDoc.CreateElement("HourMin");
-                    tod28x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod28x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }            
             }
             if (Lab29.BackColor == Color.Red)
@@ -1543,9 +1543,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod29x = xmlFixDoc.CreateElement("HourMin");
-                    tod29x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod29x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab30.BackColor == Color.Red)
@@ -1577,9 +1577,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod30x = xmlFixDoc.CreateElement("HourMin");
-                    tod30x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod30x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab31.BackColor == Color.Red)
@@ -1611,9 +1611,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod31x = xmlFixDoc.CreateElement("HourMin");
-                    tod31x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod31x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab32.BackColor == Color.Red)
@@ -1645,9 +1645,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod32x = xmlFixDoc.CreateElement("HourMin");
-                    tod32x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod32x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab33.BackColor == Color.Red)
@@ -1678,9 +1678,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod33x = xmlFixDoc.CreateElement("HourMin");
-                    tod33x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod33x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab34.BackColor == Color.Red)
@@ -1711,9 +1711,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod34x = xmlFixDoc.CreateElement("HourMin");
-                    tod34x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod34x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab35.BackColor == Color.Red)
@@ -1745,9 +1745,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod35x = xmlFixDoc.CreateElement("HourMin");
-                    tod35x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod35x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab36.BackColor == Color.Red)
@@ -1779,9 +1779,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod36x = xmlFixDoc.CreateElement("HourMin");
-                    tod36x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod36x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab37.BackColor == Color.Red)
@@ -1813,9 +1813,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod37x = xmlFixDoc.CreateElement("HourMin");
-                    tod37x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod37x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab38.BackColor == Color.Red)
@@ -1847,9 +1847,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod38x = xmlFixDoc.CreateElement("HourMin");
-                    tod38x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod38x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab39.BackColor == Color.Red)
@@ -1880,9 +1880,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod39x = xmlFixDoc.CreateElement("HourMin");
-                    tod39x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod39x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab40.BackColor == Color.Red)
@@ -1913,9 +1913,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod40x = xmlFixDoc.CreateElement("HourMin");
-                    tod40x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod40x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab41.BackColor == Color.Red)
@@ -1946,9 +1946,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod41x = xmlFixDoc.CreateElement("HourMin");
-                    tod41x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod41x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
             if (Lab42.BackColor == Color.Red)
@@ -1980,9 +1980,9 @@ namespace GARTEZO
                 }
                 for (depth = 0; depth < i; depth++)
                 {
-                    XmlElement tod42x = xmlFixDoc.CreateElement("HourMin");
-                    tod42x.InnerText = timeofday[depth];
-                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod42x);
+                    XmlElement tod = xmlFixDoc.CreateElement("HourMin");
+                    tod.InnerText = timeofday[depth];
+                    xmlFixDoc.DocumentElement.ChildNodes[fileindex].AppendChild(tod);
                 }
             }
 
