@@ -21,19 +21,19 @@ namespace GARTEZO
       int noDays = 0;
       int numDaysInYear = 365;  // default # of days in a non-leap year
       // This is the first day of the month currently shown.
-      DateTime newDate = new DateTime(this.year, this.month, 1);
+      DateTime current = new DateTime(this.year, this.month, 1);
       // This is the first day of today's month, so the guard below compares whole months and
       // ignores the day of the month and the time.
-      DateTime oldDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+      DateTime thisMonth = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
       XmlDocument xmlDoc = new XmlDocument();
       // With no resolver, loading does not fetch DTDs or other external resources the file refers
       // to.
       xmlDoc.XmlResolver = null;
 
-      // Stepping back is allowed only while the previous month is not earlier than the current
-      // one. With July shown and today in June, June 1 >= June 1 passes. With June shown, May 1
+      // Stepping back is allowed only while the previous month is not earlier than today's
+      // month. With July shown and today in June, June 1 >= June 1 passes. With June shown, May 1
       // fails and the click changes nothing, not even the colours.
-      if (newDate.AddMonths(-1) >= oldDate)
+      if (current.AddMonths(-1) >= thisMonth)
       {
         // Clean slate
         this.Lab1.ForeColor = System.Drawing.Color.Yellow;
@@ -125,15 +125,15 @@ namespace GARTEZO
         this.Lab42.BackColor = System.Drawing.Color.Transparent;
 
         // AddMonths also rolls the year back, so January steps to December of the previous year.
-        this.year = newDate.AddMonths(-1).Year;
-        this.month = newDate.AddMonths(-1).Month;
+        this.year = current.AddMonths(-1).Year;
+        this.month = current.AddMonths(-1).Month;
         // numDaysInYear becomes 366 for January and February of a leap year. Feb 1 is day 32
         // and March 1 is day 61, so the < 61 test keeps March to December at 365 even in a leap
         // year. It is also 366 from March of the year before a leap year, whose window from today
         // holds the next 29 February.
         if (DateTime.IsLeapYear(this.year))
         {
-          if (newDate.AddMonths(-1).DayOfYear < 61)
+          if (current.AddMonths(-1).DayOfYear < 61)
           {
             numDaysInYear = 366;
           }
@@ -211,7 +211,7 @@ namespace GARTEZO
             break;
         }
 
-        // This is the same date as newDate.AddMonths(-1). Its weekday decides the cell where day 1
+        // This is the same date as current.AddMonths(-1). Its weekday decides the cell where day 1
         // sits.
         DateTime firstDay = new DateTime(this.year, this.month, 1);
         // DayOfWeek runs from Sunday = 0 to Saturday = 6, so d runs from 1 to 7. Day 1 lands in
