@@ -33,8 +33,8 @@ namespace GARTEZO
         private RadioButton M08;
         private RadioButton M12;
         private RadioButton M10;
-        private Button Previous;
-        private Button Next;
+        private Button Cancel;
+        private Button Done;
         private Button help1;
 
         public FormRemoteMortality()
@@ -42,13 +42,13 @@ namespace GARTEZO
             InitializeComponent();
         }
 
-        private void Next_Click(object sender, EventArgs e)
+        private void Done_Click(object sender, EventArgs e)
         {
         }
 
-        private void Previous_Click(object sender, EventArgs e)
+        private void Cancel_Click(object sender, EventArgs e)
         {
-            // Previous has DialogResult.Cancel, so the dialog would close even without this call;
+            // Cancel has DialogResult.Cancel, so the dialog would close even without this call;
             // ShowDialog returns Cancel either way.
             this.Close();
         }
@@ -89,8 +89,8 @@ namespace GARTEZO
             this.M08 = new RadioButton();
             this.M12 = new RadioButton();
             this.M10 = new RadioButton();
-            this.Previous = new Button();
-            this.Next = new Button();
+            this.Cancel = new Button();
+            this.Done = new Button();
             this.groupBoxMortInterval.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -218,33 +218,33 @@ namespace GARTEZO
             this.M10.Text = "10 Hour Mortality";
             this.M10.UseVisualStyleBackColor = true;
             // 
-            // Previous
+            // Cancel
             // 
-            this.Previous.BackColor = Color.Red;
-            this.Previous.DialogResult = DialogResult.Cancel;
-            this.Previous.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Point);
-            this.Previous.Location = new Point(28, 431);
-            this.Previous.Margin = new Padding(4, 3, 4, 3);
-            this.Previous.Name = "Previous";
-            this.Previous.Size = new Size(115, 30);
-            this.Previous.TabIndex = 317;
-            this.Previous.Text = "Cancel";
-            this.Previous.UseVisualStyleBackColor = false;
-            this.Previous.Click += new EventHandler(this.Previous_Click);
+            this.Cancel.BackColor = Color.Red;
+            this.Cancel.DialogResult = DialogResult.Cancel;
+            this.Cancel.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Point);
+            this.Cancel.Location = new Point(28, 431);
+            this.Cancel.Margin = new Padding(4, 3, 4, 3);
+            this.Cancel.Name = "Cancel";
+            this.Cancel.Size = new Size(115, 30);
+            this.Cancel.TabIndex = 317;
+            this.Cancel.Text = "Cancel";
+            this.Cancel.UseVisualStyleBackColor = false;
+            this.Cancel.Click += new EventHandler(this.Cancel_Click);
             // 
-            // Next
+            // Done
             // 
-            this.Next.BackColor = Color.Lime;
-            this.Next.DialogResult = DialogResult.OK;
-            this.Next.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Point);
-            this.Next.Location = new Point(307, 431);
-            this.Next.Margin = new Padding(4, 3, 4, 3);
-            this.Next.Name = "Next";
-            this.Next.Size = new Size(115, 30);
-            this.Next.TabIndex = 316;
-            this.Next.Text = "Done";
-            this.Next.UseVisualStyleBackColor = false;
-            this.Next.Click += new EventHandler(this.Next_Click);
+            this.Done.BackColor = Color.Lime;
+            this.Done.DialogResult = DialogResult.OK;
+            this.Done.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Point);
+            this.Done.Location = new Point(307, 431);
+            this.Done.Margin = new Padding(4, 3, 4, 3);
+            this.Done.Name = "Done";
+            this.Done.Size = new Size(115, 30);
+            this.Done.TabIndex = 316;
+            this.Done.Text = "Done";
+            this.Done.UseVisualStyleBackColor = false;
+            this.Done.Click += new EventHandler(this.Done_Click);
             // 
             // FormRemoteMortality
             // 
@@ -253,8 +253,8 @@ namespace GARTEZO
             this.BackColor = Color.Black;
             this.ClientSize = new Size(446, 482);
             this.ControlBox = false;
-            this.Controls.Add(this.Previous);
-            this.Controls.Add(this.Next);
+            this.Controls.Add(this.Cancel);
+            this.Controls.Add(this.Done);
             this.Controls.Add(this.groupBoxMortInterval);
             this.Name = "FormRemoteMortality";
             this.Text = "Changing Mortality Schedule Via Satellite";

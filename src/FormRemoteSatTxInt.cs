@@ -24,8 +24,8 @@ namespace GARTEZO
         private RadioButton Hrs8;
         private RadioButton Hrs24;
         private Label label1;
-        private Button Previous;
-        private Button Next;
+        private Button Cancel;
+        private Button Done;
 
         protected override void Dispose(bool disposing)
         {
@@ -53,8 +53,8 @@ namespace GARTEZO
             this.Hrs8 = new RadioButton();
             this.Hrs24 = new RadioButton();
             this.label1 = new Label();
-            this.Previous = new Button();
-            this.Next = new Button();
+            this.Cancel = new Button();
+            this.Done = new Button();
             this.groupBoxSatTransInterval.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -230,33 +230,33 @@ namespace GARTEZO
             this.label1.TabIndex = 270;
             this.label1.Text = resources.GetString("label1.Text");
             // 
-            // Previous
+            // Cancel
             // 
-            this.Previous.BackColor = Color.Red;
-            this.Previous.DialogResult = DialogResult.Cancel;
-            this.Previous.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Point);
-            this.Previous.Location = new Point(41, 518);
-            this.Previous.Margin = new Padding(4, 3, 4, 3);
-            this.Previous.Name = "Previous";
-            this.Previous.Size = new Size(115, 30);
-            this.Previous.TabIndex = 318;
-            this.Previous.Text = "Cancel";
-            this.Previous.UseVisualStyleBackColor = false;
-            this.Previous.Click += new EventHandler(this.Previous_Click);
+            this.Cancel.BackColor = Color.Red;
+            this.Cancel.DialogResult = DialogResult.Cancel;
+            this.Cancel.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Point);
+            this.Cancel.Location = new Point(41, 518);
+            this.Cancel.Margin = new Padding(4, 3, 4, 3);
+            this.Cancel.Name = "Cancel";
+            this.Cancel.Size = new Size(115, 30);
+            this.Cancel.TabIndex = 318;
+            this.Cancel.Text = "Cancel";
+            this.Cancel.UseVisualStyleBackColor = false;
+            this.Cancel.Click += new EventHandler(this.Cancel_Click);
             // 
-            // Next
+            // Done
             // 
-            this.Next.BackColor = Color.Lime;
-            this.Next.DialogResult = DialogResult.OK;
-            this.Next.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Point);
-            this.Next.Location = new Point(215, 518);
-            this.Next.Margin = new Padding(4, 3, 4, 3);
-            this.Next.Name = "Next";
-            this.Next.Size = new Size(115, 30);
-            this.Next.TabIndex = 319;
-            this.Next.Text = "Done";
-            this.Next.UseVisualStyleBackColor = false;
-            this.Next.Click += new EventHandler(this.Next_Click);
+            this.Done.BackColor = Color.Lime;
+            this.Done.DialogResult = DialogResult.OK;
+            this.Done.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Point);
+            this.Done.Location = new Point(215, 518);
+            this.Done.Margin = new Padding(4, 3, 4, 3);
+            this.Done.Name = "Done";
+            this.Done.Size = new Size(115, 30);
+            this.Done.TabIndex = 319;
+            this.Done.Text = "Done";
+            this.Done.UseVisualStyleBackColor = false;
+            this.Done.Click += new EventHandler(this.Done_Click);
             // 
             // FormRemoteSatTxInt
             // 
@@ -265,8 +265,8 @@ namespace GARTEZO
             this.BackColor = Color.Black;
             this.ClientSize = new Size(373, 580);
             this.ControlBox = false;
-            this.Controls.Add(this.Next);
-            this.Controls.Add(this.Previous);
+            this.Controls.Add(this.Done);
+            this.Controls.Add(this.Cancel);
             this.Controls.Add(this.groupBoxSatTransInterval);
             this.Name = "FormRemoteSatTxInt";
             this.Text = "Satellite Transmission interval";
@@ -324,7 +324,7 @@ namespace GARTEZO
             frm.Dispose();
         }
 
-        private void Previous_Click(object sender, EventArgs e)
+        private void Cancel_Click(object sender, EventArgs e)
         {
         }
 
@@ -333,7 +333,7 @@ namespace GARTEZO
 
         }
 
-        private void Next_Click(object sender, EventArgs e)
+        private void Done_Click(object sender, EventArgs e)
         {
         }
     }
