@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace GARTEZO
 {
     /// <summary>
-    /// Opened by the "Fawn or Vit" button with the main menu's serial port. The source shows no
-    /// exchange with a fawn unit, so the dialog only keeps and shows its port.
+    /// Opened by the "Fawn or Vit" button with the main menu's serial port. It exchanges nothing
+    /// with a fawn unit: the dialog only keeps and shows its port.
     /// </summary>
     public class Fawn : System.Windows.Forms.Form
     {
