@@ -30,7 +30,7 @@ namespace GARTEZO
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HelpMainMenu));
             this.topic3 = new System.Windows.Forms.RichTextBox();
-            this.topic2 = new System.Windows.Forms.RichTextBox();
+            this.topicSerPort = new System.Windows.Forms.RichTextBox();
             this.richTextBox1 = new System.Windows.Forms.RichTextBox();
             this.richTextBox2 = new System.Windows.Forms.RichTextBox();
             this.labelSerPort = new System.Windows.Forms.Label();
@@ -56,14 +56,14 @@ namespace GARTEZO
             this.topic3.TabIndex = 0;
             this.topic3.Text = resources.GetString("topic3.Text");
             // 
-            // topic2
+            // topicSerPort
             // 
-            this.topic2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.topic2.Location = new System.Drawing.Point(17, 300);
-            this.topic2.Name = "topic2";
-            this.topic2.Size = new System.Drawing.Size(318, 50);
-            this.topic2.TabIndex = 2;
-            this.topic2.Text = "Your computer will be scanned to find the available Serial Ports. They will be pla" +
+            this.topicSerPort.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.topicSerPort.Location = new System.Drawing.Point(17, 300);
+            this.topicSerPort.Name = "topicSerPort";
+            this.topicSerPort.Size = new System.Drawing.Size(318, 50);
+            this.topicSerPort.TabIndex = 2;
+            this.topicSerPort.Text = "Your computer will be scanned to find the available Serial Ports. They will be pla" +
     "ced on this list. Each time you open this software the Serial Port previously us" +
     "ed will be loaded here.";
             // 
@@ -244,7 +244,7 @@ namespace GARTEZO
             this.Controls.Add(this.SerPort);
             this.Controls.Add(this.richTextBox2);
             this.Controls.Add(this.richTextBox1);
-            this.Controls.Add(this.topic2);
+            this.Controls.Add(this.topicSerPort);
             this.Controls.Add(this.topic3);
             this.Name = "HelpMainMenu";
             this.ShowIcon = false;
@@ -257,7 +257,7 @@ namespace GARTEZO
         #endregion
 
         private System.Windows.Forms.RichTextBox topic3;
-        private System.Windows.Forms.RichTextBox topic2;
+        private System.Windows.Forms.RichTextBox topicSerPort;
         private System.Windows.Forms.RichTextBox richTextBox1;
         private System.Windows.Forms.RichTextBox richTextBox2;
         private System.Windows.Forms.Label labelSerPort;
