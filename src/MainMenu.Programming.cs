@@ -1238,7 +1238,7 @@ namespace GARTEZO
 								}
 
 								// The clock is set only after every echo has matched. The comment
-								// above says the collar does not keep correct time without this
+								// below says the collar does not keep correct time without this
 								// step.
 								if (ack)// there is good programming to the gps collar
 								{
