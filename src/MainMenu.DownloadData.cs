@@ -725,10 +725,10 @@ namespace GARTEZO
 																	}
 																	else
 																	{
-																		// The first byte packs the two-digit year as tens
-																		// and units. For example, 24 gives "24". The tens
-																		// part is always below 10 for a byte, so the leading
-																		// "0" is replaced by the tens digit.
+																		// The first byte packs the two-digit year as tens and
+																		// the day's hundreds digit as units. For example, 243
+																		// gives "243": year 24, days 300 to 366. A year below
+																		// 10 gets a leading "0".
 																		if ((YearDayByte / 10) < 10) { RecordText = "0"; }
 																		RecordText = RecordText + Convert.ToString(YearDayByte / 10);
 																		if ((YearDayByte % 10) == 10) { RecordText = RecordText + "0"; }
