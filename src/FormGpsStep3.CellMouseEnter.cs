@@ -13,7 +13,7 @@ namespace GARTEZO
         /// </summary>
         private void Lab42_MouseDown(object sender, MouseEventArgs e)
         {
-            // A right-click on Lab42 is the only switch for drag mode, and every branch needs
+            // A right-click on Lab42 switches drag mode, as on any day cell, and every branch needs
             // Lab42 to have text. While Lab42 is empty, clicks on it do nothing, so drag mode can
             // be neither started nor ended from it.
             if (e.Button == MouseButtons.Right && IsDrag == true && Lab42.Text != "")
