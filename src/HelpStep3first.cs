@@ -18,12 +18,12 @@ namespace GARTEZO
         /// </summary>
         private IContainer components;
         /// <summary>
-        /// Left to right, All1 to All4 sit under the :00, :15, :30 and :45 columns.
+        /// Left to right, All00 to All45 sit under the :00, :15, :30 and :45 columns.
         /// </summary>
-        private Button All4;
-        private Button All3;
-        private Button All2;
-        private Button All1;
+        private Button All45;
+        private Button All30;
+        private Button All15;
+        private Button All00;
         /// <summary>
         /// Each column holds 24 boxes, one per hour. Row y runs from 28 for hour 0 to 427 for hour
         /// 23.
@@ -153,10 +153,10 @@ namespace GARTEZO
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(HelpStep3first));
-            All4 = new Button();
-            All3 = new Button();
-            All2 = new Button();
-            All1 = new Button();
+            All45 = new Button();
+            All30 = new Button();
+            All15 = new Button();
+            All00 = new Button();
             d2345 = new CheckBox();
             d2245 = new CheckBox();
             d2145 = new CheckBox();
@@ -257,49 +257,49 @@ namespace GARTEZO
             topic1 = new RichTextBox();
             SuspendLayout();
             // 
-            // All4
+            // All45
             // 
-            All4.BackColor = Color.Cyan;
-            All4.Font = new Font("Arial", 8F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            All4.Location = new Point(260, 454);
-            All4.Name = "All4";
-            All4.Size = new Size(35, 23);
-            All4.TabIndex = 384;
-            All4.Text = "All";
-            All4.UseVisualStyleBackColor = false;
+            All45.BackColor = Color.Cyan;
+            All45.Font = new Font("Arial", 8F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            All45.Location = new Point(260, 454);
+            All45.Name = "All45";
+            All45.Size = new Size(35, 23);
+            All45.TabIndex = 384;
+            All45.Text = "All";
+            All45.UseVisualStyleBackColor = false;
             // 
-            // All3
+            // All30
             // 
-            All3.BackColor = Color.Cyan;
-            All3.Font = new Font("Arial", 8F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            All3.Location = new Point(182, 454);
-            All3.Name = "All3";
-            All3.Size = new Size(35, 23);
-            All3.TabIndex = 383;
-            All3.Text = "All";
-            All3.UseVisualStyleBackColor = false;
+            All30.BackColor = Color.Cyan;
+            All30.Font = new Font("Arial", 8F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            All30.Location = new Point(182, 454);
+            All30.Name = "All30";
+            All30.Size = new Size(35, 23);
+            All30.TabIndex = 383;
+            All30.Text = "All";
+            All30.UseVisualStyleBackColor = false;
             // 
-            // All2
+            // All15
             // 
-            All2.BackColor = Color.Cyan;
-            All2.Font = new Font("Arial", 8F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            All2.Location = new Point(103, 454);
-            All2.Name = "All2";
-            All2.Size = new Size(35, 23);
-            All2.TabIndex = 382;
-            All2.Text = "All";
-            All2.UseVisualStyleBackColor = false;
+            All15.BackColor = Color.Cyan;
+            All15.Font = new Font("Arial", 8F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            All15.Location = new Point(103, 454);
+            All15.Name = "All15";
+            All15.Size = new Size(35, 23);
+            All15.TabIndex = 382;
+            All15.Text = "All";
+            All15.UseVisualStyleBackColor = false;
             // 
-            // All1
+            // All00
             // 
-            All1.BackColor = Color.Cyan;
-            All1.Font = new Font("Arial", 8F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            All1.Location = new Point(25, 454);
-            All1.Name = "All1";
-            All1.Size = new Size(35, 23);
-            All1.TabIndex = 381;
-            All1.Text = "All";
-            All1.UseVisualStyleBackColor = false;
+            All00.BackColor = Color.Cyan;
+            All00.Font = new Font("Arial", 8F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            All00.Location = new Point(25, 454);
+            All00.Name = "All00";
+            All00.Size = new Size(35, 23);
+            All00.TabIndex = 381;
+            All00.Text = "All";
+            All00.UseVisualStyleBackColor = false;
             // 
             // d2345
             // 
@@ -1386,10 +1386,10 @@ namespace GARTEZO
             BackColor = Color.Black;
             ClientSize = new Size(680, 483);
             Controls.Add(topic1);
-            Controls.Add(All4);
-            Controls.Add(All3);
-            Controls.Add(All2);
-            Controls.Add(All1);
+            Controls.Add(All45);
+            Controls.Add(All30);
+            Controls.Add(All15);
+            Controls.Add(All00);
             Controls.Add(d2345);
             Controls.Add(d2245);
             Controls.Add(d2145);
