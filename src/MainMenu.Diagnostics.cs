@@ -43,15 +43,7 @@ namespace GARTEZO
 			gpsCom.DtrEnable = false;
 			gpsCom.RtsEnable = false;
 			gpsCom.Handshake = Handshake.None;
-			try
-			{
-				gpsCom.Open();
-			}
-			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-			{
-				MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
-				return;
-			}
+			if (!PortOpened(gpsCom)) return;
 
 			while (counter < 10)
 			{
@@ -157,13 +149,8 @@ namespace GARTEZO
 					gpsCom.DtrEnable = false;
 					gpsCom.RtsEnable = false;
 					gpsCom.Handshake = Handshake.None;
-					try
+					if (!PortOpened(gpsCom))
 					{
-						gpsCom.Open();
-					}
-					catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-					{
-						MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
 						dialogdiagon = false;
 						return;
 					}
@@ -856,13 +843,8 @@ namespace GARTEZO
                 gpsCom.Handshake = Handshake.None;
                 status.Visible = true;
                 progressBar.Value = 0;
-                try
+                if (!PortOpened(gpsCom))
                 {
-                    gpsCom.Open();
-                }
-                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-                {
-                    MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
                     status.Visible = false;
                     return;
                 }

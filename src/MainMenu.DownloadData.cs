@@ -1196,10 +1196,8 @@ namespace GARTEZO
 					status.Visible = true;
 					progressBar.Value = 0;
 					Reply = 0;
-					try { Serial.Open(); }
-					catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+					if (!PortOpened(Serial))
 					{
-						MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
 						status.Visible = false;
 						return;
 					}

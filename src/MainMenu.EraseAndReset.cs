@@ -157,15 +157,7 @@ namespace GARTEZO
 			gComPort.DtrEnable = false;
 			gComPort.RtsEnable =false;
             gComPort.Handshake = Handshake.None;
-            try
-            {
-                gComPort.Open();
-            }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-            {
-                MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
-                return;
-            }
+            if (!PortOpened(gComPort)) return;
 
 			MessageBox.Show("Please touch the magnet to the gps Collar to begin the erase.","Note");
 			int tryNo = 0;//try to communicate with the collar 10 times!
@@ -372,15 +364,7 @@ namespace GARTEZO
             gComPort.DtrEnable = false;
             gComPort.RtsEnable = false;
             gComPort.Handshake = Handshake.None;
-            try
-            {
-                gComPort.Open();
-            }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-            {
-                MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
-                return;
-            }
+            if (!PortOpened(gComPort)) return;
 
             MessageBox.Show("Please touch the magnet to the gps Collar to begin the erase.", "Note");
             int tryNo = 0;//try to communicate with the collar 10 times!
@@ -667,13 +651,8 @@ namespace GARTEZO
 			// The reset link runs at 28800 baud. Timeouts are 30 ms, so 900 tries last roughly 27
 			// seconds of silence.
 			SerialPort gComPort = new SerialPort(SerPort.Text,28800);
-			try
+			if (!PortOpened(gComPort))
 			{
-				gComPort.Open();
-			}
-			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-			{
-				MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
 				RemoteReset.Enabled = true;
 				return;
 			}

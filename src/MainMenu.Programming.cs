@@ -163,14 +163,8 @@ namespace GARTEZO
 							collar.Handshake = Handshake.None;
 							this.status.Visible = true;
 							this.progressBar.Value = 0;
-							// A port that is missing or in use is reported, as Download Data does.
-							try
+							if (!PortOpened(collar))
 							{
-								collar.Open();
-							}
-							catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
-							{
-								MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
 								this.status.Visible = false;
 								return;
 							}

@@ -161,5 +161,20 @@ namespace GARTEZO
             axSemVhfP.Text = "";
             Frequency.Text = "000000";
         }
+
+        // Opens a collar job's port. A port that is missing or in use is reported, and false returned.
+        private bool PortOpened(SerialPort port)
+        {
+            try
+            {
+                port.Open();
+                return true;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                MessageBox.Show("Unable to open " + SerPort.Text + ": " + ex.Message, "Port Error");
+                return false;
+            }
+        }
     }
 }
